@@ -1,0 +1,560 @@
+namespace P050.M010
+{
+    partial class F022
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F022));
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.txt_GiftsFull = new P001.M080.TextEditDecimal();
+            this.icbe_GiftsCondition = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.txt_GiftsGain = new P001.M080.TextEditDecimal();
+            this.icbeDiscType = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.icbe_GiftsLimit = new DevExpress.XtraEditors.ImageComboBoxEdit();
+            this.ce_GiftsMultiple = new DevExpress.XtraEditors.CheckEdit();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.gc_Gift = new DevExpress.XtraGrid.GridControl();
+            this.gv_Gift = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colRangeName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colTypeName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPromotQuantity = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.rite_Quantity = new P001.M080.RepositoryItemTextEditDecimal();
+            this.colUseQuantity = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colPrice = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.rite_Price = new P001.M080.RepositoryItemTextEditDecimal();
+            this.colIsSelected = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colNetPrice = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colQuantity = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colGSName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.btn_OK = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_Cancel = new DevExpress.XtraEditors.SimpleButton();
+            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
+            this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
+            this.mydn = new P001.M080.MyDataNavigator();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
+            this.panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_GiftsFull.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbe_GiftsCondition.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_GiftsGain.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbeDiscType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbe_GiftsLimit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ce_GiftsMultiple.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gc_Gift)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gv_Gift)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rite_Quantity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rite_Price)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).BeginInit();
+            this.panelControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl3)).BeginInit();
+            this.panelControl3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // imageList1
+            // 
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.TransparentColor = System.Drawing.Color.Magenta;
+            this.imageList1.Images.SetKeyName(0, "");
+            // 
+            // panelControl1
+            // 
+            this.panelControl1.Controls.Add(this.txt_GiftsFull);
+            this.panelControl1.Controls.Add(this.icbe_GiftsCondition);
+            this.panelControl1.Controls.Add(this.txt_GiftsGain);
+            this.panelControl1.Controls.Add(this.icbeDiscType);
+            this.panelControl1.Controls.Add(this.icbe_GiftsLimit);
+            this.panelControl1.Controls.Add(this.ce_GiftsMultiple);
+            this.panelControl1.Controls.Add(this.labelControl4);
+            this.panelControl1.Controls.Add(this.labelControl3);
+            this.panelControl1.Controls.Add(this.labelControl2);
+            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl1.Location = new System.Drawing.Point(0, 0);
+            this.panelControl1.Name = "panelControl1";
+            this.panelControl1.Size = new System.Drawing.Size(671, 37);
+            this.panelControl1.TabIndex = 2;
+            this.panelControl1.Text = "panelControl1";
+            // 
+            // txt_GiftsFull
+            // 
+            this.txt_GiftsFull.DecimalType = "";
+            this.txt_GiftsFull.Dot = -1;
+            this.txt_GiftsFull.Location = new System.Drawing.Point(195, 7);
+            this.txt_GiftsFull.MaskType = "f";
+            this.txt_GiftsFull.Name = "txt_GiftsFull";
+            this.txt_GiftsFull.Properties.Appearance.Options.UseTextOptions = true;
+            this.txt_GiftsFull.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txt_GiftsFull.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.txt_GiftsFull.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.txt_GiftsFull.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.txt_GiftsFull.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.txt_GiftsFull.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
+            this.txt_GiftsFull.Properties.AppearanceReadOnly.ForeColor = System.Drawing.Color.Black;
+            this.txt_GiftsFull.Properties.AppearanceReadOnly.Options.UseBackColor = true;
+            this.txt_GiftsFull.Properties.AppearanceReadOnly.Options.UseForeColor = true;
+            this.txt_GiftsFull.Properties.Mask.EditMask = "f2";
+            this.txt_GiftsFull.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txt_GiftsFull.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.txt_GiftsFull.Properties.ReadOnly = true;
+            this.txt_GiftsFull.Rounding = "A";
+            this.txt_GiftsFull.Size = new System.Drawing.Size(100, 23);
+            this.txt_GiftsFull.TabIndex = 51;
+            // 
+            // icbe_GiftsCondition
+            // 
+            this.icbe_GiftsCondition.EditValue = -1;
+            this.icbe_GiftsCondition.Location = new System.Drawing.Point(327, 7);
+            this.icbe_GiftsCondition.Name = "icbe_GiftsCondition";
+            this.icbe_GiftsCondition.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.icbe_GiftsCondition.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.icbe_GiftsCondition.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.icbe_GiftsCondition.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.icbe_GiftsCondition.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
+            this.icbe_GiftsCondition.Properties.AppearanceReadOnly.ForeColor = System.Drawing.Color.Black;
+            this.icbe_GiftsCondition.Properties.AppearanceReadOnly.Options.UseBackColor = true;
+            this.icbe_GiftsCondition.Properties.AppearanceReadOnly.Options.UseForeColor = true;
+            this.icbe_GiftsCondition.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, "", -1, true, false, false, DevExpress.Utils.HorzAlignment.Center, null)});
+            this.icbe_GiftsCondition.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("数量", 1, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("金额", 2, -1)});
+            this.icbe_GiftsCondition.Properties.ReadOnly = true;
+            this.icbe_GiftsCondition.Size = new System.Drawing.Size(73, 23);
+            this.icbe_GiftsCondition.TabIndex = 52;
+            // 
+            // txt_GiftsGain
+            // 
+            this.txt_GiftsGain.DecimalType = "";
+            this.txt_GiftsGain.Dot = -1;
+            this.txt_GiftsGain.Location = new System.Drawing.Point(399, 7);
+            this.txt_GiftsGain.MaskType = "f";
+            this.txt_GiftsGain.Name = "txt_GiftsGain";
+            this.txt_GiftsGain.Properties.Appearance.Options.UseTextOptions = true;
+            this.txt_GiftsGain.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.txt_GiftsGain.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.txt_GiftsGain.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.txt_GiftsGain.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.txt_GiftsGain.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.txt_GiftsGain.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
+            this.txt_GiftsGain.Properties.AppearanceReadOnly.ForeColor = System.Drawing.Color.Black;
+            this.txt_GiftsGain.Properties.AppearanceReadOnly.Options.UseBackColor = true;
+            this.txt_GiftsGain.Properties.AppearanceReadOnly.Options.UseForeColor = true;
+            this.txt_GiftsGain.Properties.Mask.EditMask = "f2";
+            this.txt_GiftsGain.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txt_GiftsGain.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.txt_GiftsGain.Properties.ReadOnly = true;
+            this.txt_GiftsGain.Rounding = "A";
+            this.txt_GiftsGain.Size = new System.Drawing.Size(100, 23);
+            this.txt_GiftsGain.TabIndex = 53;
+            // 
+            // icbeDiscType
+            // 
+            this.icbeDiscType.EditValue = 0;
+            this.icbeDiscType.Location = new System.Drawing.Point(51, 7);
+            this.icbeDiscType.Name = "icbeDiscType";
+            this.icbeDiscType.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.icbeDiscType.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.icbeDiscType.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.icbeDiscType.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.icbeDiscType.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
+            this.icbeDiscType.Properties.AppearanceReadOnly.ForeColor = System.Drawing.Color.Black;
+            this.icbeDiscType.Properties.AppearanceReadOnly.Options.UseBackColor = true;
+            this.icbeDiscType.Properties.AppearanceReadOnly.Options.UseForeColor = true;
+            this.icbeDiscType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, "", -1, true, false, false, DevExpress.Utils.HorzAlignment.Center, null)});
+            this.icbeDiscType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("销售数量", 1, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("销售金额", 2, -1)});
+            this.icbeDiscType.Properties.ReadOnly = true;
+            this.icbeDiscType.Size = new System.Drawing.Size(124, 23);
+            this.icbeDiscType.TabIndex = 50;
+            // 
+            // icbe_GiftsLimit
+            // 
+            this.icbe_GiftsLimit.EditValue = 1;
+            this.icbe_GiftsLimit.Location = new System.Drawing.Point(556, 7);
+            this.icbe_GiftsLimit.Name = "icbe_GiftsLimit";
+            this.icbe_GiftsLimit.Properties.AppearanceDisabled.BackColor = System.Drawing.Color.White;
+            this.icbe_GiftsLimit.Properties.AppearanceDisabled.ForeColor = System.Drawing.Color.Black;
+            this.icbe_GiftsLimit.Properties.AppearanceDisabled.Options.UseBackColor = true;
+            this.icbe_GiftsLimit.Properties.AppearanceDisabled.Options.UseForeColor = true;
+            this.icbe_GiftsLimit.Properties.AppearanceReadOnly.BackColor = System.Drawing.Color.White;
+            this.icbe_GiftsLimit.Properties.AppearanceReadOnly.ForeColor = System.Drawing.Color.Black;
+            this.icbe_GiftsLimit.Properties.AppearanceReadOnly.Options.UseBackColor = true;
+            this.icbe_GiftsLimit.Properties.AppearanceReadOnly.Options.UseForeColor = true;
+            this.icbe_GiftsLimit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, "", -1, true, false, false, DevExpress.Utils.HorzAlignment.Center, null)});
+            this.icbe_GiftsLimit.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("任意选择", 1, -1),
+            new DevExpress.XtraEditors.Controls.ImageComboBoxItem("全部选择", 2, -1)});
+            this.icbe_GiftsLimit.Properties.ReadOnly = true;
+            this.icbe_GiftsLimit.Size = new System.Drawing.Size(80, 23);
+            this.icbe_GiftsLimit.TabIndex = 48;
+            // 
+            // ce_GiftsMultiple
+            // 
+            this.ce_GiftsMultiple.Location = new System.Drawing.Point(499, 8);
+            this.ce_GiftsMultiple.Name = "ce_GiftsMultiple";
+            this.ce_GiftsMultiple.Properties.Caption = "倍数";
+            this.ce_GiftsMultiple.Properties.ReadOnly = true;
+            this.ce_GiftsMultiple.Size = new System.Drawing.Size(57, 19);
+            this.ce_GiftsMultiple.TabIndex = 49;
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Location = new System.Drawing.Point(299, 10);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(24, 14);
+            this.labelControl4.TabIndex = 0;
+            this.labelControl4.Text = "赠送";
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Location = new System.Drawing.Point(179, 10);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(12, 14);
+            this.labelControl3.TabIndex = 0;
+            this.labelControl3.Text = "满";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(12, 10);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(36, 14);
+            this.labelControl2.TabIndex = 0;
+            this.labelControl2.Text = "条款：";
+            // 
+            // gc_Gift
+            // 
+            this.gc_Gift.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // 
+            // 
+            this.gc_Gift.EmbeddedNavigator.Name = "";
+            this.gc_Gift.Location = new System.Drawing.Point(0, 67);
+            this.gc_Gift.MainView = this.gv_Gift;
+            this.gc_Gift.Name = "gc_Gift";
+            this.gc_Gift.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.rite_Quantity,
+            this.rite_Price});
+            this.gc_Gift.Size = new System.Drawing.Size(671, 223);
+            this.gc_Gift.TabIndex = 1;
+            this.gc_Gift.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gv_Gift});
+            // 
+            // gv_Gift
+            // 
+            this.gv_Gift.Appearance.HeaderPanel.Options.UseTextOptions = true;
+            this.gv_Gift.Appearance.HeaderPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gv_Gift.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colRangeName,
+            this.colTypeName,
+            this.colPromotQuantity,
+            this.colUseQuantity,
+            this.colPrice,
+            this.colIsSelected,
+            this.colNetPrice,
+            this.colQuantity,
+            this.colGSName});
+            this.gv_Gift.GridControl = this.gc_Gift;
+            this.gv_Gift.Images = this.imageList1;
+            this.gv_Gift.Name = "gv_Gift";
+            this.gv_Gift.OptionsView.ShowGroupPanel = false;
+            this.gv_Gift.OptionsView.ShowIndicator = false;
+            // 
+            // colRangeName
+            // 
+            this.colRangeName.Caption = "描述";
+            this.colRangeName.FieldName = "TypeName";
+            this.colRangeName.Name = "colRangeName";
+            this.colRangeName.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.True;
+            this.colRangeName.OptionsColumn.ReadOnly = true;
+            this.colRangeName.Visible = true;
+            this.colRangeName.VisibleIndex = 1;
+            this.colRangeName.Width = 172;
+            // 
+            // colTypeName
+            // 
+            this.colTypeName.Caption = "赠品";
+            this.colTypeName.FieldName = "TypeCode";
+            this.colTypeName.Name = "colTypeName";
+            this.colTypeName.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.True;
+            this.colTypeName.OptionsColumn.ReadOnly = true;
+            this.colTypeName.Visible = true;
+            this.colTypeName.VisibleIndex = 0;
+            this.colTypeName.Width = 129;
+            // 
+            // colPromotQuantity
+            // 
+            this.colPromotQuantity.Caption = "赠送数量";
+            this.colPromotQuantity.ColumnEdit = this.rite_Quantity;
+            this.colPromotQuantity.FieldName = "PromotQuantity";
+            this.colPromotQuantity.Name = "colPromotQuantity";
+            this.colPromotQuantity.OptionsColumn.AllowSize = false;
+            this.colPromotQuantity.OptionsColumn.FixedWidth = true;
+            this.colPromotQuantity.Visible = true;
+            this.colPromotQuantity.VisibleIndex = 4;
+            this.colPromotQuantity.Width = 80;
+            // 
+            // rite_Quantity
+            // 
+            this.rite_Quantity.Appearance.Options.UseTextOptions = true;
+            this.rite_Quantity.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.rite_Quantity.AutoHeight = false;
+            this.rite_Quantity.DecimalType = "";
+            this.rite_Quantity.Dot = -1;
+            this.rite_Quantity.Mask.EditMask = "f2";
+            this.rite_Quantity.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.rite_Quantity.Mask.UseMaskAsDisplayFormat = true;
+            this.rite_Quantity.MaskType = "f";
+            this.rite_Quantity.Name = "rite_Quantity";
+            this.rite_Quantity.Rounding = "A";
+            // 
+            // colUseQuantity
+            // 
+            this.colUseQuantity.Caption = "可用量";
+            this.colUseQuantity.ColumnEdit = this.rite_Quantity;
+            this.colUseQuantity.FieldName = "UseQuantity";
+            this.colUseQuantity.Name = "colUseQuantity";
+            this.colUseQuantity.OptionsColumn.ReadOnly = true;
+            this.colUseQuantity.Visible = true;
+            this.colUseQuantity.VisibleIndex = 5;
+            // 
+            // colPrice
+            // 
+            this.colPrice.Caption = "零售价";
+            this.colPrice.ColumnEdit = this.rite_Price;
+            this.colPrice.FieldName = "SalePrice";
+            this.colPrice.Name = "colPrice";
+            this.colPrice.OptionsColumn.AllowSize = false;
+            this.colPrice.OptionsColumn.FixedWidth = true;
+            this.colPrice.OptionsColumn.ReadOnly = true;
+            this.colPrice.Visible = true;
+            this.colPrice.VisibleIndex = 6;
+            this.colPrice.Width = 80;
+            // 
+            // rite_Price
+            // 
+            this.rite_Price.Appearance.Options.UseTextOptions = true;
+            this.rite_Price.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.rite_Price.AutoHeight = false;
+            this.rite_Price.DecimalType = "";
+            this.rite_Price.Dot = -1;
+            this.rite_Price.Mask.EditMask = "f2";
+            this.rite_Price.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.rite_Price.Mask.UseMaskAsDisplayFormat = true;
+            this.rite_Price.MaskType = "f";
+            this.rite_Price.Name = "rite_Price";
+            this.rite_Price.Rounding = "A";
+            // 
+            // colIsSelected
+            // 
+            this.colIsSelected.FieldName = "IsSelected";
+            this.colIsSelected.ImageIndex = 0;
+            this.colIsSelected.Name = "colIsSelected";
+            this.colIsSelected.OptionsColumn.AllowSize = false;
+            this.colIsSelected.OptionsColumn.FixedWidth = true;
+            this.colIsSelected.Visible = true;
+            this.colIsSelected.VisibleIndex = 8;
+            this.colIsSelected.Width = 30;
+            // 
+            // colNetPrice
+            // 
+            this.colNetPrice.Caption = "净价格";
+            this.colNetPrice.ColumnEdit = this.rite_Price;
+            this.colNetPrice.FieldName = "NetPrice";
+            this.colNetPrice.Name = "colNetPrice";
+            this.colNetPrice.OptionsColumn.AllowSize = false;
+            this.colNetPrice.OptionsColumn.FixedWidth = true;
+            this.colNetPrice.OptionsColumn.ReadOnly = true;
+            this.colNetPrice.Visible = true;
+            this.colNetPrice.VisibleIndex = 7;
+            this.colNetPrice.Width = 80;
+            // 
+            // colQuantity
+            // 
+            this.colQuantity.Caption = "最大数量";
+            this.colQuantity.ColumnEdit = this.rite_Quantity;
+            this.colQuantity.FieldName = "Quantity";
+            this.colQuantity.Name = "colQuantity";
+            this.colQuantity.OptionsColumn.AllowSize = false;
+            this.colQuantity.OptionsColumn.FixedWidth = true;
+            this.colQuantity.OptionsColumn.ReadOnly = true;
+            this.colQuantity.Visible = true;
+            this.colQuantity.VisibleIndex = 3;
+            this.colQuantity.Width = 80;
+            // 
+            // colGSName
+            // 
+            this.colGSName.Caption = "尺码";
+            this.colGSName.FieldName = "GSName";
+            this.colGSName.Name = "colGSName";
+            this.colGSName.OptionsColumn.ReadOnly = true;
+            this.colGSName.Visible = true;
+            this.colGSName.VisibleIndex = 2;
+            this.colGSName.Width = 64;
+            // 
+            // btn_OK
+            // 
+            this.btn_OK.Location = new System.Drawing.Point(348, 4);
+            this.btn_OK.Name = "btn_OK";
+            this.btn_OK.Size = new System.Drawing.Size(75, 23);
+            this.btn_OK.TabIndex = 3;
+            this.btn_OK.Text = "确定";
+            this.btn_OK.Click += new System.EventHandler(this.btn_OK_Click);
+            // 
+            // btn_Cancel
+            // 
+            this.btn_Cancel.Location = new System.Drawing.Point(527, 4);
+            this.btn_Cancel.Name = "btn_Cancel";
+            this.btn_Cancel.Size = new System.Drawing.Size(75, 23);
+            this.btn_Cancel.TabIndex = 3;
+            this.btn_Cancel.Text = "取消";
+            this.btn_Cancel.Click += new System.EventHandler(this.btn_Cancel_Click);
+            // 
+            // panelControl2
+            // 
+            this.panelControl2.Controls.Add(this.btn_OK);
+            this.panelControl2.Controls.Add(this.btn_Cancel);
+            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl2.Location = new System.Drawing.Point(0, 290);
+            this.panelControl2.Name = "panelControl2";
+            this.panelControl2.Size = new System.Drawing.Size(671, 30);
+            this.panelControl2.TabIndex = 4;
+            this.panelControl2.Text = "panelControl2";
+            // 
+            // panelControl3
+            // 
+            this.panelControl3.Controls.Add(this.mydn);
+            this.panelControl3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl3.Location = new System.Drawing.Point(0, 37);
+            this.panelControl3.Name = "panelControl3";
+            this.panelControl3.Size = new System.Drawing.Size(671, 30);
+            this.panelControl3.TabIndex = 5;
+            this.panelControl3.Text = "panelControl3";
+            // 
+            // mydn
+            // 
+            this.mydn.Buttons.Append.Visible = false;
+            this.mydn.Buttons.CancelEdit.Visible = false;
+            this.mydn.Buttons.EndEdit.Visible = false;
+            this.mydn.Buttons.First.Visible = false;
+            this.mydn.Buttons.Last.Visible = false;
+            this.mydn.Buttons.Next.Visible = false;
+            this.mydn.Buttons.NextPage.Visible = false;
+            this.mydn.Buttons.Prev.Visible = false;
+            this.mydn.Buttons.PrevPage.Visible = false;
+            this.mydn.Buttons.Remove.Visible = false;
+            this.mydn.CustomButtons.AddRange(new DevExpress.XtraEditors.NavigatorCustomButton[] {
+            new DevExpress.XtraEditors.NavigatorCustomButton(0),
+            new DevExpress.XtraEditors.NavigatorCustomButton(1),
+            new DevExpress.XtraEditors.NavigatorCustomButton(4),
+            new DevExpress.XtraEditors.NavigatorCustomButton(5)});
+            this.mydn.GridView = null;
+            this.mydn.IsFlag = false;
+            this.mydn.Location = new System.Drawing.Point(499, 1);
+            this.mydn.MaxRow = 20;
+            this.mydn.MaxRows = 20;
+            this.mydn.Name = "mydn";
+            this.mydn.Size = new System.Drawing.Size(160, 24);
+            this.mydn.StartRow = 0;
+            this.mydn.TabIndex = 0;
+            this.mydn.TextLocation = DevExpress.XtraEditors.NavigatorButtonsTextLocation.Center;
+            this.mydn.TotalRows = 0;
+            // 
+            // F022
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(671, 320);
+            this.Controls.Add(this.gc_Gift);
+            this.Controls.Add(this.panelControl3);
+            this.Controls.Add(this.panelControl2);
+            this.Controls.Add(this.panelControl1);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "F022";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "选择赠品";
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
+            this.panelControl1.ResumeLayout(false);
+            this.panelControl1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_GiftsFull.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbe_GiftsCondition.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txt_GiftsGain.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbeDiscType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icbe_GiftsLimit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ce_GiftsMultiple.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gc_Gift)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gv_Gift)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rite_Quantity)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rite_Price)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();
+            this.panelControl2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl3)).EndInit();
+            this.panelControl3.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraGrid.GridControl gc_Gift;
+        private DevExpress.XtraGrid.Views.Grid.GridView gv_Gift;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.ImageComboBoxEdit icbe_GiftsLimit;
+        private DevExpress.XtraEditors.CheckEdit ce_GiftsMultiple;
+        private DevExpress.XtraEditors.ImageComboBoxEdit icbeDiscType;
+        private P001.M080.TextEditDecimal txt_GiftsFull;
+        private DevExpress.XtraEditors.ImageComboBoxEdit icbe_GiftsCondition;
+        private P001.M080.TextEditDecimal txt_GiftsGain;
+        private DevExpress.XtraGrid.Columns.GridColumn colRangeName;
+        private DevExpress.XtraGrid.Columns.GridColumn colTypeName;
+        private DevExpress.XtraGrid.Columns.GridColumn colPromotQuantity;
+        private DevExpress.XtraGrid.Columns.GridColumn colPrice;
+        private DevExpress.XtraEditors.SimpleButton btn_OK;
+        private DevExpress.XtraEditors.SimpleButton btn_Cancel;
+        private DevExpress.XtraEditors.PanelControl panelControl2;
+        private P001.M080.RepositoryItemTextEditDecimal rite_Quantity;
+        private P001.M080.RepositoryItemTextEditDecimal rite_Price;
+        private System.Windows.Forms.ImageList imageList1;
+        private DevExpress.XtraGrid.Columns.GridColumn colIsSelected;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraGrid.Columns.GridColumn colNetPrice;
+        private DevExpress.XtraGrid.Columns.GridColumn colQuantity;
+        private DevExpress.XtraGrid.Columns.GridColumn colGSName;
+        private DevExpress.XtraEditors.PanelControl panelControl3;
+        private P001.M080.MyDataNavigator mydn;
+        private DevExpress.XtraGrid.Columns.GridColumn colUseQuantity;
+
+    }
+}

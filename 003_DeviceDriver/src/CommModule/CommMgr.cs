@@ -1,0 +1,287 @@
+using System;
+using System.IO.Ports;
+using System.Threading;
+namespace DeviceDriver.CommModule
+{
+    /// <summary>
+    /// Frames are 0x7D ... 0x7E. Inside a frame, 0x7D, 0x7E and 0x7F are sent as 0x7F followed by
+    /// Tran[0], Tran[1] or Tran[2].
+    /// </summary>
+    public class CommMgr
+    {
+        public const int MaxBuffer = 1024*100;
+        public const byte FrameHead = 0x7D;   //125=‘}’
+        public const byte FrameTail2 = 0x7E;
+        public const byte FrameTran = 0x7F;
+        private RecvPackageEventHandler c;
+        private CommDataEventHandler d;
+
+        /// <summary>
+        /// Lock-free add and remove: the compare-exchange loop retries until no other thread has
+        /// swapped the delegate in between.
+        /// </summary>
+        public event RecvPackageEventHandler RecvPackageEvent
+        {
+            add
+            {
+                RecvPackageEventHandler recvPackageEventHandler = c;
+                RecvPackageEventHandler recvPackageEventHandler2;
+                do
+                {
+                    recvPackageEventHandler2 = recvPackageEventHandler;
+                    RecvPackageEventHandler value2 = (RecvPackageEventHandler)Delegate.Combine(recvPackageEventHandler2, value);
+                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref c, value2, recvPackageEventHandler2);
+                }
+                while ((object)recvPackageEventHandler != (object)recvPackageEventHandler2);
+            }
+            remove
+            {
+                RecvPackageEventHandler recvPackageEventHandler = c;
+                RecvPackageEventHandler recvPackageEventHandler2;
+                do
+                {
+                    recvPackageEventHandler2 = recvPackageEventHandler;
+                    RecvPackageEventHandler value2 = (RecvPackageEventHandler)Delegate.Remove(recvPackageEventHandler2, value);
+                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref c, value2, recvPackageEventHandler2);
+                }
+                while ((object)recvPackageEventHandler != (object)recvPackageEventHandler2);
+            }
+        }
+
+        public event CommDataEventHandler CommDataEvent
+        {
+            add
+            {
+                CommDataEventHandler commDataEventHandler = d;
+                CommDataEventHandler commDataEventHandler2;
+                do
+                {
+                    commDataEventHandler2 = commDataEventHandler;
+                    CommDataEventHandler value2 = (CommDataEventHandler)Delegate.Combine(commDataEventHandler2, value);
+                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref d, value2, commDataEventHandler2);
+                }
+                while ((object)commDataEventHandler != (object)commDataEventHandler2);
+            }
+            remove
+            {
+                CommDataEventHandler commDataEventHandler = d;
+                CommDataEventHandler commDataEventHandler2;
+                do
+                {
+                    commDataEventHandler2 = commDataEventHandler;
+                    CommDataEventHandler value2 = (CommDataEventHandler)Delegate.Remove(commDataEventHandler2, value);
+                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref d, value2, commDataEventHandler2);
+                }
+                while ((object)commDataEventHandler != (object)commDataEventHandler2);
+            }
+        }
+
+        /// <summary>
+        /// The return value is always false, and CommProcessor ignores it. Open throws if the port
+        /// is missing or busy.
+        /// </summary>
+        public bool Init(string portName, int baudRate, Parity parity, int dataBits, StopBits stopBits)
+        {
+            serialPort = new SerialPort(portName, baudRate, parity, dataBits, stopBits)
+            {
+                ReadTimeout = 0x1F4
+            };
+            serialPort.Open();
+            return false;
+        }
+
+        /// <summary>
+        /// Reads whatever is pending and tries to cut one frame from it. It returns null when
+        /// nothing has arrived, and a read exception makes it loop again.
+        /// </summary>
+        public Package ReadData()
+        {
+            int num = 0;
+            while (true)
+            {
+                try
+                {
+                    var tempBuffer = new byte[serialPort.BytesToRead];
+                    int num2 = serialPort.Read(tempBuffer, 0, tempBuffer.Length);
+                    if (num2 == 0)
+                    {
+                        break;
+                    }
+                    if (num2 > 0)
+                        return Server_RecvDataEvent(tempBuffer, num2);
+                    num += num2;
+                }
+                catch (Exception)
+                {
+                }
+            }
+            return null;
+        }
+
+        private Package Server_RecvDataEvent(byte[] buffer, int len)
+        {
+            if (len > buffer.Length) len = buffer.Length;
+            // On overflow the whole accumulated buffer is discarded and the data is written from
+            // the start.
+            if (len > Buffer.Length - endBufPos)
+            {
+                startBufPos = (endBufPos = 0);
+            }
+            // When one chunk is bigger than the buffer, only its last Buffer.Length bytes are
+            // kept.
+            int offset = len > Buffer.Length ? len - Buffer.Length : 0;
+            for (int i = offset; i < len; i++)
+            {
+                Buffer[endBufPos++] = buffer[i];
+            }
+            return FindFrame();
+        }
+
+        /// <summary>
+        /// Takes the last head byte seen before the first tail byte. With no complete frame the
+        /// buffer is cleared, so a frame split across two reads is lost.
+        /// </summary>
+        protected Package FindFrame()
+        {
+            int num = -1;
+            int num2 = -1;
+            for (int i = startBufPos; i + 1 < endBufPos; i++)
+            {
+                // Head bytes inside a payload are escaped, so a raw 0x7D always marks a frame
+                // start.
+                if (Buffer[i] == 125) num = i;
+                if (Buffer[i + 1] == 126)
+                {
+                    if (num != -1)
+                    {
+                        num2 = i;
+                        break;
+                    }
+                }
+            }
+            if (num == -1 || num2 == -1)
+            {
+                startBufPos = (endBufPos = 0);
+                return null;
+            }
+            Console.WriteLine("find frame start:{0}, end:{1}", num, num2);
+            // The copy includes both the head and the tail. For example, head at 3 and tail at 9
+            // gives 9-3+2 = 8 bytes.
+            byte[] array = new byte[num2 - num + 2];
+            Array.Copy(Buffer, num, array, 0, num2 - num + 2);
+            startBufPos = num2 + 2;
+            // Moves the unread remainder to the front so that startBufPos becomes 0 again.
+            Array.Copy(Buffer, startBufPos, Buffer, 0, endBufPos - startBufPos);
+            endBufPos -= startBufPos;
+            startBufPos = 0;
+            byte[] data = ReTransfer(array);
+            Console.WriteLine("recv data");
+            return DealData(data);
+        }
+
+        protected virtual Package DealData(byte[] data)
+        {
+            CommDataEventHandler commDataEventHandler = d;
+            if (commDataEventHandler != null)
+                commDataEventHandler(false, data);
+            return Package.GetPackageByBuffer(data);
+        }
+
+        /// <summary>
+        /// Undoes Transfer. The first pass counts escape pairs so the output can be sized exactly,
+        /// and each pair shrinks the length by one.
+        /// </summary>
+        protected byte[] ReTransfer(byte[] buf)
+        {
+            int num = 0;
+            for (int i = 0; i < buf.Length - 1; i++)
+            {
+                if (buf[i] == 127 && (buf[i + 1] == Tran[0] || buf[i + 1] == Tran[1] || buf[i + 1] == Tran[2])) num++;
+            }
+            byte[] array = new byte[buf.Length - num];
+            int num2 = 0;
+            byte b = 0;
+            for (int i = 0; i < buf.Length; i++)
+            {
+                b = buf[i];
+                bool hasNext = i + 1 < buf.Length;
+                if (b == 127 && hasNext && buf[i + 1] == Tran[0])
+                {
+                    i++;
+                    array[num2++] = 125;
+                }
+                else if (b == 127 && hasNext && buf[i + 1] == Tran[1])
+                {
+                    i++;
+                    array[num2++] = 126;
+                }
+                else if (b == 127 && hasNext && buf[i + 1] == Tran[2])
+                {
+                    i++;
+                    array[num2++] = 127;
+                }
+                else array[num2++] = buf[i];
+            }
+            return array;
+        }
+
+        /// <summary>
+        /// Escapes every byte except the first and last, which are the raw head and tail. For
+        /// example, 7D 01 7E 7E becomes 7D 01 7F FE 7E. It expects at least two bytes.
+        /// </summary>
+        protected byte[] Transfer(byte[] buf)
+        {
+            int num = 0;
+            for (int i = 1; i < buf.Length - 1; i++)
+            {
+                if (buf[i] == 125 || buf[i] == 126 || buf[i] == 127)
+                {
+                    num++;
+                }
+            }
+            byte[] array = new byte[buf.Length + num];
+            int i2 = 0;
+            int num2 = 0;
+            array[i2++] = buf[num2++];
+            for (; num2 < buf.Length - 1; num2++)
+            {
+                if (buf[num2] == 125)
+                {
+                    array[i2++] = 127;
+                    array[i2++] = Tran[0];
+                }
+                else if (buf[num2] == 126)
+                {
+                    array[i2++] = 127;
+                    array[i2++] = Tran[1];
+                }
+                else if (buf[num2] == 127)
+                {
+                    array[i2++] = 127;
+                    array[i2++] = Tran[2];
+                }
+                else array[i2++] = buf[num2];
+            }
+            array[i2++] = buf[num2++];
+            return array;
+        }
+
+        public void SendData(Package pack)
+        {
+            byte[] array = pack.Combin();
+            if (array == null || array.Length == 0) return;
+            byte[] buffer = Transfer(array);
+            serialPort.Write(buffer, 0, buffer.Length);
+        }
+
+        /// <summary>
+        /// The second byte of an escape pair. Transfer and ReTransfer both depend on this order.
+        /// </summary>
+        public byte[] Tran = new byte[]{0xFD, 0xFE, byte.MaxValue};
+        protected SerialPort serialPort;
+        protected byte[] Buffer = new byte[102400];
+        protected int startBufPos = 0;
+
+        protected int endBufPos = 0;
+    }
+}
