@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using ERPInterface.Model;
 using System.Windows.Forms;
-using ClientSys.code;
 using RemotingUtility;
 
 using ClientSys;

@@ -1,0 +1,72 @@
+using System;
+using DeviceDriver;
+using DeviceDriver.CommModule;
+using Xunit;
+
+namespace Tests
+{
+    public class DeviceDriverTests
+    {
+        /// <summary>Reaches CommMgr's own escaping and frame search, which the serial link uses.</summary>
+        private class FrameReader : CommMgr
+        {
+            public byte[] Escape(byte[] frame) { return Transfer(frame); }
+
+            public Package Receive(byte[] wire)
+            {
+                Array.Copy(wire, 0, Buffer, endBufPos, wire.Length);
+                endBufPos += wire.Length;
+                return FindFrame();
+            }
+        }
+
+        [Fact]
+        public void CombinedPackageReadsBackByItsTypeByte()
+        {
+            byte[] frame = new CommitExPack { bSource = 5, CZType = 2 }.Combin();
+            Assert.Equal(new byte[] { 0x7D, 0x21, 5, 2, 0x7E }, frame);
+
+            Package pack = Package.GetPackageByBuffer(frame);
+            Assert.IsType<CommitExPack>(pack);
+            Assert.Equal(EPackageType.提交操作指令, pack.PackType);
+            Assert.Equal(5, pack.bSource);
+            Assert.Equal(2, pack.CZType);
+
+            byte[] scan = { 0x7D, 0x20, 1, 1, (byte)'6', (byte)'9', (byte)'0', 0, 0x7E };
+            SaoMaPack saoMa = Assert.IsType<SaoMaPack>(Package.GetPackageByBuffer(scan));
+            Assert.Equal("690", saoMa.sBarCode);
+            Assert.Null(Package.GetPackageByBuffer(new byte[] { 0x7D, 0x55, 1, 1, 0x7E }));
+        }
+
+        [Fact]
+        public void FrameBytesAreEscapedAndRestored()
+        {
+            var reader = new FrameReader();
+            byte[] reply = new YingDaExPack { bSource = 0x7D, CZType = 1, YDResult = 0x7E, DataContent = "\u007F" }.Combin();
+            byte[] wire = reader.Escape(reply);
+            Assert.Equal(new byte[] { 0x7D, 0x30, 0x7F, 0xFD, 1, 0x7F, 0xFE, 0x7F, 0xFF, 0x7E }, wire);
+
+            // Noise before the frame is skipped; the frame comes back unescaped.
+            byte[] received = new byte[wire.Length + 2];
+            received[0] = 0x11;
+            received[1] = 0x22;
+            wire.CopyTo(received, 2);
+            Package pack = reader.Receive(received);
+            Assert.IsType<YingDaExPack>(pack);
+            Assert.Equal(0x7D, pack.bSource);
+            Assert.Equal(EPackageType.操作应答, pack.PackType);
+        }
+
+        [Fact]
+        public void ScannedCodePaymentRefusesAZeroAmount()
+        {
+            string error;
+            Assert.False(new SwiftpassInterface().Pay(0m, "1", "130000000000000000", DateTime.Now, out error));
+            Assert.Equal("金额不能为0！", error);
+
+            string shown;
+            Assert.False(new FuioupassInterface().Pay("POS1", 0, "1", "130000000000000000", "cashier", out error, out shown));
+            Assert.Equal("金额不能为0,或者最小金额小于分！", shown);
+        }
+    }
+}
