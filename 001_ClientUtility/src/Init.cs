@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using DBUtil;
-using Model;
+using ERPInterface.Model;
 using ClientSys;
 using RemotingUtility;
 using System.Windows.Forms;

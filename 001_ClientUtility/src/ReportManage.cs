@@ -3,7 +3,7 @@ using System.Collections;
 using System.Xml;
 
 using System.Windows.Forms;
-using Model;
+using ERPInterface.Model;
 using ClientSys;
 
 namespace ClientUtility

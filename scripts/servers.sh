@@ -1,0 +1,115 @@
+#!/usr/bin/env bash
+# Starts and stops the servers the client needs on this machine: MariaDB (standing in for the
+# store's SQL Server) with a private data folder under out/, loaded from db/, and the
+# application server stand-in out/AppServer.exe (build it first: dotnet build).
+#   scripts/servers.sh start [--sample]   (--sample or SAMPLE=1 also loads tests/data/sample.sql)
+#   scripts/servers.sh stop
+# Idempotent: start restarts nothing that runs, but always reloads the database; stop is safe
+# when nothing runs.
+set -euo pipefail
+
+ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
+OUT="$ROOT/out"
+DATA="$OUT/mariadb"
+SOCK="$OUT/mariadb.sock"
+DB_PID="$OUT/mariadb.pid"
+APP_PID="$OUT/appserver.pid"
+DB_PORT=3407
+APP_PORT=8085
+DATABASE=store
+
+mysql_cli() { mysql --no-defaults --socket="$SOCK" -uroot "$@"; }
+
+alive() { [ -f "$1" ] && kill -0 "$(cat "$1")" 2>/dev/null; }
+
+port_open() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+
+start_mariadb() {
+    if ! command -v mysqld >/dev/null 2>&1 && [ ! -x /usr/sbin/mysqld ]; then
+        echo "servers: installing mariadb-server"
+        apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mariadb-server >/dev/null
+    fi
+    export PATH="$PATH:/usr/sbin"
+    if [ ! -d "$DATA/mysql" ]; then
+        echo "servers: creating the data folder $DATA"
+        mkdir -p "$DATA"
+        mysql_install_db --no-defaults --datadir="$DATA" --user="$(id -un)" --auth-root-authentication-method=normal >"$OUT/mariadb-install.log" 2>&1 \
+            || { cat "$OUT/mariadb-install.log"; exit 1; }
+    fi
+    if ! alive "$DB_PID"; then
+        echo "servers: starting MariaDB on 127.0.0.1:$DB_PORT"
+        # Non-strict mode, as SQL Server converts '' to 0 where a number is wanted.
+        mysqld --no-defaults --datadir="$DATA" --socket="$SOCK" --pid-file="$DB_PID" \
+            --port="$DB_PORT" --bind-address=127.0.0.1 --lower-case-table-names=1 \
+            --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
+            --sql-mode=NO_ENGINE_SUBSTITUTION \
+            --log-error="$OUT/mariadb.err" --skip-log-bin --user="$(id -un)" >/dev/null 2>&1 &
+        for _ in $(seq 1 60); do
+            mysql_cli -e "select 1" >/dev/null 2>&1 && break
+            sleep 0.5
+        done
+        mysql_cli -e "select 1" >/dev/null 2>&1 || { echo "servers: MariaDB did not start"; tail -20 "$OUT/mariadb.err"; exit 1; }
+    fi
+}
+
+load_database() {
+    echo "servers: loading database $DATABASE from db/"
+    mysql_cli -e "drop database if exists \`$DATABASE\`; create database \`$DATABASE\` character set utf8mb4 collate utf8mb4_general_ci"
+    local f
+    for f in "$ROOT"/db/*.sql; do
+        [ -e "$f" ] || continue
+        mysql_cli --default-character-set=utf8mb4 "$DATABASE" <"$f" || { echo "servers: failed in $f"; exit 1; }
+    done
+    if [ "${SAMPLE:-0}" = 1 ]; then
+        echo "servers: loading tests/data/sample.sql"
+        mysql_cli --default-character-set=utf8mb4 "$DATABASE" <"$ROOT/tests/data/sample.sql" || { echo "servers: failed in sample.sql"; exit 1; }
+    fi
+}
+
+start_appserver() {
+    if alive "$APP_PID"; then return; fi
+    [ -f "$OUT/AppServer.exe" ] || { echo "servers: $OUT/AppServer.exe is missing: run dotnet build first"; exit 1; }
+    echo "servers: starting AppServer on 127.0.0.1:$APP_PORT"
+    (cd "$OUT" && MONO_IOMAP=all exec mono "$OUT/AppServer.exe" >"$OUT/appserver.log" 2>&1) &
+    echo $! >"$APP_PID"
+    for _ in $(seq 1 60); do
+        port_open "$APP_PORT" && return
+        alive "$APP_PID" || break
+        sleep 0.5
+    done
+    echo "servers: AppServer did not start"; cat "$OUT/appserver.log"; exit 1
+}
+
+stop_all() {
+    if alive "$APP_PID"; then
+        kill "$(cat "$APP_PID")" 2>/dev/null || true
+        for _ in $(seq 1 20); do alive "$APP_PID" || break; sleep 0.25; done
+        alive "$APP_PID" && kill -9 "$(cat "$APP_PID")" 2>/dev/null || true
+        echo "servers: AppServer stopped"
+    fi
+    rm -f "$APP_PID"
+    if alive "$DB_PID"; then
+        local pid; pid="$(cat "$DB_PID")"
+        kill "$pid" 2>/dev/null || true
+        for _ in $(seq 1 60); do kill -0 "$pid" 2>/dev/null || break; sleep 0.5; done
+        echo "servers: MariaDB stopped"
+    fi
+    rm -f "$DB_PID"
+}
+
+case "${1:-}" in
+    start)
+        [ "${2:-}" = "--sample" ] && SAMPLE=1
+        mkdir -p "$OUT"
+        start_mariadb
+        load_database
+        start_appserver
+        ;;
+    stop)
+        stop_all
+        ;;
+    *)
+        echo "usage: $0 start [--sample] | stop" >&2
+        exit 2
+        ;;
+esac
