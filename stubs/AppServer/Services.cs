@@ -139,6 +139,16 @@ namespace AppServer
             return Guard("DataSetLoad", () => Db.Load(Session.Get(hostName).Database, tableName, sql));
         }
 
+        public DataSet DataSetLoad(string hostName, string[] tableNames, string[] sqls)
+        {
+            return Guard("DataSetLoad", () =>
+            {
+                DataSet ds = new DataSet();
+                for (int i = 0; i < tableNames.Length; i++) ds.Merge(Db.Load(Session.Get(hostName).Database, tableNames[i], sqls[i]));
+                return ds;
+            });
+        }
+
         public DataSet DataSetLoadByPage(string hostName, string tableName, string sql, int startRow, int maxRows)
         {
             return Guard("DataSetLoadByPage", () => Db.Load(Session.Get(hostName).Database, tableName, sql, Math.Max(0, startRow), maxRows <= 0 ? int.MaxValue : maxRows));

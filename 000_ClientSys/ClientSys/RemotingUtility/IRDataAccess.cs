@@ -12,6 +12,8 @@ namespace RemotingUtility
     {
         /// <summary>Runs the query and returns its rows in a table of the given name.</summary>
         DataSet DataSetLoad(string hostName, string tableName, string sql);
+        /// <summary>Runs each query and returns its rows in a table of the name at the same index.</summary>
+        DataSet DataSetLoad(string hostName, string[] tableNames, string[] sqls);
         /// <summary>Rows startRow .. startRow+maxRows-1 of the query, in a table of the given name.</summary>
         DataSet DataSetLoadByPage(string hostName, string tableName, string sql, int startRow, int maxRows);
         /// <summary>Writes the changed rows of each named table back to the same-named table in one transaction.</summary>

@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ClientSys;
 using ClientUtility;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 namespace P050.M010
 {
     public partial class F001 : FormBase

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ClientSys;
-using ClientManage;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
@@ -18,11 +17,9 @@ using DeviceDriver;
 using ClientUtility;
 using System.Runtime.Remoting.Messaging;
 using System.Xml.Serialization;
-using ClientSys.ClientModules;
 using DateEdit = HX.PublicModule.DateEdit;
 using DevExpress.XtraPrinting;
 using System.Net.Sockets;
-using DevInterface;
 
 
 namespace P050.M010

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using ClientSys;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -152,7 +152,7 @@ namespace P050.M010
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
             this.txt_Description = new DevExpress.XtraEditors.MemoEdit();
             this.txt_Description0 = new P001.M080.TextEditDecimal();
-            this.txt_Code = new MIVETRO.PublicModule.CardNumEdit();
+            this.txt_Code = new HX.PublicModule.CardNumEdit();
             this.lb_Code = new DevExpress.XtraEditors.LabelControl();
             this.gcPay = new DevExpress.XtraGrid.GridControl();
             this.gvPay = new DevExpress.XtraGrid.Views.Grid.GridView();

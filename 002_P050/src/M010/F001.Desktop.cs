@@ -4,8 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ClientSys;
-using MIVETRO.PublicModule;
-using ClientUtil;
+using HX.PublicModule;
 using DeviceDriver;
 using System.Drawing.Printing;
 using P005.Common;
@@ -16,10 +15,6 @@ namespace P050.M010
 
         #region 获取折扣
 
-        private static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("'", "''");
-        }
 
         private Decimal GetRefPrice(int GCodeID, Decimal rp)
         {

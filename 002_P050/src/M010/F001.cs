@@ -10,10 +10,9 @@ using ClientSys;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using RefreshClientComboBox;
 namespace P050.M010
 {
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         #region //成员定义
         System.DateTime nowDate;
@@ -34,7 +33,7 @@ namespace P050.M010
         private DevExpress.XtraEditors.PanelControl panelControl3;
         private DevExpress.XtraGrid.GridControl gcPay;
         private DevExpress.XtraGrid.Views.Grid.GridView gvPay;
-        private MIVETRO.PublicModule.CardNumEdit txt_Code;
+        private HX.PublicModule.CardNumEdit txt_Code;
         private DevExpress.XtraEditors.LabelControl lb_Code;
         private DevExpress.XtraEditors.ButtonEdit txt_SheetCode;
         private DevExpress.XtraEditors.TextEdit txt_Username;

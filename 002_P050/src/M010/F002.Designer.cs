@@ -31,12 +31,12 @@ namespace P050.M010
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F002));
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            this.se_GoodsGroup = new MIVETRO.PublicModule.SelectEdit();
+            this.se_GoodsGroup = new HX.PublicModule.SelectEdit();
             this.btn_Search = new DevExpress.XtraEditors.SimpleButton();
-            this.selPosGuide = new MIVETRO.PublicModule.SelectEdit();
-            this.selTeamName = new MIVETRO.PublicModule.SelectEdit();
+            this.selPosGuide = new HX.PublicModule.SelectEdit();
+            this.selTeamName = new HX.PublicModule.SelectEdit();
             this.de_Start = new DevExpress.XtraEditors.DateEdit();
-            this.selPosName = new MIVETRO.PublicModule.SelectEdit();
+            this.selPosName = new HX.PublicModule.SelectEdit();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
             this.lue_MarkName = new DevExpress.XtraEditors.LookUpEdit();
             this.cboIsAcc = new DevExpress.XtraEditors.ImageComboBoxEdit();

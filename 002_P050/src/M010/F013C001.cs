@@ -16,7 +16,6 @@ using DevExpress.XtraGrid;
 
 using P001.M080;
 
-using ClientSys.Properties;
 
 using ImageUtil;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using ClientSys;
 using ClientUtility;
 using DevExpress.XtraEditors;

@@ -599,7 +599,7 @@ namespace P050.M010
         {
             // Unsaved changes are offered for save first. Cancel keeps the current rows and skips
             // the reload.
-            if (DataSetChange() == DialogResult.Cancel)
+            if (DataSetChange() == (int)DialogResult.Cancel)
             {
                 return;
             }

@@ -35,7 +35,7 @@ namespace P050.M010
             this.tePosName = new DevExpress.XtraEditors.TextEdit();
             this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
             this.teLocName = new DevExpress.XtraEditors.TextEdit();
-            this.teCardNum = new MIVETRO.PublicModule.CardNumEdit();
+            this.teCardNum = new HX.PublicModule.CardNumEdit();
             ((System.ComponentModel.ISupportInitialize)(this.icbeStatus.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.teBalance.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.teTel.Properties)).BeginInit();
@@ -257,7 +257,7 @@ namespace P050.M010
         private DevExpress.XtraEditors.TextEdit teBalance;
         private DevExpress.XtraEditors.TextEdit teTel;
         private DevExpress.XtraEditors.TextEdit teName;
-        private MIVETRO.PublicModule.CardNumEdit teCardNum;
+        private HX.PublicModule.CardNumEdit teCardNum;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.LabelControl labelControl5;

@@ -8,7 +8,6 @@ namespace P050.M010
     using System.Windows.Forms;
 
     using ClientSys;
-    using ClientSys.CliMessageDefine;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;

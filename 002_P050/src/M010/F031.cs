@@ -465,7 +465,7 @@ namespace P050.M010
         }
 
         private DevExpress.XtraEditors.SimpleButton btnSelect;
-        private MIVETRO.PublicModule.CardNumEdit txtCode;
+        private HX.PublicModule.CardNumEdit txtCode;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.SimpleButton btnUse;
         private DevExpress.XtraEditors.PanelControl pc_Main;
@@ -489,7 +489,7 @@ namespace P050.M010
         private void InitializeComponent()
         {
             this.btnSelect = new DevExpress.XtraEditors.SimpleButton();
-            this.txtCode = new MIVETRO.PublicModule.CardNumEdit();
+            this.txtCode = new HX.PublicModule.CardNumEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.btnUse = new DevExpress.XtraEditors.SimpleButton();
             this.pc_Main = new DevExpress.XtraEditors.PanelControl();

@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
 
 namespace P050.M020
 {
-    public class F002 : MIVETRO.PublicModule.FormBase
+    public class F002 : HX.PublicModule.FormBase
     {
 
         private System.Windows.Forms.BindingSource bsMain = new BindingSource();

@@ -1,6 +1,6 @@
 namespace P050.M020
 {
-    partial class F002C001 : P050.M010.F002C000
+    partial class F002C001 : P050.M020.F002C000
     {
         private RemotingUtility.IRDataAccess da = ClientSys.User.RemotingFactory.CreatePDataAccess();
         System.Windows.Forms.BindingSource bsHeader = null;

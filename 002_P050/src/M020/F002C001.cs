@@ -12,11 +12,10 @@ using ClientUtility;
 using DevExpress.XtraEditors;
 using P001.M080;
 using ImageUtil;
-using DeviceDriver.Device;
 using ClientSys;
 namespace P050.M020
 {
-    public partial class F002C001 : P050.M010.F002C000
+    public partial class F002C001 : P050.M020.F002C000
     {
         public F002C001()
         {
@@ -328,10 +327,10 @@ namespace P050.M020
                 }
 
 
-                frm = (F001)SheetManage.CreateInstance("P001.DLL", "P001.M070.F001", new object[] { ht });
+                frm = (P001.M070.F001)SheetManage.CreateInstance("P001.DLL", "P001.M070.F001", new object[] { ht });
                 if (frm != null)
                 {
-                    frm.importEvent += new F001.ImportEvent(importEvent);
+                    frm.importEvent += new P001.M070.F001.ImportEvent(importEvent);
                     frm.MdiParent = ClientSys.User.ParentForm;
                     frm.Show();
                 }

@@ -6,13 +6,10 @@ using DevExpress.XtraEditors;
 using P001.M010;
 using P001.M080;
 using ClientSys;
-using ClientSys.MySqlDataAccess;
 using RemotingUtility;
 using DevReport;
 using ClientUtility;
 using ImageUtil;
-using P005.M090;
-using P005.M100;
 using DeviceDriver;
 
 namespace P050.M020

@@ -55,7 +55,7 @@ namespace P050.M020
         private DevExpress.XtraEditors.CheckEdit ce_GiftsMultiple;
         private IRDataAccess da = null;
         private MessageBoxForm msgForm = null;
-        private F001 frm = null;
+        private P001.M070.F001 frm = null;
         private string rangName = "";        //操作 表名 
         private string reportID = "";        //操作 报表ID
         /// <summary>
@@ -722,11 +722,11 @@ namespace P050.M020
                     }
                     // The import form is created by name from its assembly and stays open until an
                     // import succeeds.
-                    frm = (F001)ClientUtility.SheetManage.CreateInstance("P001.DLL", "P001.M070.F001",
+                    frm = (P001.M070.F001)ClientUtility.SheetManage.CreateInstance("P001.DLL", "P001.M070.F001",
                                                                                  new object[] { mhashtable });
                     if (frm != null)
                     {
-                        frm.importEvent += new F001.ImportEvent(importEvent);
+                        frm.importEvent += new P001.M070.F001.ImportEvent(importEvent);
                         frm.MdiParent = ClientSys.User.ParentForm;
                         frm.Show();
                     }

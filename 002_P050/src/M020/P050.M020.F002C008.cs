@@ -47,7 +47,7 @@ namespace P050.M020
 		private DevExpress.XtraEditors.LabelControl labelControl1;
 		private IRDataAccess da = ClientSys.User.RemotingFactory.CreatePDataAccess();
 		private MessageBoxForm msgForm = null;
-		private F001 frm = null;
+		private P001.M070.F001 frm = null;
 		private string rangName = "";
 		private string reportID = "";
 		private Hashtable htRang = new Hashtable();
@@ -542,10 +542,10 @@ namespace P050.M020
 					{
 						columns.Add(templateRow["ENName"].ToString(), templateRow["CHName"]);
 					}
-					this.frm = (F001)SheetManage.CreateInstance("P001.DLL", "P001.M070.F001", new object[] { columns });
+					this.frm = (P001.M070.F001)SheetManage.CreateInstance("P001.DLL", "P001.M070.F001", new object[] { columns });
 					if (this.frm != null)
 					{
-						this.frm.importEvent += new F001.ImportEvent(this.importEvent);
+						this.frm.importEvent += new P001.M070.F001.ImportEvent(this.importEvent);
 						this.frm.MdiParent = ClientSys.User.ParentForm;
 						this.frm.Show();
 					}

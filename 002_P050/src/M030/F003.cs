@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DeviceDriver;
 using DevExpress.XtraGrid.Columns;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using ImageUtil;
 using DevExpress.XtraEditors;
 using ClientUtility;
@@ -31,7 +31,7 @@ namespace P050.M030
 		private DevExpress.XtraEditors.LabelControl labelControl1;
 		private DevExpress.XtraEditors.ButtonEdit txt_SheetCode;
 		private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand2;
-		private MIVETRO.PublicModule.TextEditEx txt_PosName;
+		private HX.PublicModule.TextEditEx txt_PosName;
 
         private DevExpress.XtraGrid.GridControl gc_Detail;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridView gv_Detail;
@@ -57,7 +57,7 @@ namespace P050.M030
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn ColRelName;
         private P001.M080.RepositoryItemTextEditDecimal rite_Quantity;
         private P001.M080.RepositoryItemTextEditDecimal rite_Amount;
-        private MIVETRO.PublicModule.TextEditEx VipCode;
+        private HX.PublicModule.TextEditEx VipCode;
         private DevExpress.XtraEditors.TextEdit VipName;
         private DevExpress.XtraEditors.TextEdit VipMoblie;
         private DevExpress.XtraEditors.LabelControl labelControl7;
@@ -335,8 +335,8 @@ namespace P050.M030
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.txt_SheetCode = new DevExpress.XtraEditors.ButtonEdit();
             this.gridBand2 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.txt_PosName = new MIVETRO.PublicModule.TextEditEx();
-            this.VipCode = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_PosName = new HX.PublicModule.TextEditEx();
+            this.VipCode = new HX.PublicModule.TextEditEx();
             this.gc_Detail = new DevExpress.XtraGrid.GridControl();
             this.gv_Detail = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.gridBand1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();

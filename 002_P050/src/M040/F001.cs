@@ -3,12 +3,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using P001.M010;
-using P001.M020;
-using P001.M030;
 using P001.M060;
 using P001.M080;
 using DevReport;
@@ -19,7 +17,7 @@ using ClientUtility;
 
 namespace P050.M040
 {
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         #region 变量区
         /// <summary>

@@ -7,12 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
+using DateEdit = DevExpress.XtraEditors.DateEdit;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ClientUtility;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001.M080;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -24,7 +25,7 @@ namespace P050.M050
     /// <summary>
     /// 50050、商场店铺对账单_F001
     /// </summary>
-    public class F001 : MIVETRO.PublicModule.FormBase
+    public class F001 : HX.PublicModule.FormBase
     {
         private DevExpress.XtraGrid.GridControl gc;
         private DevExpress.XtraGrid.Views.Grid.GridView gv;

@@ -7,7 +7,7 @@ namespace P050.M060
 	/// <summary> 
 	/// F001 的摘要说明。
 	/// </summary>
-	public class F001 : MIVETRO.PublicModule.FormBase
+	public class F001 : HX.PublicModule.FormBase
 	{
 		private DevExpress.XtraEditors.ButtonEdit txt_SheetCode;
 		private DevExpress.XtraEditors.LabelControl labelControl1;

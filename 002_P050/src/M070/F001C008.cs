@@ -5,7 +5,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using RemotingUtility;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001.M070;
 using ClientUtility;
 

@@ -4,8 +4,8 @@ namespace P050.M080
     using System.Drawing;
     using System.Windows.Forms;
     using DevExpress.XtraTab;
-    using ClientSys.User;
-    using MIVETRO.PublicModule;
+    using static ClientSys.User;
+    using HX.PublicModule;
 
     public class F001 : FormBase
     {

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using RemotingUtility;
 using P001.M010;
 using System.Collections;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 
 namespace P050.M090
 {

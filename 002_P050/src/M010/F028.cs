@@ -1,0 +1,36 @@
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace P050.M010
+{
+    /// <summary>
+    /// 选择会员卡: the member cards that a code, phone or help code matched; the chosen card comes
+    /// back as SelectRow with DialogResult.OK.
+    /// </summary>
+    public class F028 : XtraForm
+    {
+        public DataRow SelectRow = null;
+        readonly BindingSource bs = new BindingSource();
+
+        public F028(DataSet dsCard)
+        {
+            bs.DataSource = dsCard.Tables[0];
+            SaleDialog.Frame(this, "选择会员卡", 620, 320);
+            SaleDialog.Buttons(this, Pick);
+            GridView gv = SaleDialog.Grid(this, bs, "CardCode:卡号", "CardName:卡类型", "VIPCode:会员编号", "VIPName:会员姓名",
+                "Sex:性别", "Point:积分");
+            gv.DoubleClick += (s, e) => Pick();
+            gv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) Pick(); };
+        }
+
+        void Pick()
+        {
+            DataRowView r = bs.Current as DataRowView;
+            if (r == null) return;
+            SelectRow = r.Row;
+            DialogResult = DialogResult.OK;
+        }
+    }
+}

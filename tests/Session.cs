@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The tests that use the session (User) or the servers run one at a time in this collection.
+    /// The servers (MariaDB with db/ and tests/data/sample.sql, the AppServer stand-in) are
+    /// started by scripts/test.sh.
+    /// </summary>
+    [CollectionDefinition("Session")]
+    public class SessionCollection
+    {
+    }
+
+    internal static class Session
+    {
+        public const string Database = "store";
+        public const string CashierCode = "1001";
+        public const string CashierPassword = "1001";
+
+        /// <summary>Connects as Client.exe does and logs the seeded cashier in through the login window's own path.</summary>
+        public static void LoginCashier()
+        {
+            Client.Program.Connect();
+            if (User.UserCode == CashierCode && User.PosLoginUser != null) return;
+            string message;
+            Assert.True(new LoginForm(Database).Login(CashierCode, CashierPassword, out message), message);
+            Assert.True(PermissionManage.LoadPermission());
+            Assert.True(SysOptionManage.LoadSysOption());
+        }
+    }
+
+    /// <summary>
+    /// Answers the dialogs a call opens: a Windows Forms timer runs on the test's thread inside
+    /// each modal loop, records the text of every message box and closes it with Answer, and
+    /// hands any other new window to the test's handler.
+    /// </summary>
+    internal sealed class DialogDriver : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+        private readonly HashSet<Form> handled = new HashSet<Form>();
+        public readonly List<string> Messages = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
+
+        public DialogDriver(Action<Form> onWindow = null)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Visible || handled.Contains(form)) continue;
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null)
+                    {
+                        Messages.Add((string)text.GetValue(form));
+                        form.DialogResult = Answer;
+                    }
+                    else if (onWindow != null)
+                    {
+                        // Run outside this tick, so that the dialogs the handler opens are answered too.
+                        handled.Add(form);
+                        form.BeginInvoke((Action)(() => onWindow(form)));
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}

@@ -1,0 +1,81 @@
+-- Sample data for trying and testing, loaded after db/: goods with stock in storage 1, a member
+-- with a card, a stored-value card, a coupon, a promotion at POS 1 and one posted sale.
+SET NAMES utf8mb4;
+
+INSERT INTO FGD_Brand (ID, Code, Name, HelpCode, IsDeleted) VALUES (1, 'B01', '示例品牌', 'SLPP', 0);
+INSERT INTO FGD_BrandBigType (ID, Code, Name, IsDeleted) VALUES (1, '1', '服装', 0);
+INSERT INTO FGD_BrandMidType (ID, Code, Name, IsDeleted) VALUES (1, '11', '上装', 0), (2, '12', '下装', 0);
+INSERT INTO FGD_BrandSmallType (ID, Code, Name, IsDeleted) VALUES (1, '111', 'T恤', 0), (2, '121', '长裤', 0);
+INSERT INTO FGD_DivisionType (ID, Code, Name, IsDeleted) VALUES (1, '01', '男装', 0);
+INSERT INTO FGD_SeriesType (ID, Code, Name, IsDeleted) VALUES (1, '01', '基础', 0);
+INSERT INTO FGD_PostSeasonType (ID, Code, Name, IsDeleted) VALUES (1, '01', '夏', 0);
+INSERT INTO FGD_DecadeType (ID, Code, Name, IsDeleted) VALUES (1, '2024', '2024', 0);
+INSERT INTO FGD_SeasonType (ID, Code, Name, IsDeleted) VALUES (1, '01', '春夏', 0);
+INSERT INTO FGD_GenderType (ID, Code, Name, IsDeleted) VALUES (1, '01', '男', 0);
+INSERT INTO FGD_StoryType (ID, Code, Name, IsDeleted) VALUES (1, '01', '日常', 0);
+INSERT INTO FGD_ChannelType (ID, Code, Name, IsDeleted) VALUES (1, '01', '直营', 0);
+INSERT INTO FGD_FabricType (ID, Code, Name, IsDeleted) VALUES (1, '01', '棉', 0);
+INSERT INTO FGD_GoodsColor (ID, Code, Name, HelpCode, ColorGroupID, IsDeleted) VALUES (1, '01', '黑色', 'HS', 1, 0), (2, '02', '白色', 'BS', 1, 0);
+INSERT INTO FOR_StorageBrand (StoID, BrandID) VALUES (1, 1);
+INSERT INTO FOT_RelatedUnit (RelID, RelCode, RelName, CSTypeID, UnitTypeID, UnitSubTypeID, IsDeleted) VALUES (1, 'S01', '示例供应商', '2', 1, 1, 0);
+
+INSERT INTO FGT_GoodsGroup (GoodsGroupID, GoodsGroupCode, GoodsGroupName, HelpCode, Unit, RelID, ColorGroupID, GSizeGID, VIPPrice, Price, GoodsProperty3, GoodsStatusID, BrandID, OnLineDate, IsDeleted) VALUES
+  (1, 'T001', '圆领T恤', 'YLTX', '件', 1, 1, 1, 89, 99, 1, 0, 1, '2024-03-01', 0),
+  (2, 'K001', '休闲长裤', 'XXCK', '条', 1, 1, 1, 179, 199, 1, 0, 1, '2024-03-01', 0);
+INSERT INTO FGR_GoodsGroupSize (SizeID, GSizeGID, SizeCode, SizeName, ShowOrder) VALUES (1, 1, 'S', 'S', 1), (2, 1, 'M', 'M', 2), (3, 1, 'L', 'L', 3);
+INSERT INTO FGT_Goods (GoodsID, GoodsCode, GoodsName, GoodsGroupID, ColorID, Color, Unit, Price, BuyPrice, BrandID, DivisionID, BBTypeID, BMTypeID, BSTypeID,
+  SeriesID, PostSeasonID, DecadeID, SeasonID, GenderID, StoryID, ChannelID, FabricID, IsNoGoods, GoodsProperty1, GoodsProperty2, GoodsProperty3, HelpCode, OnLineDate, IsDeleted) VALUES
+  (1, 'T00101', '圆领T恤 黑色', 1, 1, '黑色', '件', 99, 40, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 1, 'YLTXHS', '2024-03-01', 0),
+  (2, 'T00102', '圆领T恤 白色', 1, 2, '白色', '件', 99, 40, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 1, 'YLTXBS', '2024-03-01', 0),
+  (3, 'K00101', '休闲长裤 黑色', 2, 1, '黑色', '条', 199, 80, 1, 1, 1, 2, 2, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 1, 'XXCKHS', '2024-03-01', 0);
+INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price, Discount, IsDeleted) VALUES
+  (1, 'T00101S', 1, 1, '6900000000011', 99, 100, 0), (2, 'T00101M', 1, 2, '6900000000028', 99, 100, 0),
+  (3, 'T00102M', 2, 2, '6900000000035', 99, 100, 0), (4, 'K00101M', 3, 2, '6900000000042', 199, 100, 0),
+  (5, 'K00101L', 3, 3, '6900000000059', 199, 100, 0);
+INSERT INTO bp_jxc_new (StoID, GCodeID, BalQuantity, YLQuantity, LocID) VALUES
+  (1, 1, 10, 0, 1), (1, 2, 10, 0, 1), (1, 3, 8, 0, 1), (1, 4, 5, 2, 1), (1, 5, 5, 0, 1);
+INSERT INTO GoodsGroupJF (GoodsGroupID, POSID, IsAllow) VALUES (1, 1, 1), (2, 1, 1);
+INSERT INTO GoodsMsgDetail (GoodsGroupID, MsgName1, MsgName2, MsgName3, ImgPath) VALUES (1, '纯棉', '常规版型', '可机洗', '');
+
+-- A member with a card (runs out in 20 days, so it shows in the reminder), a stored-value card and a coupon.
+INSERT INTO FCD_CardType (ID, Code, Name, PeriodDate, IsShare, IsVisible, OneAmount, IsAutoOpen, Discount, IsDeleted) VALUES
+  (1, '01', '普通会员卡', 2, 1, 1, 500, 1, 95, 0);
+INSERT INTO FCT_VIP (VIPID, VIPCode, VIPName, Sex, Birthday, Mobile, Tel, HelpCode, WXUserName, LocID, AreaID, RegionID, Status, CreateDate) VALUES
+  (1, 'V0001', '张三', '男', '1990-05-20', '13800000001', '', 'ZS', '', 1, 1, 1, 1, '2024-01-01');
+INSERT INTO FCT_Card (CardID, CardCode, CardTypeID, VIPID, CardStatusID, CreateDate, ValidDate, LocID, PosID) VALUES
+  (1, 'C0001', 1, 1, 1, '2024-01-01', CURDATE() + INTERVAL 20 DAY, 1, 1);
+INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted) VALUES (1, '01', '储值卡', NULL, 500, 'True', 0);
+INSERT INTO VC_ValueCard (VCID, VCCode, SerialNum, CardNum, TypeID, CardID, StatusID, Balance, ClientName, ClientMobile, ClientBirthday, ClientCardNo, SheetLocID, PosID, CreateDate) VALUES
+  (1, 'VC0001', 'SN0001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01');
+INSERT INTO VC_Coupons (CouponsID, CouponsCode, CouponsName, CouponsType, LowSaleNum, ReducePrice, CheckGoods, TimeRange, DayNum, BeginDate, EndDate, TotalNum, Received, StatusID, IsDeleted) VALUES
+  (1, 'Q001', '满100减20', 0, 100, 20, 0, 1, 0, '2024-01-01', '2030-12-31', -1, 1, 1, 0);
+INSERT INTO VC_VipCoupon (CouponID, CouponCode, CouponsID, CardID, TimeRange, BeginDate, EndDate, IsUse, IsDeleted) VALUES
+  (1, 'QC0001', 1, 1, 1, '2024-01-01', '2030-12-31', 0, 0);
+INSERT INTO BRR_PosCoupons (CouponsID, PosID) VALUES (1, 1);
+INSERT INTO VC_CouponsRang (CouponsID, RangeID, RangeCode, TypeID, TypeCode, TypeName) VALUES (1, 1, 'A', -1, '*', '全部商品');
+
+-- A promotion in force at POS 1: T-shirts (style T001) at 90 %.
+INSERT INTO BRT_PromotionSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, ModeID, PromTypeID, DiscTypeID,
+  PromPlan, PromPlanName, BeginDate, EndDate, IsEffect, IsVisible, OperateType, PrintCount, Remark) VALUES
+  (1, 'CX000001', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 1, 1, 1, 'P001', 'T恤九折', '2024-01-01', '2030-12-31', 1, 1, 0, 0, '');
+INSERT INTO BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) VALUES
+  (1, 1, 11, 'S', 1, 'T001', '圆领T恤', 90, 1);
+INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (1, 1, 1);
+INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (1, -1, 1), (1, 1, 1);
+
+-- One posted sale at POS 1 with its line and payment, and the mall rates for the statement.
+INSERT INTO BRT_PosSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, StoID, PosID, TeamID, WeatherID, CardID,
+  GuideUserID, RegionID, SaleModelD, IsAcc, Quantity, Amount, DiscountAmount, RemoveCoin, PayAmount, ChangeAmount, CurrencyAmount, Nonperformance,
+  PointsSum, VIPPoint, BillCode, PrintCount, Remark, Description) VALUES
+  (1, 'XS0001000001', '2024-06-01', '2024-06-01 10:00:00', 1, 2, 2, 1, 1, 1, 1, 1, 1, -1, -1, 1, 0, 1, 89.10, 9.90, 0, 89.10, 0, 89.10, 0, 89, 0, '', 0, '', '');
+INSERT INTO BRT_PosSheetDetail (SheetID, DetailID, GCodeID, BarCode, Price, Quantity, Discount, DiscountPrice, Amount, DiscountAmount, RefPrice, BusiTypeId,
+  ModPriceReason, GuideUserID, RegionID, PromQuantity, PSheetID, PSheetCode, PSheetPromPlan, PModeID, IsSetSpecial, Points, Nonperformance, GoodsGroupID, RelID, ShowOrder, Remark, Description) VALUES
+  (1, 1, 1, '6900000000011', 99, 1, 90, 89.10, 89.10, 9.90, 0, 1, -1, -1, -1, 1, 1, 'CX000001', 'P001', 1, 0, 89, 0, 1, 1, 1, '', '');
+INSERT INTO BRT_PosSheetPay (SheetID, DetailID, PaymentID, PaymentCode, PaymentType, PayAmount, CurrencyAmount, NoChangeAmount, ChangeAmount, Points, Isperform, ShowOrder, Remark) VALUES
+  (1, 1, 1, '01', 1, 89.10, 89.10, 0, 0, 0, 1, 1, '');
+INSERT INTO BRT_ActPointSheet (SheetID, SheetCode, SheetDate, PosID, StatusID, BeginDate, EndDate, MakerID, AuditorID) VALUES
+  (1, 'KD000001', '2024-01-01', 1, 1, '2024-01-01', '2030-12-31', 1, 1);
+INSERT INTO BRT_ActPointDetail (SheetID, DetailID, GoodsID, Points, ShowOrder) VALUES (1, 1, 1, 15, 1);
+INSERT INTO BRT_ShopRatioSheet (SheetID, SheetCode, SheetDate, PosID, StatusID, SheetName, BeginDate, EndDate, MakerID, AuditorID, SheetLocID) VALUES
+  (1, 'FT000001', '2024-01-01', 1, 1, '会员卡分摊', '2024-01-01', '2030-12-31', 1, 1, 1);
+INSERT INTO BRT_ShopRatioDetail (SheetID, DetailID, CardTypeID, Ratios, ShowOrder) VALUES (1, 1, 1, 50, 1);
