@@ -11,7 +11,7 @@ trap 'scripts/servers.sh stop >/dev/null 2>&1 || true' EXIT
 scripts/servers.sh start --sample
 
 set +e
-xvfb-run -a mono out/xunit.console.exe out/Tests.dll -noshadow 2>&1 | tee out/test.log
+xvfb-run -a mono out/xunit.console.exe out/Tests.dll -noshadow -appdomains denied 2>&1 | tee out/test.log
 status=${PIPESTATUS[0]}
 set -e
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" out/test.log | tail -1)

@@ -47,7 +47,8 @@ namespace Tests
         private readonly Timer timer = new Timer { Interval = 100 };
         private readonly HashSet<Form> handled = new HashSet<Form>();
         public readonly List<string> Messages = new List<string>();
-        public DialogResult Answer = DialogResult.OK;
+        /// <summary>The answer to a message box; unset, the box's safe choice: OK, or No (Cancel) to a question.</summary>
+        public DialogResult? Answer;
 
         public DialogDriver(Action<Form> onWindow = null)
         {
@@ -60,7 +61,9 @@ namespace Tests
                     if (text != null)
                     {
                         Messages.Add((string)text.GetValue(form));
-                        form.DialogResult = Answer;
+                        MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        form.DialogResult = Answer ?? (buttons == MessageBoxButtons.OK ? DialogResult.OK
+                            : buttons == MessageBoxButtons.OKCancel || buttons == MessageBoxButtons.RetryCancel ? DialogResult.Cancel : DialogResult.No);
                     }
                     else if (onWindow != null)
                     {

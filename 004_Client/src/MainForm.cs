@@ -21,6 +21,7 @@ namespace Client
         {
             Text = ClientSys.Version.DBVerName + " - " + User.UserName;
             IsMdiContainer = true;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             tabbedMdiManager.MdiParent = this;
             MainMenuStrip = BuildMenu();

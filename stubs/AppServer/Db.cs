@@ -129,9 +129,10 @@ namespace AppServer
             return ds;
         }
 
+        /// <summary>As ExecuteScalar: the first column of the first row, DBNull for a NULL, null when there is no row.</summary>
         public static object Scalar(string database, string sql)
         {
-            object value = "";
+            object value = null;
             Run(database, c =>
             {
                 using (var cmd = new MySqlCommand(Prepare(database, sql), c))

@@ -18,7 +18,7 @@ namespace RemotingUtility
         DataSet DataSetLoadByPage(string hostName, string tableName, string sql, int startRow, int maxRows);
         /// <summary>Writes the changed rows of each named table back to the same-named table in one transaction.</summary>
         void DataSetSave(string hostName, DataSet ds, string[] tables);
-        /// <summary>The first column of the first row, or "" when there is none.</summary>
+        /// <summary>The first column of the first row (DBNull for a NULL), or null when there is no row.</summary>
         object GetFieldValue(string hostName, string sql);
         /// <summary>GetFieldValue on a named account set, before login.</summary>
         object GetFieldValuebyDbName(string databaseName, string sql);

@@ -104,6 +104,11 @@ namespace HX.PublicModule
         /// <summary>Chooses the toolbar buttons (by SetButton) from the sheet's state.</summary>
         public virtual void SetBarTool() { }
         public virtual void Search() { }
+        /// <summary>
+        /// The toolbar's Refresh command: reloads the screen's data. It hides Control.Refresh, so
+        /// the window system's repaints do not reload (and ask to save) the screen.
+        /// </summary>
+        public new virtual void Refresh() { }
         public virtual void Print() { }
         public virtual void Add() { }
         public virtual void Delete() { }

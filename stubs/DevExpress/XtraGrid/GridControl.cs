@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid
             Size = new Size(400, 200);
         }
 
-        public object DataSource { get => dataSource; set { dataSource = value; DataChanged(); } }
+        public object DataSource { get => dataSource; set { dataSource = value; FollowMaster(value as BindingSource); DataChanged(); } }
         public string DataMember { get => dataMember; set { dataMember = value ?? ""; DataChanged(); } }
 
         /// <summary>The view shown; the grid's other views (ViewCollection) are kept but not shown.</summary>
@@ -63,6 +63,25 @@ namespace DevExpress.XtraGrid
         internal BindingContext RowsContext => BindingContext ?? (ownContext ?? (ownContext = new BindingContext()));
 
         void DataChanged() { if (initCount == 0) mainView?.DataChanged(); }
+
+        static readonly HashSet<BindingSource> following = new HashSet<BindingSource>();
+
+        /// <summary>
+        /// Mono's BindingSource does not follow its master when its DataSource is another
+        /// BindingSource and its DataMember a relation: the child's rows are read again whenever
+        /// the master's current row changes.
+        /// </summary>
+        static void FollowMaster(BindingSource child)
+        {
+            if (child == null || !(child.DataSource is BindingSource master) || child.DataMember == "" || !following.Add(child)) return;
+            master.CurrentChanged += (s, e) =>
+            {
+                string relation = child.DataMember;
+                if (relation == "") return;
+                child.DataMember = "";
+                child.DataMember = relation;
+            };
+        }
 
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); DataChanged(); }
 

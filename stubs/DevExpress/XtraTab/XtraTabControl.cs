@@ -62,8 +62,11 @@ namespace DevExpress.XtraTab
             UpdateView();
         }
 
-        /// <summary>Rebuilds the headers of the visible pages and shows only the selected page.</summary>
-        internal void UpdateView()
+        /// <summary>
+        /// Rebuilds the headers of the visible pages and shows only the selected page; a hidden
+        /// selected page gives way to the first visible one (silently when initialization ends).
+        /// </summary>
+        internal void UpdateView(bool raise = true)
         {
             if (initCount > 0) return;
             if (selected == null || !selected.PageVisible || !TabPages.Contains(selected))
@@ -74,7 +77,7 @@ namespace DevExpress.XtraTab
                 {
                     var prev = selected;
                     selected = first;
-                    if (first != null) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, first));
+                    if (first != null && raise) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, first));
                 }
             }
             strip.SuspendLayout();
@@ -101,7 +104,7 @@ namespace DevExpress.XtraTab
         {
             if (initCount > 0) initCount--;
             if (initCount == 0 && pending != null && TabPages.Contains(pending)) { selected = pending; pending = null; }
-            UpdateView();
+            UpdateView(false);
         }
     }
 

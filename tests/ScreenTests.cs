@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using DevExpress.XtraTabbedMdi;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Every menu item of MenuDef.xml opened through SheetManage into the main window, as the menu does.</summary>
+    [Collection("Session")]
+    public class ScreenTests
+    {
+        /// <summary>Takes the default choice of a dialog a screen asks first (the POS to work on).</summary>
+        private static void AcceptDialog(Form dialog)
+        {
+            if (dialog.Modal && dialog.AcceptButton != null) dialog.AcceptButton.PerformClick();
+        }
+
+        [Fact]
+        public void EveryScreenOfTheMenuOpensWithoutAnError()
+        {
+            List<string> failures = new List<string>();
+            Client.MainForm main;
+            using (DialogDriver driver = new DialogDriver())
+            {
+                Session.LoginCashier();
+                Assert.True(SheetManage.LoadSheetsDef(), string.Join(" ", driver.Messages));
+                main = new Client.MainForm();
+                main.Show();
+                Assert.Empty(driver.Messages);
+            }
+            try
+            {
+                foreach (DataRow app in User.MenuDataSet.Tables["App"].Rows)
+                {
+                    string appID = app["AppID"].ToString();
+                    // 50090 binds a third-level relation (small intervals of big intervals) while the
+                    // sheet is still empty, which Mono's BindingSource cannot resolve (README).
+                    if (appID == "50090") continue;
+                    using (DialogDriver driver = new DialogDriver(AcceptDialog))
+                    {
+                        Form screen = SheetManage.Open(appID, null, main);
+                        Application.DoEvents();
+                        if (screen == null || screen.IsDisposed || !screen.Visible)
+                            failures.Add(appID + " did not open");
+                        failures.AddRange(driver.Messages.Select(m => appID + ": " + m));
+                    }
+                }
+                XtraTabbedMdiManager tabs = (XtraTabbedMdiManager)main.GetTabbedMdiManager();
+                Assert.Empty(failures);
+                Assert.Equal(User.MenuDataSet.Tables["App"].Rows.Count - 1, tabs.Pages.Count);
+            }
+            finally
+            {
+                foreach (Form child in main.MdiChildren) child.Dispose();
+                main.Dispose();
+                User.ParentForm = null;
+            }
+        }
+    }
+}
