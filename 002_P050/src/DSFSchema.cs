@@ -1,9 +1,24 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Runtime.Serialization;
 
 namespace P050
 {
+    /// <summary>
+    /// A screen's DataSet, sent to the server as a plain DataSet: the server has no copy of the
+    /// screen's class.
+    /// </summary>
+    [Serializable]
+    public class PlainDataSet : DataSet
+    {
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.SetType(typeof(DataSet));
+        }
+    }
+
     /// <summary>
     /// Builds the tables of the screens' DataSets (DSFnnn) from a short description, so that each
     /// DataSet lists only its tables, columns, keys and relations.

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M010
 {
@@ -11,7 +10,7 @@ namespace P050.M010
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF001 : DataSet
+    public class DSF001 : PlainDataSet
     {
         public DSF001()
         {
@@ -37,13 +36,6 @@ namespace P050.M010
                 + "Isperform:b, ShowOrder:i, Remark, PaymentName");
             DSFSchema.AddRelation(this, "FK_BRT_PS_REFERENCE_BRT_PSD", "BRT_PosSheet.SheetID", "BRT_PosSheetDetail.SheetID");
             DSFSchema.AddRelation(this, "FK_BRT_PS_REFERENCE_BRT_PSP", "BRT_PosSheet.SheetID", "BRT_PosSheetPay.SheetID");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

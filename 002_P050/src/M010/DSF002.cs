@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M010
 {
@@ -12,7 +11,7 @@ namespace P050.M010
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF002 : DataSet
+    public class DSF002 : PlainDataSet
     {
         public DSF002()
         {
@@ -39,13 +38,6 @@ namespace P050.M010
                 + "CardID:i, CouponRemark, FirstOrLast");
             DSFSchema.AddTable(this, "BRT_SendCoupon: ID*:i, SheetID:i, CardID:i, CardNum, CouponsID:i, CouponID:i, WelfareID:i, "
                 + "PSheetPromPlan, Quantity:d, SendDate:t");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

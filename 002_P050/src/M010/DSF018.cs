@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M010
 {
@@ -10,7 +9,7 @@ namespace P050.M010
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF018 : DataSet
+    public class DSF018 : PlainDataSet
     {
         public DSF018()
         {
@@ -21,13 +20,6 @@ namespace P050.M010
             DSFSchema.AddTable(this, "BRT_CashAccDetail: SheetID*:i, DetailID*:i, PaymentID:i, AccAmount:d, OKAmount:d, DiffAmount:d, "
                 + "ShowOrder:i, Remark, PaymentCode, PaymentName");
             DSFSchema.AddRelation(this, "FK_BRT_CashAccDetail_BRT_CashAccDetail", "BRT_CashAccSheet.SheetID", "BRT_CashAccDetail.SheetID");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M010
 {
@@ -12,7 +11,7 @@ namespace P050.M010
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF019 : DataSet
+    public class DSF019 : PlainDataSet
     {
         public DSF019()
         {
@@ -39,13 +38,6 @@ namespace P050.M010
                 + "SheetCode, StatusID:i, VCID:i, AddBalance:d, PSheetID:i, PDetailID:i, PromPlan, PromPlanName");
             DSFSchema.AddTable(this, "Card1: CardID:i, CardCode, CardTypeName, VIPCode, VIPName, ValidDate:t");
             DSFSchema.AddTable(this, "Card2: CardID:i, CardCode, CardTypeName, VIPCode, VIPName, Birthday:t");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M010
 {
@@ -10,7 +9,7 @@ namespace P050.M010
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF027 : DataSet
+    public class DSF027 : PlainDataSet
     {
         public DSF027()
         {
@@ -21,13 +20,6 @@ namespace P050.M010
             DSFSchema.AddTable(this, "VC_BalanceCombineDetail: SheetID*:i, DetailID*:i, VCID:i, CardNum, SerialNum, TypeID:i, ClientName, "
                 + "ClientMobile, ClientBirthday:t, ClientCardNo, Balance:d, ShowOrder:i");
             DSFSchema.AddRelation(this, "VC_BalanceCombineSheet_VC_BalanceCombineDetail", "VC_BalanceCombineSheet.SheetID", "VC_BalanceCombineDetail.SheetID");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M020
 {
@@ -11,7 +10,7 @@ namespace P050.M020
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF001 : DataSet
+    public class DSF001 : PlainDataSet
     {
         public DSF001()
         {
@@ -46,13 +45,6 @@ namespace P050.M020
             DSFSchema.AddRelation(this, "BRT_PromotionSheet_BRT_PromotionBind", "BRT_PromotionSheet.SheetID", "BRT_PromotionBind.SheetID");
             DSFSchema.AddRelation(this, "BRT_PromotionSheet_BRT_PromotionDiscount", "BRT_PromotionSheet.SheetID", "BRT_PromotionDiscount.SheetID");
             DSFSchema.AddRelation(this, "BRT_PromotionSheet_BRT_PromotionCoupons", "BRT_PromotionSheet.SheetID", "BRT_PromotionCoupons.SheetID");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M030
 {
@@ -10,7 +9,7 @@ namespace P050.M030
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF002 : DataSet
+    public class DSF002 : PlainDataSet
     {
         public DSF002()
         {
@@ -24,13 +23,6 @@ namespace P050.M030
                 + "GoodsCode, GoodsName, GoodsGroupCode, GoodsGroupName, ColorCode, ColorName, ColorHelpCode, Unit, "
                 + "RelName");
             DSFSchema.AddRelation(this, "BRT_AfterSaleOrderSheet_BRT_AfterSaleOrderDetail", "BRT_AfterSaleOrderSheet.SheetID", "BRT_AfterSaleOrderDetail.SheetID");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M040
 {
@@ -10,7 +9,7 @@ namespace P050.M040
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF001 : DataSet
+    public class DSF001 : PlainDataSet
     {
         public DSF001()
         {
@@ -21,13 +20,6 @@ namespace P050.M040
             DSFSchema.AddTable(this, "BRT_ShopRatioDetail: SheetID*:i, DetailID*:i, CardTypeID:i, Ratios:d, Points:d, ShowOrder:i, "
                 + "CardTypeCode, CardTypeName");
             DSFSchema.AddRelation(this, "BRT_ShopRatioSheet_BRT_ShopRatioDetail", "BRT_ShopRatioSheet.SheetID", "BRT_ShopRatioDetail.SheetID");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

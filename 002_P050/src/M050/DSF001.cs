@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M050
 {
@@ -11,7 +10,7 @@ namespace P050.M050
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF001 : DataSet
+    public class DSF001 : PlainDataSet
     {
         public DSF001()
         {
@@ -20,13 +19,6 @@ namespace P050.M050
                 + "GCodeCode, Quantity:d, Price:d, Amount:d, DiscountAmount:d, ActAmount:d, ShopAmount:d, SumAmount:d");
             DSFSchema.AddTable(this, "ActPoint: GoodsID:i, Points:d, SheetID:i, SheetDate:t");
             DSFSchema.AddTable(this, "ShopRatio: CardID:i, CardCode, CardTypeID:i, Ratios:d, SheetDate:t");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

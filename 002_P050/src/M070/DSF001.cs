@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M070
 {
@@ -11,7 +10,7 @@ namespace P050.M070
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF001 : DataSet
+    public class DSF001 : PlainDataSet
     {
         public DSF001()
         {
@@ -27,13 +26,6 @@ namespace P050.M070
             DSFSchema.AddTable(this, "FOR_PosUser: ID*:i, PosID:i, UserID:i, LocID:i, Cashier:i, MinDiscount:d, IsDeleted:b, Return:b, "
                 + "RePrint:b, CancelSheet:b, ModData:b, DailyState:b, CancelDailyState:b, UserCode, UserName");
             DSFSchema.AddTable(this, "FOT_PosGuide: ID*:i, PosID:i, Code, Name, RegionID:i, StoID:i, Mobile, IsDeleted:b");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M080
 {
@@ -11,7 +10,7 @@ namespace P050.M080
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF001 : DataSet
+    public class DSF001 : PlainDataSet
     {
         public DSF001()
         {
@@ -19,13 +18,6 @@ namespace P050.M080
             DSFSchema.AddTable(this, "FOT_Pos: PosID*:i, PosCode, PosName, StoID:i, IsSelect:b+false");
             DSFSchema.AddTable(this, "PosSto: PosID:i, PosCode, PosName, StoID:i, StoCode, StoName, GoodsCode, GoodsName, GCodeCode, "
                 + "BarCode, Quantity:d, BalQuantity:d");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
 
 namespace P050.M090
 {
@@ -11,7 +10,7 @@ namespace P050.M090
     /// </summary>
     [Serializable]
     [DesignerCategory("code")]
-    public class DSF001 : DataSet
+    public class DSF001 : PlainDataSet
     {
         public DSF001()
         {
@@ -34,13 +33,6 @@ namespace P050.M090
             DSFSchema.AddRelation(this, "BRT_PromotionRetailSheet_BRT_SelectAdjustmentRange", "BRT_PromotionRetailSheet.SheetID", "BRT_PromotionRetailSheet_Range.SheetID");
             DSFSchema.AddRelation(this, "BRT_PromotionRetailSheet_BRT_SelectBigAdjustInterval", "BRT_PromotionRetailSheet.SheetID", "BRT_PromotionRetailSheet_BigInterval.SheetID");
             DSFSchema.AddRelation(this, "BRT_SelectBigAdjustInterval_BRT_SelectSmallAdjustInterval", "BRT_PromotionRetailSheet_BigInterval.SheetID,DetailID", "BRT_PromotionRetailSheet_SmallInterval.SheetID,BigDetailID");
-        }
-
-        /// <summary>Sent to the server as a plain DataSet: the server has no copy of this class.</summary>
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            base.GetObjectData(info, context);
-            info.SetType(typeof(DataSet));
         }
     }
 }
