@@ -37,9 +37,6 @@ namespace Tests
                 foreach (DataRow app in User.MenuDataSet.Tables["App"].Rows)
                 {
                     string appID = app["AppID"].ToString();
-                    // 50090 binds a third-level relation (small intervals of big intervals) while the
-                    // sheet is still empty, which Mono's BindingSource cannot resolve (README).
-                    if (appID == "50090") continue;
                     using (DialogDriver driver = new DialogDriver(AcceptDialog))
                     {
                         Form screen = SheetManage.Open(appID, null, main);
@@ -51,7 +48,7 @@ namespace Tests
                 }
                 XtraTabbedMdiManager tabs = (XtraTabbedMdiManager)main.GetTabbedMdiManager();
                 Assert.Empty(failures);
-                Assert.Equal(User.MenuDataSet.Tables["App"].Rows.Count - 1, tabs.Pages.Count);
+                Assert.Equal(User.MenuDataSet.Tables["App"].Rows.Count, tabs.Pages.Count);
             }
             finally
             {

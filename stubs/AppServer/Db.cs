@@ -69,12 +69,37 @@ namespace AppServer
         }
 
         /// <summary>The MariaDB form of the client's T-SQL, logged when APPSERVER_TRACE=1.</summary>
-        public static string Prepare(string database, string sql)
+        public static string Prepare(string database, string sql, Hashtable parameters = null)
         {
             var kinds = ColumnKinds(database);
-            string result = TSql.Rewrite(sql, name => kinds.TryGetValue(name, out ColumnKind k) ? k : ColumnKind.Unknown);
-            Log("SQL  " + sql.Trim() + (result == sql ? "" : "\n  => " + result.Trim()));
+            string result = TSql.Rewrite(sql, name => name.StartsWith("@") ? ParameterKind(parameters, name)
+                : kinds.TryGetValue(name, out ColumnKind k) ? k : ColumnKind.Unknown);
+            Log("SQL  " + sql.Trim() + (result == sql ? "" : "\n  => " + result.Trim())
+                + (parameters == null ? "" : "\n  with " + string.Join(", ", parameters.Keys.Cast<object>().Select(key => key + "=" + parameters[key]))));
             return result;
+        }
+
+        /// <summary>A parameter's kind by its value: a string or a date (for "+" and "date + n"), else unknown.</summary>
+        static ColumnKind ParameterKind(Hashtable parameters, string name)
+        {
+            object value = null;
+            if (parameters != null)
+                foreach (DictionaryEntry e in parameters)
+                    if (string.Equals(e.Key.ToString(), name, StringComparison.OrdinalIgnoreCase)) value = e.Value;
+            return value is string ? ColumnKind.String : value is DateTime ? ColumnKind.Date : ColumnKind.Unknown;
+        }
+
+        /// <summary>A statement of the client's T-SQL on the connection, each "@Name" key's value bound (null as NULL).</summary>
+        static MySqlCommand Command(MySqlConnection c, string database, string sql, Hashtable parameters)
+        {
+            var cmd = new MySqlCommand(Prepare(database, sql, parameters), c);
+            if (parameters != null)
+                foreach (DictionaryEntry e in parameters)
+                {
+                    string name = e.Key.ToString();
+                    cmd.Parameters.AddWithValue(name.StartsWith("@") ? name : "@" + name, e.Value ?? DBNull.Value);
+                }
+            return cmd;
         }
 
         /// <summary>
@@ -114,12 +139,12 @@ namespace AppServer
         #region reading
 
         /// <summary>Runs the statement and returns its first result as a table of that name.</summary>
-        public static DataSet Load(string database, string tableName, string sql, int startRow = 0, int maxRows = int.MaxValue)
+        public static DataSet Load(string database, string tableName, string sql, int startRow = 0, int maxRows = int.MaxValue, Hashtable parameters = null)
         {
             var ds = new DataSet();
             Run(database, c =>
             {
-                using (var cmd = new MySqlCommand(Prepare(database, sql), c))
+                using (var cmd = Command(c, database, sql, parameters))
                 using (var r = cmd.ExecuteReader())
                 {
                     while (r.FieldCount == 0 && r.NextResult()) { } // past statements that return no rows
@@ -130,12 +155,12 @@ namespace AppServer
         }
 
         /// <summary>As ExecuteScalar: the first column of the first row, DBNull for a NULL, null when there is no row.</summary>
-        public static object Scalar(string database, string sql)
+        public static object Scalar(string database, string sql, Hashtable parameters = null)
         {
             object value = null;
             Run(database, c =>
             {
-                using (var cmd = new MySqlCommand(Prepare(database, sql), c))
+                using (var cmd = Command(c, database, sql, parameters))
                 using (var r = cmd.ExecuteReader())
                 {
                     do
@@ -151,11 +176,11 @@ namespace AppServer
             return value;
         }
 
-        public static void Execute(string database, string sql)
+        public static void Execute(string database, string sql, Hashtable parameters = null)
         {
             Run(database, c =>
             {
-                using (var cmd = new MySqlCommand(Prepare(database, sql), c))
+                using (var cmd = Command(c, database, sql, parameters))
                     cmd.ExecuteNonQuery();
             });
         }

@@ -139,6 +139,11 @@ namespace AppServer
             return Guard("DataSetLoad", () => Db.Load(Session.Get(hostName).Database, tableName, sql));
         }
 
+        public DataSet DataSetLoad(string hostName, string tableName, string sql, Hashtable parameters)
+        {
+            return Guard("DataSetLoad", () => Db.Load(Session.Get(hostName).Database, tableName, sql, parameters: parameters));
+        }
+
         public DataSet DataSetLoad(string hostName, string[] tableNames, string[] sqls)
         {
             return Guard("DataSetLoad", () =>
@@ -164,6 +169,11 @@ namespace AppServer
             return Guard("GetFieldValue", () => Db.Scalar(Session.Get(hostName).Database, sql));
         }
 
+        public object GetFieldValue(string hostName, string sql, Hashtable parameters)
+        {
+            return Guard("GetFieldValue", () => Db.Scalar(Session.Get(hostName).Database, sql, parameters));
+        }
+
         public object GetFieldValuebyDbName(string databaseName, string sql)
         {
             return Guard("GetFieldValuebyDbName", () => Db.Scalar(Db.CheckDatabase(databaseName), sql));
@@ -172,6 +182,11 @@ namespace AppServer
         public bool ExecuteSQL(string hostName, string sql)
         {
             return Guard("ExecuteSQL", () => { Db.Execute(Session.Get(hostName).Database, sql); return true; });
+        }
+
+        public bool ExecuteSQL(string hostName, string sql, Hashtable parameters)
+        {
+            return Guard("ExecuteSQL", () => { Db.Execute(Session.Get(hostName).Database, sql, parameters); return true; });
         }
 
         public object GetSerialNumber(string hostName, int locationID, string tableName)

@@ -173,6 +173,7 @@ namespace AppServer
 
         static char At(string s, int i) { return i >= 0 && i < s.Length ? s[i] : '\0'; }
 
+        // '@' is a word character: a parameter's @Name is one word, which no rule rewrites.
         static bool IsWordChar(char c)
         {
             return char.IsLetterOrDigit(c) || c == '_' || c == '@' || c == '#' || c == '$';

@@ -12,6 +12,8 @@ namespace RemotingUtility
     {
         /// <summary>Runs the query and returns its rows in a table of the given name.</summary>
         DataSet DataSetLoad(string hostName, string tableName, string sql);
+        /// <summary>The same, the query's @Name placeholders taking the values of the "@Name" keys (null is NULL).</summary>
+        DataSet DataSetLoad(string hostName, string tableName, string sql, Hashtable parameters);
         /// <summary>Runs each query and returns its rows in a table of the name at the same index.</summary>
         DataSet DataSetLoad(string hostName, string[] tableNames, string[] sqls);
         /// <summary>Rows startRow .. startRow+maxRows-1 of the query, in a table of the given name.</summary>
@@ -20,9 +22,13 @@ namespace RemotingUtility
         void DataSetSave(string hostName, DataSet ds, string[] tables);
         /// <summary>The first column of the first row (DBNull for a NULL), or null when there is no row.</summary>
         object GetFieldValue(string hostName, string sql);
+        /// <summary>The same, the query's @Name placeholders taking the values of the "@Name" keys (null is NULL).</summary>
+        object GetFieldValue(string hostName, string sql, Hashtable parameters);
         /// <summary>GetFieldValue on a named account set, before login.</summary>
         object GetFieldValuebyDbName(string databaseName, string sql);
         bool ExecuteSQL(string hostName, string sql);
+        /// <summary>The same, the statement's @Name placeholders taking the values of the "@Name" keys (null is NULL).</summary>
+        bool ExecuteSQL(string hostName, string sql, Hashtable parameters);
         /// <summary>The next "SheetID,SheetCode" of the table for the store.</summary>
         object GetSerialNumber(string hostName, int locationID, string tableName);
         /// <summary>The next "SheetID,SheetCode" of the table for the store's POS on that date.</summary>

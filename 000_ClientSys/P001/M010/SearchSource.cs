@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 
 namespace P001.M010
@@ -63,14 +64,18 @@ namespace P001.M010
         public DataTable Load(string text, string where)
         {
             string sql = this.Select;
+            Hashtable parameters = new Hashtable();
             if (!string.IsNullOrEmpty(text) && text != "*")
-                sql += " and (" + Code + " like '%" + SqlText(text) + "%' or " + Name + " like '%" + SqlText(text) + "%')";
+            {
+                sql += " and (" + Code + " like @Text or " + Name + " like @Text)";
+                parameters["@Text"] = "%" + text + "%";
+            }
             sql += where + " order by " + Order;
-            DataSet ds = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "Search", sql);
+            DataSet ds = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "Search", sql, parameters);
             return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable("Search");
         }
 
-        /// <summary>Quotes of typed text are doubled, so it stays inside its SQL string.</summary>
+        /// <summary>Quotes of typed text are doubled, so it stays inside a row filter's string.</summary>
         public static string SqlText(string value)
         {
             return (value ?? "").Replace("'", "''");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -48,20 +49,22 @@ namespace P001.M030
         /// <summary>The goods code picked.</summary>
         public DataRow Selected { get; private set; }
 
-        /// <summary>Goods codes (View_GoodsCode) with a condition added to the where clause.</summary>
-        internal static DataTable LoadCodes(string where)
+        /// <summary>Goods codes (View_GoodsCode) with a condition added to the where clause, its @Text taking text.</summary>
+        internal static DataTable LoadCodes(string where, string text)
         {
             string sql = "select GCodeID, GCodeCode, BarCode, GoodsID, GoodsCode, GoodsName, GSName, Color, Unit, Price from View_GoodsCode where IsDeleted = 0" + where + " order by GCodeCode";
-            DataSet ds = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "View_GoodsCode", sql);
+            Hashtable parameters = new Hashtable();
+            parameters["@Text"] = text;
+            DataSet ds = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "View_GoodsCode", sql, parameters);
             return ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
         }
 
         void Search()
         {
-            string t = this.txt_Search.Text.Trim().Replace("'", "''");
+            string t = this.txt_Search.Text.Trim();
             try
             {
-                this.grid.DataSource = LoadCodes(t == "" ? "" : " and (GCodeCode like '%" + t + "%' or BarCode like '%" + t + "%' or GoodsCode like '%" + t + "%' or GoodsName like '%" + t + "%')");
+                this.grid.DataSource = LoadCodes(t == "" ? "" : " and (GCodeCode like @Text or BarCode like @Text or GoodsCode like @Text or GoodsName like @Text)", "%" + t + "%");
             }
             catch (Exception ex)
             {

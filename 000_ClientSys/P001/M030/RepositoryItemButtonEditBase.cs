@@ -59,7 +59,7 @@ namespace P001.M030
             DataRow picked = null;
             if (byCode)
             {
-                DataTable dt = F001.LoadCodes(" and (GCodeCode = '" + M010Sql(text) + "' or BarCode = '" + M010Sql(text) + "')");
+                DataTable dt = F001.LoadCodes(" and (GCodeCode = @Text or BarCode = @Text)", text);
                 if (dt.Rows.Count == 1) picked = dt.Rows[0];
             }
             if (picked == null)
@@ -85,11 +85,6 @@ namespace P001.M030
         {
             BindingSource bs = this.DataSource as BindingSource;
             return bs != null ? bs.Current as DataRowView : this.DataSource as DataRowView;
-        }
-
-        static string M010Sql(string text)
-        {
-            return text.Replace("'", "''");
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -35,9 +36,9 @@ namespace P001.M050
         /// <summary>The sheet's events, oldest first, with captions for the grid.</summary>
         internal static DataTable Load(int sheetTypeID, int sheetID)
         {
-            string sql = "select EventName, EventDate, UserName, Remark from BP_SheetEvent where SheetTypeID = "
-                + sheetTypeID + " and SheetID = " + sheetID + " order by EventDate, EventID";
-            DataTable dt = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "BP_SheetEvent", sql).Tables[0];
+            string sql = "select EventName, EventDate, UserName, Remark from BP_SheetEvent where SheetTypeID = @SheetTypeID and SheetID = @SheetID order by EventDate, EventID";
+            Hashtable parameters = new Hashtable { { "@SheetTypeID", sheetTypeID }, { "@SheetID", sheetID } };
+            DataTable dt = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "BP_SheetEvent", sql, parameters).Tables[0];
             string[] captions = { "事件", "时间", "操作人", "备注" };
             for (int i = 0; i < captions.Length && i < dt.Columns.Count; i++) dt.Columns[i].ColumnName = captions[i];
             return dt;

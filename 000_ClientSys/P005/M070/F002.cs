@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -37,7 +38,7 @@ namespace P005.M070
             this.cbe_Sex.Items.AddRange(new object[] { "男", "女" });
             this.cbe_Sex.SelectedIndex = 0;
             DataTable dt = da.DataSetLoad(ClientSys.User.HostName, "FCD_CardType",
-                "select ID, Code, Name, PeriodDate from FCD_CardType where ID = " + Convert.ToInt32(cardTypeID)).Tables[0];
+                "select ID, Code, Name, PeriodDate from FCD_CardType where ID = @ID", new Hashtable { { "@ID", Convert.ToInt32(cardTypeID) } }).Tables[0];
             this.cardType = dt.Rows.Count > 0 ? dt.Rows[0] : null;
             Label lbl_Type = new Label { Text = "卡类型：" + (cardType == null ? cardTypeID : cardType["Name"].ToString()), Location = new Point(12, 12), AutoSize = true };
             this.Controls.Add(lbl_Type);
@@ -62,11 +63,6 @@ namespace P005.M070
             this.Controls.Add(edit);
         }
 
-        static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
-
         /// <summary>Saves the member (when new) and the card; false with a message when the input does not do.</summary>
         public bool OpenCard()
         {
@@ -79,13 +75,13 @@ namespace P005.M070
             try
             {
                 string host = ClientSys.User.HostName;
-                if (Convert.ToInt32(da.GetFieldValue(host, "select count(*) from FCT_Card where CardCode = '" + SqlText(code) + "'")) > 0)
+                if (Convert.ToInt32(da.GetFieldValue(host, "select count(*) from FCT_Card where CardCode = @Code", new Hashtable { { "@Code", code } })) > 0)
                 {
                     MessageBox.Show("卡号 " + code + " 已存在！", "提示");
                     return false;
                 }
                 DataSet ds = new DataSet();
-                ds.Merge(da.DataSetLoad(host, "FCT_VIP", "select * from FCT_VIP where Mobile = '" + SqlText(mobile) + "'"));
+                ds.Merge(da.DataSetLoad(host, "FCT_VIP", "select * from FCT_VIP where Mobile = @Mobile", new Hashtable { { "@Mobile", mobile } }));
                 ds.Merge(da.DataSetLoad(host, "FCT_Card", "select * from FCT_Card where 1 = 0"));
                 DataTable vips = ds.Tables["FCT_VIP"], cards = ds.Tables["FCT_Card"];
                 int locID;

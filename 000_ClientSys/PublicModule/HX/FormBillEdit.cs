@@ -110,6 +110,9 @@ namespace HX.PublicModule
             if (txt_SheetCodeControl != null) txt_SheetCodeControl.ButtonClick += (s, e) => OpenList();
             if (icbe_StatusControl != null) icbe_StatusControl.EditValueChanged += (s, e) => RefreshStatus();
             bsMain.PositionChanged += (s, e) => { ReadDetail(); RefreshStatus(); };
+            // Mono reports no current row when an empty header list gets its first sheet (new or
+            // loaded), so the sources bound through bsMain's relations are told by a reset.
+            bsMain.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded && bsMain.Count == 1) bsMain.ResetBindings(false); };
             DataTable detail = ds.Tables[DetailTableName];
             if (detail != null)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -104,9 +105,8 @@ namespace ImageUtil
         {
             int id;
             if (!int.TryParse(goodsGroupId, out id)) return;
-            // GoodsGroupID is a number, checked above, so it goes into the statement as one.
             DataTable rows = User.RemotingFactory.CreatePDataAccess().DataSetLoad(User.HostName, "GoodsMsgDetail",
-                "select * from GoodsMsgDetail where GoodsGroupID = " + id + " order by ShowOrder").Tables["GoodsMsgDetail"];
+                "select * from GoodsMsgDetail where GoodsGroupID = @ID order by ShowOrder", new Hashtable { { "@ID", id } }).Tables["GoodsMsgDetail"];
             if (window == null || window.IsDisposed) window = new Form1();
             window.ShowRows(rows);
             window.Show();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using ClientSys;
@@ -70,22 +71,23 @@ namespace P050.M010
         /// <summary>Books the posted sheet's coupons, value card payments and promotion top-ups.</summary>
         private void PostOutside(DataRowView drv)
         {
-            string sheetID = Convert.ToInt32(drv["SheetID"]).ToString();
+            int sheetID = Convert.ToInt32(drv["SheetID"]);
             bool isReturn = Convert.ToDecimal(drv["Amount"]) < 0;
-            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            DateTime now = DateTime.Now;
             // Coupons paid with: used by this sheet, or given back by a return.
             foreach (DataRow c in dsCommon.Tables["VC_VipCoupon"].Rows)
             {
-                string couponID = Convert.ToInt32(c["CouponID"]).ToString();
-                da.ExecuteSQL(User.HostName, "insert into BRT_PosSheetCoupon (SheetID, CouponID) values (" + sheetID + ", " + couponID + ")");
-                da.ExecuteSQL(User.HostName, isReturn ? "update VC_VipCoupon set IsUse = 0, UseSheetID = null where CouponID = " + couponID
-                    : "update VC_VipCoupon set IsUse = 1, UseSheetID = " + sheetID + " where CouponID = " + couponID);
+                Hashtable used = new Hashtable { { "@SheetID", sheetID }, { "@CouponID", Convert.ToInt32(c["CouponID"]) } };
+                da.ExecuteSQL(User.HostName, "insert into BRT_PosSheetCoupon (SheetID, CouponID) values (@SheetID, @CouponID)", used);
+                da.ExecuteSQL(User.HostName, isReturn ? "update VC_VipCoupon set IsUse = 0, UseSheetID = null where CouponID = @CouponID"
+                    : "update VC_VipCoupon set IsUse = 1, UseSheetID = @SheetID where CouponID = @CouponID", used);
             }
             // Coupons handed out (promotion, welfare pack): one member coupon per row.
             foreach (DataRow s in dsCommon.Tables["BRT_SendCoupon"].Rows)
             {
-                string couponsID = Convert.ToInt32(s["CouponsID"]).ToString();
-                DataTable coupons = da.DataSetLoad(User.HostName, "VC_Coupons", "select * from VC_Coupons where CouponsID = " + couponsID).Tables["VC_Coupons"];
+                int couponsID = Convert.ToInt32(s["CouponsID"]);
+                Hashtable ofCoupons = new Hashtable { { "@CouponsID", couponsID } };
+                DataTable coupons = da.DataSetLoad(User.HostName, "VC_Coupons", "select * from VC_Coupons where CouponsID = @CouponsID", ofCoupons).Tables["VC_Coupons"];
                 if (coupons.Rows.Count == 0) continue;
                 DataRow t = coupons.Rows[0];
                 DateTime begin = DateTime.Today, end = DateTime.Today.AddDays(t["DayNum"] == DBNull.Value ? 0 : Convert.ToInt32(t["DayNum"]));
@@ -95,33 +97,42 @@ namespace P050.M010
                     end = Convert.ToDateTime(t["EndDate"]);
                 }
                 int couponID = da.GetTableID(User.HostName, "VC_VipCoupon");
-                string remark = Convert.ToInt32(s["WelfareID"]) == -1 ? sendCouponRemark : "福利包 " + drv["WelfareCode"];
-                da.ExecuteSQL(User.HostName, "insert into VC_VipCoupon (CouponID, CouponCode, CouponsID, CardID, TimeRange, BeginDate, EndDate, IsUse, IsDeleted, CouponRemark, ReceiveDate, ReceiveSheetID) values ("
-                    + couponID + ", '" + SqlText(t["CouponsCode"].ToString() + couponID.ToString("D8")) + "', " + couponsID + ", " + Convert.ToInt32(s["CardID"]) + ", "
-                    + (t["TimeRange"] == DBNull.Value ? "0" : Convert.ToInt32(t["TimeRange"]).ToString()) + ", '" + begin.ToString("yyyy-MM-dd") + "', '" + end.ToString("yyyy-MM-dd")
-                    + "', 0, 0, '" + SqlText(remark) + "', '" + now + "', " + sheetID + ")");
-                da.ExecuteSQL(User.HostName, "insert into BRT_SendCoupon (SheetID, CardID, CardNum, CouponsID, CouponID, WelfareID, PSheetPromPlan, Quantity, SendDate) values ("
-                    + sheetID + ", " + Convert.ToInt32(s["CardID"]) + ", '" + SqlText(s["CardNum"]) + "', " + couponsID + ", " + couponID + ", " + Convert.ToInt32(s["WelfareID"])
-                    + ", '" + SqlText(s["PSheetPromPlan"]) + "', 1, '" + now + "')");
-                da.ExecuteSQL(User.HostName, "update VC_Coupons set Received = isnull(Received,0) + 1 where CouponsID = " + couponsID);
+                Hashtable sent = new Hashtable
+                {
+                    { "@CouponID", couponID }, { "@CouponCode", t["CouponsCode"].ToString() + couponID.ToString("D8") }, { "@CouponsID", couponsID },
+                    { "@CardID", Convert.ToInt32(s["CardID"]) }, { "@TimeRange", t["TimeRange"] == DBNull.Value ? 0 : Convert.ToInt32(t["TimeRange"]) },
+                    { "@BeginDate", begin.Date }, { "@EndDate", end.Date },
+                    { "@Remark", Convert.ToInt32(s["WelfareID"]) == -1 ? sendCouponRemark : "福利包 " + drv["WelfareCode"] },
+                    { "@Now", now }, { "@SheetID", sheetID }, { "@CardNum", s["CardNum"].ToString() },
+                    { "@WelfareID", Convert.ToInt32(s["WelfareID"]) }, { "@PromPlan", s["PSheetPromPlan"].ToString() },
+                };
+                da.ExecuteSQL(User.HostName, "insert into VC_VipCoupon (CouponID, CouponCode, CouponsID, CardID, TimeRange, BeginDate, EndDate, IsUse, IsDeleted, CouponRemark, ReceiveDate, ReceiveSheetID) "
+                    + "values (@CouponID, @CouponCode, @CouponsID, @CardID, @TimeRange, @BeginDate, @EndDate, 0, 0, @Remark, @Now, @SheetID)", sent);
+                da.ExecuteSQL(User.HostName, "insert into BRT_SendCoupon (SheetID, CardID, CardNum, CouponsID, CouponID, WelfareID, PSheetPromPlan, Quantity, SendDate) "
+                    + "values (@SheetID, @CardID, @CardNum, @CouponsID, @CouponID, @WelfareID, @PromPlan, 1, @Now)", sent);
+                da.ExecuteSQL(User.HostName, "update VC_Coupons set Received = isnull(Received,0) + 1 where CouponsID = @CouponsID", ofCoupons);
             }
             // Value card payments come off the card (a return's negative payment goes back on).
             foreach (DataRow p in ds.Tables[Tables[2]].Select("SheetID = " + sheetID + " and VCSerialNum <> '' and VCSerialNum <> '0'"))
-                da.ExecuteSQL(User.HostName, "update VC_ValueCard set Balance = Balance - " + Convert.ToDecimal(p["PayAmount"]).ToString(System.Globalization.CultureInfo.InvariantCulture)
-                    + " where SerialNum = '" + SqlText(p["VCSerialNum"]) + "'");
+                da.ExecuteSQL(User.HostName, "update VC_ValueCard set Balance = Balance - @Amount where SerialNum = @SerialNum",
+                    new Hashtable { { "@Amount", Convert.ToDecimal(p["PayAmount"]) }, { "@SerialNum", p["VCSerialNum"].ToString() } });
             // A promotion's top-up goes on the member's value card; a return takes it back.
             if (dsPromot != null && dsPromot.Tables.Contains("VC_ValueCardOfPromotion"))
                 foreach (DataRow v in dsPromot.Tables["VC_ValueCardOfPromotion"].Rows)
                 {
                     if (v["VCID"] == DBNull.Value || v["AddBalance"] == DBNull.Value) continue;
-                    decimal add = Convert.ToDecimal(v["AddBalance"]) * (isReturn ? -1 : 1);
-                    da.ExecuteSQL(User.HostName, "update VC_ValueCard set Balance = Balance + " + add.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                        + " where VCID = " + Convert.ToInt32(v["VCID"]));
+                    Hashtable topUp = new Hashtable
+                    {
+                        { "@Add", Convert.ToDecimal(v["AddBalance"]) * (isReturn ? -1 : 1) }, { "@VCID", Convert.ToInt32(v["VCID"]) },
+                        { "@AccDate", nowDate.Date }, { "@LocID", User.LocationID }, { "@UserID", User.UserID }, { "@SheetID", sheetID },
+                        { "@SheetCode", drv["SheetCode"].ToString() }, { "@AddBalance", Convert.ToDecimal(v["AddBalance"]) },
+                        { "@PSheetID", v["PSheetID"] == DBNull.Value ? null : (object)Convert.ToInt32(v["PSheetID"]) },
+                        { "@PDetailID", v["PDetailID"] == DBNull.Value ? null : (object)Convert.ToInt32(v["PDetailID"]) },
+                    };
+                    da.ExecuteSQL(User.HostName, "update VC_ValueCard set Balance = Balance + @Add where VCID = @VCID", topUp);
                     if (!isReturn)
-                        da.ExecuteSQL(User.HostName, "insert into VC_ValueCardOfPromotion (AccDate, LocID, UserID, SheetTypeID, SheetID, SheetCode, StatusID, VCID, AddBalance, PSheetID, PDetailID) values ('"
-                            + nowDate.ToString("yyyy-MM-dd") + "', '" + SqlText(User.LocationID) + "', '" + SqlText(User.UserID) + "', 50010, " + sheetID + ", '" + SqlText(drv["SheetCode"])
-                            + "', 1, " + Convert.ToInt32(v["VCID"]) + ", " + Convert.ToDecimal(v["AddBalance"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
-                            + (v["PSheetID"] == DBNull.Value ? "null" : Convert.ToInt32(v["PSheetID"]).ToString()) + ", " + (v["PDetailID"] == DBNull.Value ? "null" : Convert.ToInt32(v["PDetailID"]).ToString()) + ")");
+                        da.ExecuteSQL(User.HostName, "insert into VC_ValueCardOfPromotion (AccDate, LocID, UserID, SheetTypeID, SheetID, SheetCode, StatusID, VCID, AddBalance, PSheetID, PDetailID) "
+                            + "values (@AccDate, @LocID, @UserID, 50010, @SheetID, @SheetCode, 1, @VCID, @AddBalance, @PSheetID, @PDetailID)", topUp);
                 }
         }
 
@@ -140,11 +151,11 @@ namespace P050.M010
                 SetFunc("4", "输入会员编号");
                 return;
             }
-            string code = SqlText(txt_Code.Text.Trim());
-            string today = nowDate.ToString("yyyy-MM-dd");
+            string code = txt_Code.Text.Trim();
+            Hashtable search = new Hashtable { { "@LocID", User.LocationID }, { "@Today", nowDate.Date }, { "@CodeStart", code + "%" }, { "@CodeAny", "%" + code + "%" } };
             DataTable dt = da.DataSetLoad(User.HostName, "VC_Welfare", "select w.WelfareID, w.WelfareCode, w.WelfareName, w.BeginDate, w.EndDate, l.LocName "
-                + "from VC_Welfare w left join FOT_Location l on l.LocID = w.LocID where w.StatusID = 1 and isnull(w.IsDeleted,0) = 0 and w.LocID = '" + SqlText(User.LocationID)
-                + "' and w.BeginDate <= '" + today + "' and w.EndDate >= '" + today + "' and (w.WelfareCode like '" + code + "%' or w.WelfareName like '%" + code + "%') order by w.WelfareCode").Tables["VC_Welfare"];
+                + "from VC_Welfare w left join FOT_Location l on l.LocID = w.LocID where w.StatusID = 1 and isnull(w.IsDeleted,0) = 0 and w.LocID = @LocID"
+                + " and w.BeginDate <= @Today and w.EndDate >= @Today and (w.WelfareCode like @CodeStart or w.WelfareName like @CodeAny) order by w.WelfareCode", search).Tables["VC_Welfare"];
             if (dt.Rows.Count == 0)
             {
                 MessageBox.Show("福利包无效！");
@@ -162,14 +173,15 @@ namespace P050.M010
                 if (f032.ShowDialog() != DialogResult.Yes || f032.WelfareID == "") return;
                 welfare = dt.Select("WelfareID = " + Convert.ToInt32(f032.WelfareID))[0];
             }
-            string welfareID = Convert.ToInt32(welfare["WelfareID"]).ToString();
-            object had = da.GetFieldValue(User.HostName, "select count(1) from BRT_SendCoupon where WelfareID = " + welfareID + " and CardID = " + Convert.ToInt32(cur["CardID"]));
+            int welfareID = Convert.ToInt32(welfare["WelfareID"]);
+            Hashtable ofWelfare = new Hashtable { { "@WelfareID", welfareID }, { "@CardID", Convert.ToInt32(cur["CardID"]) } };
+            object had = da.GetFieldValue(User.HostName, "select count(1) from BRT_SendCoupon where WelfareID = @WelfareID and CardID = @CardID", ofWelfare);
             if (had != null && had.ToString() != "" && had.ToString() != "0")
             {
                 MessageBox.Show("该会员已领取过此福利包！");
                 return;
             }
-            DataTable detail = da.DataSetLoad(User.HostName, "VC_WelfareDetail", "select CouponsID, Quantity from VC_WelfareDetail where WelfareID = " + welfareID).Tables["VC_WelfareDetail"];
+            DataTable detail = da.DataSetLoad(User.HostName, "VC_WelfareDetail", "select CouponsID, Quantity from VC_WelfareDetail where WelfareID = @WelfareID", ofWelfare).Tables["VC_WelfareDetail"];
             if (detail.Rows.Count == 0)
             {
                 MessageBox.Show("福利包中没有优惠券！");
@@ -179,7 +191,7 @@ namespace P050.M010
             cur["WelfareCode"] = welfare["WelfareCode"];
             cur["WelfareName"] = welfare["WelfareName"];
             foreach (DataRow d in detail.Rows)
-                AddSendCoupon(cur, d["CouponsID"], d["Quantity"] == DBNull.Value ? 1 : Convert.ToInt32(d["Quantity"]), Convert.ToInt32(welfareID), "");
+                AddSendCoupon(cur, d["CouponsID"], d["Quantity"] == DBNull.Value ? 1 : Convert.ToInt32(d["Quantity"]), welfareID, "");
             SetFunc("1", "输入商品代码或扫描商品条码");
         }
 

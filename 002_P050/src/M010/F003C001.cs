@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -59,22 +60,22 @@ namespace P050.M010
         }
 
         /// <summary>The ticked storages' ids, or the POS's default storage when none is ticked.</summary>
-        private List<string> StorageIDs()
+        private List<int> StorageIDs()
         {
-            List<string> ids = new List<string>();
+            List<int> ids = new List<int>();
             foreach (DataRow row in ds.Tables["FOT_Storage"].Rows)
             {
                 if (row.RowState != DataRowState.Deleted && row["IsSelect"] != DBNull.Value && Convert.ToBoolean(row["IsSelect"]))
-                    ids.Add(Convert.ToInt32(row["StoID"]).ToString());
+                    ids.Add(Convert.ToInt32(row["StoID"]));
             }
             int id;
-            if (ids.Count == 0 && int.TryParse(defaultStoID, out id) && id >= 0) ids.Add(id.ToString());
+            if (ids.Count == 0 && int.TryParse(defaultStoID, out id) && id >= 0) ids.Add(id);
             return ids;
         }
 
         public override void Search()
         {
-            List<string> ids = StorageIDs();
+            List<int> ids = StorageIDs();
             if (ids.Count == 0)
             {
                 MessageBox.Show("请选择要查询的仓库！", "系统提示");
@@ -84,18 +85,30 @@ namespace P050.M010
                 + "View_JXCALL.GoodsName, View_JXCALL.Color, View_JXCALL.GSName, View_JXCALL.Unit, View_JXCALL.Price, View_JXCALL.BalQuantity, "
                 + "View_JXCALL.YLQuantity, View_JXCALL.Quantity, View_JXCALL.BalQuantity * View_JXCALL.Price as Amount "
                 + "from View_JXCALL inner join FOT_Storage on FOT_Storage.StoID = View_JXCALL.StoID "
-                + "where View_JXCALL.StoID in (" + string.Join(",", ids.ToArray()) + ")";
+                + "where View_JXCALL.StoID in (";
+            Hashtable parameters = new Hashtable();
+            for (int i = 0; i < ids.Count; i++)
+            {
+                sql += (i == 0 ? "@StoID" : ", @StoID") + i;
+                parameters["@StoID" + i] = ids[i];
+            }
+            sql += ")";
             if (txtGoodsCode.Text.Trim() != "")
-                sql += " and View_JXCALL.GoodsCode like '%" + txtGoodsCode.Text.Trim().Replace("'", "''") + "%'";
+            {
+                sql += " and View_JXCALL.GoodsCode like @GoodsCode";
+                parameters["@GoodsCode"] = "%" + txtGoodsCode.Text.Trim() + "%";
+            }
             if (txtGCodeCode.Text.Trim() != "")
-                sql += " and (View_JXCALL.GCodeCode = '" + txtGCodeCode.Text.Trim().Replace("'", "''")
-                    + "' or View_JXCALL.BarCode = '" + txtGCodeCode.Text.Trim().Replace("'", "''") + "')";
+            {
+                sql += " and (View_JXCALL.GCodeCode = @GCodeCode or View_JXCALL.BarCode = @GCodeCode)";
+                parameters["@GCodeCode"] = txtGCodeCode.Text.Trim();
+            }
             sql += " order by FOT_Storage.StoCode, View_JXCALL.GoodsCode, View_JXCALL.GCodeCode";
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
                 dsStock = new DataSet();
-                dsStock.Merge(da.DataSetLoad(ClientSys.User.HostName, "Stock", sql));
+                dsStock.Merge(da.DataSetLoad(ClientSys.User.HostName, "Stock", sql, parameters));
                 gc.DataSource = dsStock.Tables["Stock"];
             }
             catch (Exception ex)

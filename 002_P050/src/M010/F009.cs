@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -34,10 +35,11 @@ namespace P050.M010
             Controls.Add(top);
             string sql = "select p.PosID, p.PosCode, p.PosName, p.PosPrinter, p.BillHeader, p.BillBottom, s.StoID from FOT_Pos p "
                 + "left join FOR_PosStorage s on s.PosID = p.PosID and s.IsDefault = 1 "
-                + "where isnull(p.IsClosed,0) = 0 and isnull(p.IsDeleted,0) = 0 and p.LocID = '" + SaleDialog.SqlText(User.LocationID) + "'";
+                + "where isnull(p.IsClosed,0) = 0 and isnull(p.IsDeleted,0) = 0 and p.LocID = @LocID";
             if (!User.IsSys)
-                sql += " and p.PosID in (select PosID from FOR_PosUser where UserID = '" + SaleDialog.SqlText(User.UserID) + "' and isnull(IsDeleted,0) = 0)";
-            bsPos.DataSource = da.DataSetLoad(User.HostName, "FOT_Pos", sql + " order by p.PosCode").Tables["FOT_Pos"];
+                sql += " and p.PosID in (select PosID from FOR_PosUser where UserID = @UserID and isnull(IsDeleted,0) = 0)";
+            Hashtable parameters = new Hashtable { { "@LocID", User.LocationID }, { "@UserID", User.UserID } };
+            bsPos.DataSource = da.DataSetLoad(User.HostName, "FOT_Pos", sql + " order by p.PosCode", parameters).Tables["FOT_Pos"];
             bsPos.CurrentChanged += (s, e) => LoadTeams();
             GridView gv = SaleDialog.Grid(this, bsPos, "PosCode:岗位编号", "PosName:岗位名称");
             gv.DoubleClick += (s, e) => Pick();
@@ -50,8 +52,8 @@ namespace P050.M010
         {
             DataRowView pos = bsPos.Current as DataRowView;
             if (pos == null) return;
-            dtTeam = da.DataSetLoad(User.HostName, "FOT_PosTeam", "select TeamID, TeamCode, TeamName, BeginTime, EndTime from FOT_PosTeam where PosID = '"
-                + SaleDialog.SqlText(pos["PosID"]) + "' and isnull(IsDeleted,0) = 0 order by TeamCode").Tables["FOT_PosTeam"];
+            dtTeam = da.DataSetLoad(User.HostName, "FOT_PosTeam", "select TeamID, TeamCode, TeamName, BeginTime, EndTime from FOT_PosTeam where PosID = @PosID"
+                + " and isnull(IsDeleted,0) = 0 order by TeamCode", new Hashtable { { "@PosID", pos["PosID"] } }).Tables["FOT_PosTeam"];
             cbTeam.DataSource = dtTeam;
             cbTeam.DisplayMember = "TeamName";
             cbTeam.ValueMember = "TeamID";
@@ -93,15 +95,17 @@ namespace P050.M010
         /// <summary>Joins the open work log of the POS and team on the server date, or opens one.</summary>
         PosUser Login(DataRowView pos, DataRowView team)
         {
-            string where = " from BRT_PosWorkLog where PosID = " + PosID + " and TeamID = " + Convert.ToInt32(team["TeamID"])
-                + " and WorkDate = '" + NowDate.ToString("yyyy-MM-dd") + "' and isnull(IsEnd,0) = 0";
-            DataTable log = da.DataSetLoad(User.HostName, "BRT_PosWorkLog", "select PosWorkID, WeatherID" + where + " order by PosWorkID desc").Tables["BRT_PosWorkLog"];
+            Hashtable parameters = new Hashtable
+            {
+                { "@PosID", PosID }, { "@TeamID", Convert.ToInt32(team["TeamID"]) }, { "@UserID", User.UserID },
+                { "@WorkDate", NowDate.Date }, { "@BeginDate", NowDate },
+            };
+            string where = " from BRT_PosWorkLog where PosID = @PosID and TeamID = @TeamID and WorkDate = @WorkDate and isnull(IsEnd,0) = 0";
+            DataTable log = da.DataSetLoad(User.HostName, "BRT_PosWorkLog", "select PosWorkID, WeatherID" + where + " order by PosWorkID desc", parameters).Tables["BRT_PosWorkLog"];
             if (log.Rows.Count == 0)
             {
-                da.ExecuteSQL(User.HostName, "insert into BRT_PosWorkLog (PosID, TeamID, UserID, WorkDate, BeginDate, IsEnd) values ("
-                    + PosID + ", " + Convert.ToInt32(team["TeamID"]) + ", '" + SaleDialog.SqlText(User.UserID) + "', '" + NowDate.ToString("yyyy-MM-dd")
-                    + "', '" + NowDate.ToString("yyyy-MM-dd HH:mm:ss") + "', 0)");
-                log = da.DataSetLoad(User.HostName, "BRT_PosWorkLog", "select PosWorkID, WeatherID" + where + " order by PosWorkID desc").Tables["BRT_PosWorkLog"];
+                da.ExecuteSQL(User.HostName, "insert into BRT_PosWorkLog (PosID, TeamID, UserID, WorkDate, BeginDate, IsEnd) values (@PosID, @TeamID, @UserID, @WorkDate, @BeginDate, 0)", parameters);
+                log = da.DataSetLoad(User.HostName, "BRT_PosWorkLog", "select PosWorkID, WeatherID" + where + " order by PosWorkID desc", parameters).Tables["BRT_PosWorkLog"];
             }
             PosUser posUser = new PosUser
             {
@@ -118,8 +122,7 @@ namespace P050.M010
                 PosBillHeader = pos["BillHeader"].ToString(),
                 PosBillBottom = pos["BillBottom"].ToString()
             };
-            posUser.DtPosUser = da.DataSetLoad(User.HostName, "FOR_PosUser", "select * from FOR_PosUser where UserID = '"
-                + SaleDialog.SqlText(User.UserID) + "' and isnull(IsDeleted,0) = 0").Tables["FOR_PosUser"];
+            posUser.DtPosUser = da.DataSetLoad(User.HostName, "FOR_PosUser", "select * from FOR_PosUser where UserID = @UserID and isnull(IsDeleted,0) = 0", parameters).Tables["FOR_PosUser"];
             return posUser;
         }
     }

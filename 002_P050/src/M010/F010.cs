@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -25,8 +26,8 @@ namespace P050.M010
         void Check()
         {
             RemotingUtility.IRDataAccess da = ClientSys.User.RemotingFactory.CreatePDataAccess();
-            object id = da.GetFieldValue(ClientSys.User.HostName, "select UserID from FOT_User where UserID='" + SaleDialog.SqlText(ClientSys.User.UserID)
-                + "' and Password='" + SaleDialog.SqlText(txtPassword.Text) + "'");
+            object id = da.GetFieldValue(ClientSys.User.HostName, "select UserID from FOT_User where UserID = @UserID and Password = @Password",
+                new Hashtable { { "@UserID", ClientSys.User.UserID }, { "@Password", txtPassword.Text } });
             if (id == null || id.ToString() == "")
             {
                 MessageBox.Show("密码错误！", "系统提示");

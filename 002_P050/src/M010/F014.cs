@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -36,8 +37,8 @@ namespace P050.M010
         void Check()
         {
             DataTable user = da.DataSetLoad(ClientSys.User.HostName, "FOT_User",
-                "select UserID, IsSys from FOT_User where UserCode='" + SaleDialog.SqlText(txtUserCode.Text.Trim()) + "' and Password='"
-                + SaleDialog.SqlText(txtPassword.Text) + "' and isnull(IsDeleted,0)=0").Tables["FOT_User"];
+                "select UserID, IsSys from FOT_User where UserCode = @UserCode and Password = @Password and isnull(IsDeleted,0)=0",
+                new Hashtable { { "@UserCode", txtUserCode.Text.Trim() }, { "@Password", txtPassword.Text } }).Tables["FOT_User"];
             if (user.Rows.Count == 0)
             {
                 MessageBox.Show("授权人编号或密码错误！", "系统提示");

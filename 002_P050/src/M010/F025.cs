@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -52,15 +53,18 @@ namespace P050.M010
             string sql = "select FOT_User.UserCode, FOT_User.UserName, BRT_PosWorkLog.WorkDate, BRT_PosWorkLog.BeginDate, "
                 + "BRT_PosWorkLog.EndDate, BRT_PosWorkLog.OffWorkDate, BRT_PosWorkLog.IsEnd "
                 + "from BRT_PosWorkLog left join FOT_User on FOT_User.UserID = BRT_PosWorkLog.UserID "
-                + "where BRT_PosWorkLog.PosID = " + pos
-                + " and BRT_PosWorkLog.WorkDate >= '" + sheetDate.ToString("yyyy-MM-dd") + "'"
-                + " and BRT_PosWorkLog.WorkDate < '" + sheetDate.AddDays(1).ToString("yyyy-MM-dd") + "'";
+                + "where BRT_PosWorkLog.PosID = @PosID and BRT_PosWorkLog.WorkDate >= @Day and BRT_PosWorkLog.WorkDate < @NextDay";
+            Hashtable parameters = new Hashtable { { "@PosID", pos }, { "@Day", sheetDate.Date }, { "@NextDay", sheetDate.Date.AddDays(1) } };
             // Without a team the whole day's log of the POS is shown.
-            if (int.TryParse(teamID, out team)) sql += " and BRT_PosWorkLog.TeamID = " + team;
+            if (int.TryParse(teamID, out team))
+            {
+                sql += " and BRT_PosWorkLog.TeamID = @TeamID";
+                parameters["@TeamID"] = team;
+            }
             sql += " order by BRT_PosWorkLog.BeginDate";
             try
             {
-                DataSet ds = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "BRT_PosWorkLog", sql);
+                DataSet ds = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "BRT_PosWorkLog", sql, parameters);
                 gc.DataSource = ds.Tables["BRT_PosWorkLog"];
             }
             catch (Exception ex)

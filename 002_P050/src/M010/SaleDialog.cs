@@ -70,7 +70,7 @@ namespace P050.M010
             return edit;
         }
 
-        /// <summary>Doubles the single quotes, so that the value can stand in a quoted SQL literal.</summary>
+        /// <summary>Doubles the single quotes, so that the value can stand in a quoted literal of a row filter.</summary>
         public static string SqlText(object value)
         {
             return value == null ? "" : value.ToString().Replace("'", "''");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -107,17 +108,17 @@ namespace P050.M070
         {
             try
             {
-                string pos = posid.ToString();
+                Hashtable pos = new Hashtable { { "@PosID", posid } };
                 string[] sqls =
                 {
-                    "select * from FOT_Pos where PosID = " + pos,
-                    "select * from FOR_PosParameters where PosID = " + pos + " order by ShowOrder",
-                    "select * from FOT_PosTeam where PosID = " + pos,
-                    "select FOR_PosUser.*, FOT_User.UserCode, FOT_User.UserName from FOR_PosUser inner join FOT_User on FOR_PosUser.UserID = FOT_User.UserID where FOR_PosUser.PosID = " + pos,
-                    "select FOR_PosStorage.*, FOT_Storage.StoCode, FOT_Storage.StoName from FOR_PosStorage inner join FOT_Storage on FOR_PosStorage.StoID = FOT_Storage.StoID where FOR_PosStorage.PosID = " + pos
+                    "select * from FOT_Pos where PosID = @PosID",
+                    "select * from FOR_PosParameters where PosID = @PosID order by ShowOrder",
+                    "select * from FOT_PosTeam where PosID = @PosID",
+                    "select FOR_PosUser.*, FOT_User.UserCode, FOT_User.UserName from FOR_PosUser inner join FOT_User on FOR_PosUser.UserID = FOT_User.UserID where FOR_PosUser.PosID = @PosID",
+                    "select FOR_PosStorage.*, FOT_Storage.StoCode, FOT_Storage.StoName from FOR_PosStorage inner join FOT_Storage on FOR_PosStorage.StoID = FOT_Storage.StoID where FOR_PosStorage.PosID = @PosID"
                 };
                 for (int i = 0; i < PosTables.Length; i++)
-                    ds.Merge(da.DataSetLoad(ClientSys.User.HostName, PosTables[i], sqls[i]));
+                    ds.Merge(da.DataSetLoad(ClientSys.User.HostName, PosTables[i], sqls[i], pos));
                 loadedPos = posid;
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -69,7 +70,7 @@ namespace P050.M070
                 table.Clear();
                 table.AcceptChanges();
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "FOT_PosGatherInfo",
-                    "select * from FOT_PosGatherInfo where PosID = " + posid));
+                    "select * from FOT_PosGatherInfo where PosID = @PosID", new Hashtable { { "@PosID", posid } }));
                 loadedPos = posid;
             }
             catch (Exception ex)
@@ -95,7 +96,7 @@ namespace P050.M070
             try
             {
                 txt_GatherUser.Text = Convert.ToString(da.GetFieldValue(ClientSys.User.HostName,
-                    "select UserName from FOT_User where UserID = " + Convert.ToInt32(drv["GatherUserID"])));
+                    "select UserName from FOT_User where UserID = @UserID", new Hashtable { { "@UserID", Convert.ToInt32(drv["GatherUserID"]) } }));
             }
             catch
             {

@@ -181,9 +181,10 @@ namespace P050.M090
             bsBig.DataSource = bsMain;
             bsBig.DataMember = "BRT_PromotionRetailSheet_BRT_SelectBigAdjustInterval";
             // Bound through bsBig, not bsMain, so the small intervals shown are always those of
-            // the current big interval.
+            // the current big interval. The relation is named once bsBig lists a sheet's big
+            // intervals: while the sheet table is empty, Mono's bsBig has no relations to name.
             bsSmall.DataSource = bsBig;
-            bsSmall.DataMember = "BRT_SelectBigAdjustInterval_BRT_SelectSmallAdjustInterval";
+            bsBig.ListChanged += (s, e) => { if (bsSmall.DataMember == "" && bsBig.List is ITypedList) bsSmall.DataMember = "BRT_SelectBigAdjustInterval_BRT_SelectSmallAdjustInterval"; };
             // Called after the data sources and members are set, so the base setup sees this
             // form's tables and relations.
             base.InitData();

@@ -69,18 +69,21 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// Mono's BindingSource does not follow its master when its DataSource is another
         /// BindingSource and its DataMember a relation: the child's rows are read again whenever
-        /// the master's current row changes.
+        /// the master's current row changes, and when an empty master gets its first row (which
+        /// Mono does not report as a change of the current row).
         /// </summary>
         static void FollowMaster(BindingSource child)
         {
             if (child == null || !(child.DataSource is BindingSource master) || child.DataMember == "" || !following.Add(child)) return;
-            master.CurrentChanged += (s, e) =>
+            EventHandler follow = (s, e) =>
             {
                 string relation = child.DataMember;
                 if (relation == "") return;
                 child.DataMember = "";
                 child.DataMember = relation;
             };
+            master.CurrentChanged += follow;
+            master.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded && master.Count == 1) follow(s, e); };
         }
 
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); DataChanged(); }
