@@ -340,24 +340,29 @@ BEGIN
   ORDER BY p.PosCode, g.GoodsCode;
 END//
 
--- The POS a user logs in to (ClientUtility.LoginForm): the first POS of the store where the user
--- is a cashier, with its default storage, the team on duty now and today's work log (opened here
--- when there is none); then the user's rights on each POS (FOR_PosUser).
+-- The POS a user logs in to (ClientUtility.LoginForm, and the POS picker F009 with its choice):
+-- the given POS, or the first POS of the store where the user is a cashier, with its default
+-- storage, the given team or the one on duty now, and today's work log (opened here when there is
+-- none); then the user's rights on each POS (FOR_PosUser).
 DROP PROCEDURE IF EXISTS Login_PosUser//
-CREATE PROCEDURE Login_PosUser(p_UserID VARCHAR(20), p_LocID VARCHAR(20))
+CREATE PROCEDURE Login_PosUser(p_UserID VARCHAR(20), p_LocID VARCHAR(20), p_PosID VARCHAR(20), p_TeamID VARCHAR(20))
 COMMENT 'PosUser,FOR_PosUser'
 BEGIN
-  DECLARE v_PosID INT;
-  DECLARE v_TeamID INT;
-  SELECT u.PosID INTO v_PosID FROM FOR_PosUser u JOIN FOT_Pos p ON p.PosID = u.PosID
-    WHERE u.UserID = p_UserID AND u.LocID = p_LocID AND u.Cashier = 1 AND IFNULL(u.IsDeleted, 0) = 0 AND IFNULL(p.IsClosed, 0) = 0
-    ORDER BY u.PosID LIMIT 1;
-  SELECT TeamID INTO v_TeamID FROM FOT_PosTeam WHERE PosID = v_PosID AND IFNULL(IsDeleted, 0) = 0
-    ORDER BY DATE_FORMAT(NOW(), '%H:%i') BETWEEN BeginTime AND EndTime DESC, TeamID LIMIT 1;
+  DECLARE v_PosID INT DEFAULT p_PosID;
+  DECLARE v_TeamID INT DEFAULT p_TeamID;
+  IF v_PosID IS NULL THEN
+    SELECT u.PosID INTO v_PosID FROM FOR_PosUser u JOIN FOT_Pos p ON p.PosID = u.PosID
+      WHERE u.UserID = p_UserID AND u.LocID = p_LocID AND u.Cashier = 1 AND IFNULL(u.IsDeleted, 0) = 0 AND IFNULL(p.IsClosed, 0) = 0
+      ORDER BY u.PosID LIMIT 1;
+  END IF;
+  IF v_TeamID IS NULL THEN
+    SELECT TeamID INTO v_TeamID FROM FOT_PosTeam WHERE PosID = v_PosID AND IFNULL(IsDeleted, 0) = 0
+      ORDER BY DATE_FORMAT(NOW(), '%H:%i') BETWEEN BeginTime AND EndTime DESC, TeamID LIMIT 1;
+  END IF;
   IF v_PosID IS NOT NULL AND NOT EXISTS (SELECT 1 FROM BRT_PosWorkLog WHERE PosID = v_PosID AND TeamID = v_TeamID AND WorkDate = CURDATE() AND IFNULL(IsEnd, 0) = 0) THEN
     INSERT INTO BRT_PosWorkLog (PosID, TeamID, UserID, WorkDate, BeginDate, IsEnd) VALUES (v_PosID, v_TeamID, p_UserID, CURDATE(), NOW(), 0);
   END IF;
-  SELECT p.PosID, p.PosCode, p.PosName, w.PosWorkID, s.StoID, t.TeamID, t.TeamName, w.WeatherID,
+  SELECT p.PosID, p.PosCode, p.PosName, w.PosWorkID, s.StoID, t.TeamID, t.TeamName, IFNULL(w.WeatherID, -1) WeatherID,
          p.PosPrinter, p.BillHeader PosBillHeader, p.BillBottom PosBillBottom
     FROM FOT_Pos p
     LEFT JOIN FOR_PosStorage s ON s.PosID = p.PosID AND s.IsDefault = 1

@@ -79,19 +79,21 @@ namespace ClientUtility
             User.LocationID = row["LocID"].ToString();
             User.LocationCode = row["LocCode"].ToString();
             User.OrganizationID = row["OrgID"].ToString();
-            User.PosLoginUser = LoadPosUser(usersManage);
+            User.PosLoginUser = LoadPosUser(null, null);
             return true;
         }
 
         /// <summary>
-        /// The first POS the user works at in the store (procedure Login_PosUser: the POS with its
-        /// team, then the POS's users in FOR_PosUser); null when the user is no POS user.
+        /// Logs the user in to a POS and team (procedure Login_PosUser: the POS with its team and
+        /// today's work log, then the user's rights in FOR_PosUser). Without a POS, the first POS
+        /// the user works at in the store; without a team, the team on duty. Null when the user is
+        /// no POS user.
         /// </summary>
-        private static PosUser LoadPosUser(IRUsersManage usersManage)
+        public static PosUser LoadPosUser(object posID, object teamID)
         {
             IRDataAccess da = User.RemotingFactory.CreatePDataAccess();
-            DataSet ds = da.LoadDS(User.HostName, "Login_PosUser",
-                new ArrayList { "@UserID", "@LocID" }, new ArrayList { User.UserID, User.LocationID });
+            DataSet ds = da.LoadDS(User.HostName, "Login_PosUser", new ArrayList { "@UserID", "@LocID", "@PosID", "@TeamID" },
+                new ArrayList { User.UserID, User.LocationID, posID, teamID });
             DataTable pos = ds.Tables[0];
             if (pos.Rows.Count == 0) return null;
             DataRow row = pos.Rows[0];
@@ -105,7 +107,7 @@ namespace ClientUtility
                 TeamID = row["TeamID"].ToString(),
                 TeamName = row["TeamName"].ToString(),
                 WeatherID = row["WeatherID"].ToString(),
-                NowDate = usersManage.GetServerSystemDateTime().Date,
+                NowDate = User.RemotingFactory.CreatePUsersManage().GetServerSystemDateTime().Date,
                 PosPrinter = row["PosPrinter"].ToString(),
                 PosBillHeader = row["PosBillHeader"].ToString(),
                 PosBillBottom = row["PosBillBottom"].ToString()

@@ -33,7 +33,7 @@ namespace P050.M010
             PanelControl top = new PanelControl { Dock = DockStyle.Top, Height = 36 };
             SaleDialog.Row(top, "班组：", cbTeam, 8, 8, 180);
             Controls.Add(top);
-            string sql = "select p.PosID, p.PosCode, p.PosName, p.PosPrinter, p.BillHeader, p.BillBottom, s.StoID from FOT_Pos p "
+            string sql = "select p.PosID, p.PosCode, p.PosName, s.StoID from FOT_Pos p "
                 + "left join FOR_PosStorage s on s.PosID = p.PosID and s.IsDefault = 1 "
                 + "where isnull(p.IsClosed,0) = 0 and isnull(p.IsDeleted,0) = 0 and p.LocID = @LocID";
             if (!User.IsSys)
@@ -87,43 +87,9 @@ namespace P050.M010
                     MessageBox.Show("请选择班组！", "系统提示");
                     return;
                 }
-                User.PosLoginUser = Login(pos, team);
+                User.PosLoginUser = ClientUtility.LoginForm.LoadPosUser(PosID, team["TeamID"]);
             }
             DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>Joins the open work log of the POS and team on the server date, or opens one.</summary>
-        PosUser Login(DataRowView pos, DataRowView team)
-        {
-            Hashtable parameters = new Hashtable
-            {
-                { "@PosID", PosID }, { "@TeamID", Convert.ToInt32(team["TeamID"]) }, { "@UserID", User.UserID },
-                { "@WorkDate", NowDate.Date }, { "@BeginDate", NowDate },
-            };
-            string where = " from BRT_PosWorkLog where PosID = @PosID and TeamID = @TeamID and WorkDate = @WorkDate and isnull(IsEnd,0) = 0";
-            DataTable log = da.DataSetLoad(User.HostName, "BRT_PosWorkLog", "select PosWorkID, WeatherID" + where + " order by PosWorkID desc", parameters).Tables["BRT_PosWorkLog"];
-            if (log.Rows.Count == 0)
-            {
-                da.ExecuteSQL(User.HostName, "insert into BRT_PosWorkLog (PosID, TeamID, UserID, WorkDate, BeginDate, IsEnd) values (@PosID, @TeamID, @UserID, @WorkDate, @BeginDate, 0)", parameters);
-                log = da.DataSetLoad(User.HostName, "BRT_PosWorkLog", "select PosWorkID, WeatherID" + where + " order by PosWorkID desc", parameters).Tables["BRT_PosWorkLog"];
-            }
-            PosUser posUser = new PosUser
-            {
-                PosID = PosID.ToString(),
-                PosCode = PosCode,
-                PosName = PosName,
-                PosWorkID = log.Rows[0]["PosWorkID"].ToString(),
-                StoID = DefaultStoID,
-                TeamID = team["TeamID"].ToString(),
-                TeamName = team["TeamName"].ToString(),
-                WeatherID = log.Rows[0]["WeatherID"].ToString() == "" ? "-1" : log.Rows[0]["WeatherID"].ToString(),
-                NowDate = NowDate.Date,
-                PosPrinter = pos["PosPrinter"].ToString(),
-                PosBillHeader = pos["BillHeader"].ToString(),
-                PosBillBottom = pos["BillBottom"].ToString()
-            };
-            posUser.DtPosUser = da.DataSetLoad(User.HostName, "FOR_PosUser", "select * from FOR_PosUser where UserID = @UserID and isnull(IsDeleted,0) = 0", parameters).Tables["FOR_PosUser"];
-            return posUser;
         }
     }
 }
