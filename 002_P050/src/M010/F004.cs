@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace P050.M010
 {
@@ -17,10 +16,8 @@ namespace P050.M010
             this.bs = bs;
             SaleDialog.Frame(this, "选择商品", 680, 360);
             SaleDialog.Buttons(this, Pick);
-            GridView gv = SaleDialog.Grid(this, bs, "GCodeCode:商品代码", "GoodsCode:款号", "GoodsName:商品名称", "Color:颜色",
+            SaleDialog.Grid(this, bs, Pick, "GCodeCode:商品代码", "GoodsCode:款号", "GoodsName:商品名称", "Color:颜色",
                 "GSName:尺码", "Price:单价", "BalQuantity:库存量", "Quantity:可用量");
-            gv.DoubleClick += (s, e) => Pick();
-            gv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) Pick(); };
         }
 
         void Pick()

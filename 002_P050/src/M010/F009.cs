@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ClientSys;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using RemotingUtility;
 
 namespace P050.M010
@@ -41,9 +40,7 @@ namespace P050.M010
             Hashtable parameters = new Hashtable { { "@LocID", User.LocationID }, { "@UserID", User.UserID } };
             bsPos.DataSource = da.DataSetLoad(User.HostName, "FOT_Pos", sql + " order by p.PosCode", parameters).Tables["FOT_Pos"];
             bsPos.CurrentChanged += (s, e) => LoadTeams();
-            GridView gv = SaleDialog.Grid(this, bsPos, "PosCode:岗位编号", "PosName:岗位名称");
-            gv.DoubleClick += (s, e) => Pick();
-            gv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) Pick(); };
+            SaleDialog.Grid(this, bsPos, Pick, "PosCode:岗位编号", "PosName:岗位名称");
             LoadTeams();
         }
 

@@ -2,7 +2,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace P050.M010
 {
@@ -26,14 +25,12 @@ namespace P050.M010
             bs.DataSource = new DataView(dtGuide);
             SaleDialog.Frame(this, "选择导购", 520, 340);
             SaleDialog.Buttons(this, Pick).Parent.Controls.Add(ceAll);
-            GridView gv = SaleDialog.Grid(this, bs, "Code:导购编号", "Name:导购姓名", "RegionName:区域", "PosName:岗位");
-            gv.DoubleClick += (s, e) => Pick();
-            gv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) Pick(); };
+            SaleDialog.Grid(this, bs, Pick, "Code:导购编号", "Name:导购姓名", "RegionName:区域", "PosName:岗位");
         }
 
         protected override void OnLoad(System.EventArgs e)
         {
-            bs.Filter = "Code like '" + SaleDialog.SqlText(Code).Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]") + "%'";
+            bs.Filter = SaleDialog.CodeFilter(Code);
             base.OnLoad(e);
         }
 

@@ -2,7 +2,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace P050.M010
 {
@@ -23,14 +22,12 @@ namespace P050.M010
             bs.DataSource = new DataView(dtReason);
             SaleDialog.Frame(this, "选择改价原因", 460, 320);
             SaleDialog.Buttons(this, Pick).Parent.Controls.Add(ceAll);
-            GridView gv = SaleDialog.Grid(this, bs, "Code:原因编号", "Name:原因");
-            gv.DoubleClick += (s, e) => Pick();
-            gv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) Pick(); };
+            SaleDialog.Grid(this, bs, Pick, "Code:原因编号", "Name:原因");
         }
 
         protected override void OnLoad(System.EventArgs e)
         {
-            bs.Filter = "Code like '" + SaleDialog.SqlText(Code).Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]") + "%'";
+            bs.Filter = SaleDialog.CodeFilter(Code);
             base.OnLoad(e);
         }
 

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace P050.M010
 {
@@ -19,10 +18,8 @@ namespace P050.M010
             bs.DataSource = dsCard.Tables[0];
             SaleDialog.Frame(this, "选择会员卡", 620, 320);
             SaleDialog.Buttons(this, Pick);
-            GridView gv = SaleDialog.Grid(this, bs, "CardCode:卡号", "CardName:卡类型", "VIPCode:会员编号", "VIPName:会员姓名",
+            SaleDialog.Grid(this, bs, Pick, "CardCode:卡号", "CardName:卡类型", "VIPCode:会员编号", "VIPName:会员姓名",
                 "Sex:性别", "Point:积分");
-            gv.DoubleClick += (s, e) => Pick();
-            gv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) Pick(); };
         }
 
         void Pick()

@@ -28,6 +28,12 @@ namespace P050.M010
         /// <summary>A read-only grid that fills the parent; columns as "Field:Caption".</summary>
         public static GridView Grid(Control parent, object dataSource, params string[] columns)
         {
+            return Grid(parent, dataSource, null, columns);
+        }
+
+        /// <summary>A read-only grid whose row is picked with a double click or Enter.</summary>
+        public static GridView Grid(Control parent, object dataSource, Action pick, params string[] columns)
+        {
             GridControl gc = new GridControl { Dock = DockStyle.Fill };
             GridView gv = new GridView();
             gv.GridControl = gc;
@@ -40,6 +46,11 @@ namespace P050.M010
             gv.OptionsBehavior.Editable = false;
             gv.OptionsView.ShowGroupPanel = false;
             gc.DataSource = dataSource;
+            if (pick != null)
+            {
+                gv.DoubleClick += (s, e) => pick();
+                gv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Return) pick(); };
+            }
             parent.Controls.Add(gc);
             gc.BringToFront();
             return gv;
@@ -70,10 +81,10 @@ namespace P050.M010
             return edit;
         }
 
-        /// <summary>Doubles the single quotes, so that the value can stand in a quoted literal of a row filter.</summary>
-        public static string SqlText(object value)
+        /// <summary>A row filter for the codes that start with code, its quotes and wildcards taken as they are.</summary>
+        public static string CodeFilter(string code)
         {
-            return value == null ? "" : value.ToString().Replace("'", "''");
+            return "Code like '" + (code ?? "").Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]") + "%'";
         }
     }
 }
