@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts and stops the servers the client needs on this machine: MariaDB (standing in for the
-# store's SQL Server) with a private data folder under out/, loaded from db/, and the
-# application server stand-in out/AppServer.exe (build it first: dotnet build).
+# store's SQL Server) with a private data folder under out/, loaded from db/, the
+# application server stand-in out/AppServer.exe (build it first: dotnet build), and CUPS with
+# cups-pdf as the default printer "PDF", which leaves each printed page as a PDF in out/pdf.
 #   scripts/servers.sh start [--sample]   (--sample or SAMPLE=1 also loads tests/data/sample.sql)
 #   scripts/servers.sh stop
 # Idempotent: start restarts nothing that runs, but always reloads the database; stop is safe
@@ -14,6 +15,8 @@ DATA="$OUT/mariadb"
 SOCK="$OUT/mariadb.sock"
 DB_PID="$OUT/mariadb.pid"
 APP_PID="$OUT/appserver.pid"
+CUPS_PID="$OUT/cupsd.pid"
+PDF_DIR="$OUT/pdf"
 DB_PORT=3407
 APP_PORT=8085
 DATABASE=store
@@ -80,6 +83,24 @@ start_appserver() {
     echo "servers: AppServer did not start"; cat "$OUT/appserver.log"; exit 1
 }
 
+start_printer() {
+    if ! command -v cupsd >/dev/null 2>&1 && [ ! -x /usr/sbin/cupsd ]; then
+        echo "servers: installing cups"
+        apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq cups printer-driver-cups-pdf >/dev/null
+    fi
+    export PATH="$PATH:/usr/sbin"
+    mkdir -p "$PDF_DIR"
+    sed -i -e "s|^#\?Out .*|Out $PDF_DIR|" -e "s|^#\?UserUMask .*|UserUMask 0000|" /etc/cups/cups-pdf.conf
+    if ! lpstat -r 2>/dev/null | grep -q "is running"; then
+        echo "servers: starting CUPS, printer PDF into $PDF_DIR"
+        cupsd -f >/dev/null 2>&1 &
+        echo $! >"$CUPS_PID"
+        for _ in $(seq 1 40); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.25; done
+    fi
+    lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+    lpadmin -d PDF
+}
+
 stop_all() {
     if alive "$APP_PID"; then
         kill "$(cat "$APP_PID")" 2>/dev/null || true
@@ -95,6 +116,11 @@ stop_all() {
         echo "servers: MariaDB stopped"
     fi
     rm -f "$DB_PID"
+    if alive "$CUPS_PID"; then
+        kill "$(cat "$CUPS_PID")" 2>/dev/null || true
+        echo "servers: CUPS stopped"
+    fi
+    rm -f "$CUPS_PID"
 }
 
 case "${1:-}" in
@@ -103,6 +129,7 @@ case "${1:-}" in
         mkdir -p "$OUT"
         start_mariadb
         load_database
+        start_printer
         start_appserver
         ;;
     stop)

@@ -5,6 +5,8 @@ set -euo pipefail
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 cd "$ROOT"
 export MONO_IOMAP=all
+# The culture the program was written for (dates 2026/12/13); see .ci/run for the locale.
+export LANG=zh_CN.UTF-8
 
 dotnet build Client.sln -nologo -v q
 trap 'scripts/servers.sh stop >/dev/null 2>&1 || true' EXIT
