@@ -17,8 +17,8 @@ DB_PID="$OUT/mariadb.pid"
 APP_PID="$OUT/appserver.pid"
 CUPS_PID="$OUT/cupsd.pid"
 PDF_DIR="$OUT/pdf"
-DB_PORT=3407
-APP_PORT=8085
+DB_PORT="${DB_PORT:-3407}"
+APP_PORT="${APP_PORT:-8085}"
 DATABASE=store
 
 mysql_cli() { mysql --no-defaults --socket="$SOCK" -uroot "$@"; }
