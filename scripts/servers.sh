@@ -98,7 +98,7 @@ start_printer() {
         for _ in $(seq 1 40); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.25; done
     fi
     lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
-    lpadmin -d PDF
+    lpstat -d 2>/dev/null | grep -q ": PDF$" || lpadmin -d PDF
 }
 
 stop_all() {

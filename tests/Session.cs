@@ -25,7 +25,7 @@ namespace Tests
         public const string CashierCode = "1001";
         public const string CashierPassword = "1001";
 
-        /// <summary>Connects as Client.exe does and logs the seeded cashier in through the login window's own path.</summary>
+        /// <summary>Connects as TOPMR.exe does and logs the seeded cashier in through the login window's own path.</summary>
         public static void LoginCashier()
         {
             Client.Program.Connect();

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The start as Client.exe runs it: connection, then Init.Login with its login window.</summary>
+    /// <summary>The start as TOPMR.exe runs it: connection, then Init.Login with its login window.</summary>
     [Collection("Session")]
     public class StartTests
     {

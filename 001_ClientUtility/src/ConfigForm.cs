@@ -255,7 +255,7 @@ namespace ClientUtility
                     //修改参数后，退出程序
                     Application.Exit();
                     //重新启动程序，取得最新参数
-                    Process.Start(strPath + "\\TOPMR.exe");
+                    Process.Start(System.IO.Path.Combine(strPath, "TOPMR.exe"));
 
                 }
             }

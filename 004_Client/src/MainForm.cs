@@ -24,8 +24,7 @@ namespace Client
             Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             tabbedMdiManager.MdiParent = this;
-            MainMenuStrip = BuildMenu();
-            Controls.Add(MainMenuStrip);
+            Controls.Add(BuildMenu());
             User.ParentForm = this;
             FormClosing += (s, e) => SheetManage.MainFormClose(s, e);
             renewalTimer.Tick += new Utility().UserRenewal;
@@ -38,13 +37,18 @@ namespace Client
             return tabbedMdiManager;
         }
 
-        private MenuStrip BuildMenu()
+        /// <summary>
+        /// The menu is a ToolStrip of drop-down buttons, not a MenuStrip: on Mono a MenuStrip takes
+        /// the Alt key, and the screens' Alt+letter commands (the sale screen's RunFunc) would
+        /// never arrive.
+        /// </summary>
+        private ToolStrip BuildMenu()
         {
-            MenuStrip menu = new MenuStrip();
+            ToolStrip menu = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
             DataSet ds = User.MenuDataSet;
             foreach (DataRow group in ds.Tables["Menu"].Rows)
             {
-                ToolStripMenuItem groupItem = new ToolStripMenuItem(group["Caption"].ToString());
+                ToolStripDropDownButton groupItem = new ToolStripDropDownButton(group["Caption"].ToString()) { ShowDropDownArrow = false };
                 foreach (DataRow app in ds.Tables["App"].Select("MenuID='" + group["MenuID"] + "'"))
                 {
                     string appID = app["AppID"].ToString();
@@ -52,7 +56,7 @@ namespace Client
                 }
                 menu.Items.Add(groupItem);
             }
-            ToolStripMenuItem system = new ToolStripMenuItem("系统");
+            ToolStripDropDownButton system = new ToolStripDropDownButton("系统") { ShowDropDownArrow = false };
             system.DropDownItems.Add("注销", null, (s, e) => { Utility.IsOut = true; Close(); Utility.IsOut = false; });
             system.DropDownItems.Add("退出", null, (s, e) => Close());
             menu.Items.Add(system);

@@ -67,7 +67,7 @@ INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (1, -1, 1)
 INSERT INTO BRT_PosSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, StoID, PosID, TeamID, WeatherID, CardID,
   GuideUserID, RegionID, SaleModelD, IsAcc, Quantity, Amount, DiscountAmount, RemoveCoin, PayAmount, ChangeAmount, CurrencyAmount, Nonperformance,
   PointsSum, VIPPoint, BillCode, PrintCount, Remark, Description) VALUES
-  (1, 'XS0001000001', '2024-06-01', '2024-06-01 10:00:00', 1, 2, 2, 1, 1, 1, 1, 1, 1, -1, -1, 1, 0, 1, 89.10, 9.90, 0, 89.10, 0, 89.10, 0, 89, 0, '', 0, '', '');
+  (1, 'XS0001000001', CURDATE(), CONCAT(CURDATE(), ' 10:00:00'), 1, 2, 2, 1, 1, 1, 1, 1, 1, -1, -1, 1, 0, 1, 89.10, 9.90, 0, 89.10, 0, 89.10, 0, 89, 0, '', 0, '', '');
 INSERT INTO BRT_PosSheetDetail (SheetID, DetailID, GCodeID, BarCode, Price, Quantity, Discount, DiscountPrice, Amount, DiscountAmount, RefPrice, BusiTypeId,
   ModPriceReason, GuideUserID, RegionID, PromQuantity, PSheetID, PSheetCode, PSheetPromPlan, PModeID, IsSetSpecial, Points, Nonperformance, GoodsGroupID, RelID, ShowOrder, Remark, Description) VALUES
   (1, 1, 1, '6900000000011', 99, 1, 90, 89.10, 89.10, 9.90, 0, 1, -1, -1, -1, 1, 1, 'CX000001', 'P001', 1, 0, 89, 0, 1, 1, 1, '', '');
