@@ -35,7 +35,7 @@ namespace DevExpress.XtraEditors
         public override void PerformClick(EditorButton button)
         {
             base.PerformClick(button);
-            if (button.Kind != ButtonPredefines.Glyph) TogglePopup();
+            TogglePopup();
         }
 
         public event QueryResultValueEventHandler QueryResultValue { add => Properties.QueryResultValue += value; remove => Properties.QueryResultValue -= value; }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Repository;
@@ -64,26 +65,33 @@ namespace DevExpress.XtraGrid
 
         void DataChanged() { if (initCount == 0) mainView?.DataChanged(); }
 
-        static readonly HashSet<BindingSource> following = new HashSet<BindingSource>();
+        static readonly Dictionary<BindingSource, object> following = new Dictionary<BindingSource, object>();
+        static readonly System.Reflection.MethodInfo resetList = typeof(BindingSource).GetMethod("ResetList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         /// <summary>
-        /// Mono's BindingSource does not follow its master when its DataSource is another
-        /// BindingSource and its DataMember a relation: the child's rows are read again whenever
-        /// the master's current row changes, and when an empty master gets its first row (which
-        /// Mono does not report as a change of the current row).
+        /// Mono's BindingSource does not always follow its master when its DataSource is another
+        /// BindingSource and its DataMember a relation: when an empty master gets its first row,
+        /// or its rows are cleared and merged, Mono reports no change of the current row and the
+        /// child keeps the rows of the old one. The child's list is read again (its own ResetList,
+        /// so it never passes through the master's rows) whenever the master's current row is
+        /// another than the one the child last followed.
         /// </summary>
         static void FollowMaster(BindingSource child)
         {
-            if (child == null || !(child.DataSource is BindingSource master) || child.DataMember == "" || !following.Add(child)) return;
+            if (child == null || !(child.DataSource is BindingSource master) || child.DataMember == "" || following.ContainsKey(child)) return;
+            following[child] = null;
             EventHandler follow = (s, e) =>
             {
-                string relation = child.DataMember;
-                if (relation == "") return;
-                child.DataMember = "";
-                child.DataMember = relation;
+                if (child.DataSource != master || child.DataMember == "") return;
+                object row = null;
+                try { row = master.Count > 0 ? (master.Current as DataRowView)?.Row : null; } catch (IndexOutOfRangeException) { }
+                if (row == following[child] && (row == null || child.List is DataView)) return;
+                following[child] = row;
+                if (resetList != null) resetList.Invoke(child, null);
+                else { string relation = child.DataMember; child.DataMember = ""; child.DataMember = relation; }
             };
             master.CurrentChanged += follow;
-            master.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded && master.Count == 1) follow(s, e); };
+            master.ListChanged += (s, e) => { if (e.ListChangedType != ListChangedType.ItemChanged) follow(s, e); };
         }
 
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); DataChanged(); }

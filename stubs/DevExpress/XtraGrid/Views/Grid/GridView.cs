@@ -171,8 +171,20 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void OnPositionChanged(object sender, EventArgs e) { SyncCurrentCell(); CheckFocusedRow(); }
 
+        /// <summary>The list of the BindingSource that the DataGridView was last bound through.</summary>
+        IList boundList;
+
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // Mono's DataGridView keeps the item properties of the list it was bound to: when a
+            // BindingSource chained through a relation changes its list, the cells would stay blank.
+            if (Grid != null && GridControl?.DataSource is BindingSource bs && bs.List != boundList)
+            {
+                boundList = bs.List;
+                Grid.DataSource = null;
+                Grid.DataSource = bs;
+                SyncCurrentCell();
+            }
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted) HideEditor(false);
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded) LayoutChanged();
             GridControl?.Footer.Invalidate();
@@ -204,6 +216,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             HideEditor(false);
             if (g.DataSource != gc.DataSource || g.DataMember != gc.DataMember)
             {
+                boundList = (gc.DataSource as BindingSource)?.List;
                 g.DataSource = null;
                 g.DataMember = gc.DataMember;
                 g.DataSource = gc.DataSource;
