@@ -1,5 +1,5 @@
 -- Store database schema (MariaDB). Tables named by the client's SQL, columns as its callers read and save them.
--- Flags are TINYINT(1) (read back as bool), ids INT, money DECIMAL(18,2), quantities and rates DECIMAL(18,4).
+-- Flags are TINYINT(1) (read back as bool, as SQL Server's bit), flags the code reads as numbers INT, ids INT, money DECIMAL(18,2), quantities and rates DECIMAL(18,4).
 SET NAMES utf8mb4;
 ALTER DATABASE CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 
@@ -712,8 +712,8 @@ CREATE TABLE VC_VipCoupon (
   `TimeRange` INT,
   `BeginDate` DATETIME,
   `EndDate` DATETIME,
-  `IsUse` TINYINT(1),
-  `IsDeleted` TINYINT(1),
+  `IsUse` INT,
+  `IsDeleted` INT,
   `UseSheetID` INT,
   `CouponRemark` VARCHAR(500),
   `ReceiveDate` DATETIME,
@@ -1002,7 +1002,7 @@ CREATE TABLE BRT_CashAccSheet (
   `AccAmount` DECIMAL(18,2),
   `OKAmount` DECIMAL(18,2),
   `DiffAmount` DECIMAL(18,2),
-  `IsAcc` TINYINT(1),
+  `IsAcc` INT,
   `IsSaveAmount` TINYINT(1),
   `PrintCount` INT,
   `ShowOrder` INT,

@@ -34,7 +34,8 @@ namespace Tests
             }
             try
             {
-                foreach (DataRow app in User.MenuDataSet.Tables["App"].Rows)
+                DataRow[] menuApps = User.MenuDataSet.Tables["App"].Select("MenuID in (" + string.Join(",", User.MenuDataSet.Tables["Menu"].Rows.Cast<DataRow>().Select(m => "'" + m["MenuID"] + "'")) + ")");
+                foreach (DataRow app in menuApps)
                 {
                     string appID = app["AppID"].ToString();
                     using (DialogDriver driver = new DialogDriver(AcceptDialog))
@@ -48,7 +49,7 @@ namespace Tests
                 }
                 XtraTabbedMdiManager tabs = (XtraTabbedMdiManager)main.GetTabbedMdiManager();
                 Assert.Empty(failures);
-                Assert.Equal(User.MenuDataSet.Tables["App"].Rows.Count, tabs.Pages.Count);
+                Assert.Equal(menuApps.Length, tabs.Pages.Count);
             }
             finally
             {

@@ -159,6 +159,16 @@ namespace AppServer
                 }
                 else
                 {
+                    // Rule: T-SQL allows blanks inside a comparison operator ("> =", "< =", "< >",
+                    // "! ="); MariaDB does not, so they are joined.
+                    int k = i + 1;
+                    while (k < s.Length && char.IsWhiteSpace(s[k])) k++;
+                    if ((c == '<' || c == '>' || c == '!') && k > i + 1 && (At(s, k) == '=' || (c == '<' && At(s, k) == '>')))
+                    {
+                        cur.Items.Add(new Tok('o', c.ToString() + s[k]));
+                        i = k + 1;
+                        continue;
+                    }
                     string two = i + 1 < s.Length ? s.Substring(i, 2) : "";
                     if (two == "<=" || two == ">=" || two == "<>" || two == "!=" || two == "!<" || two == "!>" || two == "||" || two == ":=")
                         i += 2;

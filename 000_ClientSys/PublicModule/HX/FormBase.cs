@@ -254,6 +254,7 @@ namespace HX.PublicModule
 
         void RunCommand(string name)
         {
+            PostEdits(this);
             switch (name)
             {
                 case "Add": Add(); break;
@@ -269,6 +270,25 @@ namespace HX.PublicModule
                 case "Table": Table(); break;
                 case "Help": Help(); break;
                 case "Exit": Close(); break;
+            }
+        }
+
+        /// <summary>
+        /// The toolbar takes no focus: as in DevExpress, the focused editor's value and every
+        /// grid's current row are posted to the data before a command reads it.
+        /// </summary>
+        internal static void PostEdits(ContainerControl form)
+        {
+            form.Validate();
+            PostGridRows(form);
+        }
+
+        static void PostGridRows(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is DevExpress.XtraGrid.GridControl gc) (gc.MainView as GridView)?.UpdateCurrentRow();
+                else PostGridRows(c);
             }
         }
 

@@ -34,7 +34,7 @@ namespace P050.M010
             DSFSchema.AddTable(this, "BAT_VIPPointDetail: SheetID:i, DetailID:i, RangeID:i, TypeID:i, TypeCode, TypeName, Rate:d, Amount:d, "
                 + "Points:d, TypeID1:i");
             DSFSchema.AddTable(this, "VC_VipCoupon: CouponID:i, CouponCode, CouponName, CouponsID:i, TimeRange:i, BeginDate:t, EndDate:t, "
-                + "IsUse:b, IsDeleted:b, CouponsType:i, LowSaleNum:d, ReducePrice:d, CheckGoods:i, UseSheetID:i, "
+                + "IsUse:i, IsDeleted:i, CouponsType:i, LowSaleNum:d, ReducePrice:d, CheckGoods:i, UseSheetID:i, "
                 + "CardID:i, CouponRemark, FirstOrLast");
             DSFSchema.AddTable(this, "BRT_SendCoupon: ID*:i, SheetID:i, CardID:i, CardNum, CouponsID:i, CouponID:i, WelfareID:i, "
                 + "PSheetPromPlan, Quantity:d, SendDate:t");

@@ -542,6 +542,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>Ends the cell edit, writing the value being edited to the row.</summary>
         public void CloseEditor() => HideEditor(true);
+
+        /// <summary>Ends the cell edit and posts the focused row's pending values to its table.</summary>
+        public bool UpdateCurrentRow()
+        {
+            CloseEditor();
+            Manager?.EndCurrentEdit();
+            return true;
+        }
         #endregion
     }
 }
