@@ -1306,6 +1306,8 @@ CREATE TABLE BRT_AfterSaleOrderSheet (
   `VIPName` VARCHAR(100),
   `VipCode` VARCHAR(100),
   `Mobile` VARCHAR(100),
+  `Quantity` DECIMAL(18,4),
+  `Amount` DECIMAL(18,2),
   `PrintCount` INT,
   `Remark` VARCHAR(500),
   `Description` VARCHAR(500),

@@ -96,3 +96,12 @@ INSERT INTO BD_Rang (RangeID, RangeCode, RangeName, RangeSql, ShowOrder) VALUES
 INSERT INTO BRD_ModPriceReason (ID, Code, Name, IsDeleted) VALUES (1, '01', '顾客议价', 0), (2, '02', '商品瑕疵', 0);
 INSERT INTO FCD_CardType (ID, Code, Name, PeriodDate, IsShare, IsVisible, OneAmount, IsAutoOpen, Discount, IsDeleted) VALUES
   (-1, '-1', '无卡', 0, 0, 0, 0, 0, 100, 0);
+
+-- The handheld terminal's sheet (CommProcessor's CProcessSheet, operation 2): scanned goods become
+-- lines of an after-sale sheet (P050.M030.DSF002 in P050.dll), sizes counted in F1-F20; submitting
+-- saves it with the lines' quantities summed into the sheet, confirming posts it. Terminal 1's
+-- sheets are of POS 1.
+INSERT INTO IBS_OperateSheetConfig (ID, OperateCode, SheetName, DetailName, SubmitAction, ConfirmAction, SheetDll, SheetDataSet, StoIDFieldName, SheetSumFieldFormat) VALUES
+  (1, 2, 'BRT_AfterSaleOrderSheet', 'BRT_AfterSaleOrderDetail', 1, 2, 'P050.dll', 'P050.M030.DSF002', '', 'Quantity,BRT_AfterSaleOrderDetail.Quantity');
+INSERT INTO IBS_OperateSheetDefaultConfig (OperateSheetID, Address, TableName, Field, DataType, Value) VALUES
+  (1, 1, 'BRT_AfterSaleOrderSheet', 'PosID', 'varchar', '1');

@@ -2,7 +2,8 @@
 # Starts and stops the servers the client needs on this machine: MariaDB (standing in for the
 # store's SQL Server) with a private data folder under out/, loaded from db/, the
 # application server stand-in out/AppServer.exe (build it first: dotnet build), and CUPS with
-# cups-pdf as the default printer "PDF", which leaves each printed page as a PDF in out/pdf.
+# cups-pdf as the default printer "PDF", which leaves each printed page as a PDF in out/pdf, and
+# the payment gateways' and ERP member API's stand-in out/Gateway.exe on 127.0.0.1:8087.
 #   scripts/servers.sh start [--sample]   (--sample or SAMPLE=1 also loads tests/data/sample.sql)
 #   scripts/servers.sh stop
 # Idempotent: start restarts nothing that runs, but always reloads the database; stop is safe
@@ -15,6 +16,7 @@ DATA="$OUT/mariadb"
 SOCK="$OUT/mariadb.sock"
 DB_PID="$OUT/mariadb.pid"
 APP_PID="$OUT/appserver.pid"
+GATEWAY_PID="$OUT/gateway.pid"
 CUPS_PID="$OUT/cupsd.pid"
 PDF_DIR="$OUT/pdf"
 DB_PORT="${DB_PORT:-3407}"
@@ -83,6 +85,20 @@ start_appserver() {
     echo "servers: AppServer did not start"; cat "$OUT/appserver.log"; exit 1
 }
 
+start_gateway() {
+    if alive "$GATEWAY_PID"; then return; fi
+    [ -f "$OUT/Gateway.exe" ] || { echo "servers: $OUT/Gateway.exe is missing: run dotnet build first"; exit 1; }
+    echo "servers: starting the gateway stand-in on 127.0.0.1:8087"
+    (cd "$OUT" && exec mono "$OUT/Gateway.exe" >"$OUT/gateway.log" 2>&1) &
+    echo $! >"$GATEWAY_PID"
+    for _ in $(seq 1 60); do
+        port_open 8087 && return
+        alive "$GATEWAY_PID" || break
+        sleep 0.5
+    done
+    echo "servers: the gateway stand-in did not start"; cat "$OUT/gateway.log"; exit 1
+}
+
 start_printer() {
     if ! command -v cupsd >/dev/null 2>&1 && [ ! -x /usr/sbin/cupsd ]; then
         echo "servers: installing cups"
@@ -102,6 +118,11 @@ start_printer() {
 }
 
 stop_all() {
+    if alive "$GATEWAY_PID"; then
+        kill "$(cat "$GATEWAY_PID")" 2>/dev/null || true
+        echo "servers: gateway stand-in stopped"
+    fi
+    rm -f "$GATEWAY_PID"
     if alive "$APP_PID"; then
         kill "$(cat "$APP_PID")" 2>/dev/null || true
         for _ in $(seq 1 20); do alive "$APP_PID" || break; sleep 0.25; done
@@ -131,6 +152,7 @@ case "${1:-}" in
         load_database
         start_printer
         start_appserver
+        start_gateway
         ;;
     stop)
         stop_all

@@ -204,9 +204,10 @@ namespace DeviceDriver
                             }
                         }
                     }
-                    // Only the initial reply decides the result. A payment confirmed later by
-                    // polling still makes Pay return false.
-                    if (int.Parse(resh["status"].ToString()) == 0 && int.Parse(resh["result_code"].ToString()) == 0)
+                    // Paid when the initial reply says so, or when a follow-up query reported
+                    // SUCCESS (resHandler then holds that query's reply).
+                    if (int.Parse(resh["status"].ToString()) == 0 && int.Parse(resh["result_code"].ToString()) == 0
+                        || "SUCCESS".Equals(resHandler.getAllParameters()["trade_state"]))
                     {
                         return true;
                     }

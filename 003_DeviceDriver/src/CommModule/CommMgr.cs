@@ -102,7 +102,8 @@ namespace DeviceDriver.CommModule
                 try
                 {
                     var tempBuffer = new byte[serialPort.BytesToRead];
-                    int num2 = serialPort.Read(tempBuffer, 0, tempBuffer.Length);
+                    // Mono's Read waits for data even when asked for none; nothing pending reads as 0.
+                    int num2 = tempBuffer.Length == 0 ? 0 : serialPort.Read(tempBuffer, 0, tempBuffer.Length);
                     if (num2 == 0)
                     {
                         break;
