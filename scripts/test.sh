@@ -13,7 +13,9 @@ trap 'scripts/servers.sh stop >/dev/null 2>&1 || true' EXIT
 scripts/servers.sh start --sample
 
 set +e
-xvfb-run -a mono out/xunit.console.exe out/Tests.dll -noshadow -appdomains denied 2>&1 | tee out/test.log
+# The handheld terminal's test opens a pseudo-terminal as a serial port: libserialsignals.so
+# (stubs/handheld) lets Mono set its DTR and RTS lines.
+xvfb-run -a env LD_PRELOAD="$ROOT/out/libserialsignals.so" mono out/xunit.console.exe out/Tests.dll -noshadow -appdomains denied 2>&1 | tee out/test.log
 status=${PIPESTATUS[0]}
 set -e
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" out/test.log | tail -1)

@@ -1,10 +1,14 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using DeviceDriver;
 using DeviceDriver.CommModule;
 using Xunit;
 
 namespace Tests
 {
+    /// <summary>The device drivers; the gateways answer from the stand-in Gateway.exe that scripts/servers.sh starts.</summary>
+    [Collection("Session")]
     public class DeviceDriverTests
     {
         /// <summary>Reaches CommMgr's own escaping and frame search, which the serial link uses.</summary>
@@ -67,6 +71,41 @@ namespace Tests
             string shown;
             Assert.False(new FuioupassInterface().Pay("POS1", 0, "1", "130000000000000000", "cashier", out error, out shown));
             Assert.Equal("金额不能为0,或者最小金额小于分！", shown);
+        }
+
+        /// <summary>Above the password-free limit the gateway first answers "waiting for the payer"; Pay queries the order and counts it paid.</summary>
+        [Fact]
+        public void SwiftpassPaymentConfirmedByItsFollowUpQuery()
+        {
+            string error;
+            Assert.True(new SwiftpassInterface().Pay(1888m, DateTime.Now.ToString("yyyyMMddHHmmssfff"), "134567890123456789", DateTime.Now, out error), error);
+        }
+
+        [Fact]
+        public void FuiouPaymentIsAccepted()
+        {
+            string error, shown;
+            Assert.True(new FuioupassInterface().Pay("POS 0001", 25, "1", "284567890123456789", "1001", out error, out shown), error);
+            Assert.Equal("", shown);
+        }
+
+        /// <summary>The handheld terminal (stand-in out/handheld on the pseudo-terminal COM2) scans a barcode; CommProcessor answers with the goods from the store database.</summary>
+        [Fact]
+        public void HandheldPriceQueryIsAnsweredThroughCommProcessor()
+        {
+            Session.LoginCashier();
+            Process handheld = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "handheld"), "COM2 1 price 6900000000011")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            Assert.Equal("COM2 ready", handheld.StandardOutput.ReadLine());
+            CommProcessor processor = new CommProcessor();
+            processor.Exec();
+            string answer = handheld.StandardOutput.ReadLine();
+            handheld.WaitForExit();
+            processor.Stop();
+            Assert.Equal("answer 1 1 1 产品名称:圆领T恤|单位:件|库存数量:|采购价:40.00|零售价:99.00|", answer);
         }
     }
 }

@@ -1,12 +1,9 @@
 using System;
+using System.Configuration;
 using System.Data;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
+using System.IO;
 using ClientUtility;
 using DeviceDriver;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Tests
@@ -15,43 +12,26 @@ namespace Tests
     [Collection("Session")]
     public class PublicModuleDriverTests
     {
-        /// <summary>A pay code of 18 digits (F026) becomes the card number the member API gives; with the API down, "" and a reason.</summary>
+        /// <summary>A pay code of 18 digits (F026) becomes the card number the member API (its stand-in, from the store database) gives; an unknown code, or the API down, gives "" and a reason.</summary>
         [Fact]
         public void GetCardByPayCodeAsksTheMemberApi()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
             string url = OBROTIXInterface.Url;
-            OBROTIXInterface.Url = "http://127.0.0.1:" + port + "/erp";
-            HttpListener erp = new HttpListener();
-            erp.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            erp.Start();
+            OBROTIXInterface.Url = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TOPMR.exe"))
+                .AppSettings.Settings["OBROTIXInterfaceUrl"].Value;
             try
             {
-                JObject asked = null;
-                Task serve = Task.Run(() =>
-                {
-                    HttpListenerContext context = erp.GetContext();
-                    asked = JObject.Parse(context.Request.QueryString["data"]);
-                    byte[] reply = Encoding.UTF8.GetBytes("{\"body\":{\"respcode\":\"S0000\",\"respdesc\":\"\",\"data\":[{\"cardno\":\"VC20240001\"}]}}");
-                    context.Response.OutputStream.Write(reply, 0, reply.Length);
-                    context.Response.Close();
-                });
                 string msg;
-                Assert.Equal("VC20240001", ClientSys.Driver.GetCardByPayCode("281234567890123456", out msg));
-                Assert.True(serve.Wait(5000));
-                Assert.Equal("getcardbybar", (string)asked["head"]["datatype"]);
-                Assert.Equal("281234567890123456", (string)asked["body"]["bybar"]);
+                Assert.Equal("8800000001", ClientSys.Driver.GetCardByPayCode("281234567890123456", out msg));
+                Assert.Equal("", ClientSys.Driver.GetCardByPayCode("281234567890000000", out msg));
+                Assert.Equal("付款码不存在", msg);
 
-                erp.Stop();
+                OBROTIXInterface.Url = "http://127.0.0.1:1/erp";
                 Assert.Equal("", ClientSys.Driver.GetCardByPayCode("281234567890123456", out msg));
                 Assert.NotEqual("", msg);
             }
             finally
             {
-                erp.Close();
                 OBROTIXInterface.Url = url;
             }
         }
