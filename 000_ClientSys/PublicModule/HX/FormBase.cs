@@ -93,6 +93,7 @@ namespace HX.PublicModule
             }
             LoadForm();
             SetBarTool();
+            SetButton(buttonNames);
             base.OnLoad(e);
         }
 
@@ -245,11 +246,25 @@ namespace HX.PublicModule
 
         #region 工具栏
         /// <summary>Shows only the named toolbar buttons, e.g. "Search,Print,Help,Exit".</summary>
+        string buttonNames = "";
+
+        /// <summary>
+        /// Shows the named toolbar buttons that the screen offers: 打印 where it prints (overrides
+        /// Print), 导出 where it exports (overrides Table, or has a grid the base exports).
+        /// </summary>
         public void SetButton(string names)
         {
-            List<string> show = new List<string>((names ?? "").Replace(" ", "").Split(','));
+            buttonNames = names ?? "";
+            List<string> show = new List<string>(buttonNames.Replace(" ", "").Split(','));
             foreach (ToolStripItem item in barTool.Items)
-                item.Visible = show.Contains(item.Name);
+                item.Visible = show.Contains(item.Name) && Offers(item.Name);
+        }
+
+        bool Offers(string command)
+        {
+            if (command == "Print") return GetType().GetMethod("Print", Type.EmptyTypes).DeclaringType != typeof(FormBase);
+            if (command == "Table") return GetType().GetMethod("Table", Type.EmptyTypes).DeclaringType != typeof(FormBase) || Array.Exists(GridViewObjs, o => o is GridView);
+            return true;
         }
 
         void RunCommand(string name)
