@@ -80,7 +80,13 @@ namespace HX.Report
             Text = "打印预览";
             WindowState = FormWindowState.Maximized;
             ToolStrip bar = new ToolStrip { Dock = DockStyle.Top };
-            bar.Items.Add("打印", null, (s, e) => { if (preview.Document != null) preview.Document.Print(); });
+            // Mono's preview leaves its own controller on the document: printing takes the printer's back.
+            bar.Items.Add("打印", null, (s, e) =>
+            {
+                if (preview.Document == null) return;
+                preview.Document.PrintController = new StandardPrintController();
+                preview.Document.Print();
+            });
             bar.Items.Add("关闭", null, (s, e) => Close());
             Controls.Add(preview);
             Controls.Add(bar);

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Reflection;
@@ -21,6 +22,8 @@ namespace AppServer
         public string LocID;
         public string LocCode;
         public DateTime LastSeen;
+        /// <summary>The procedures exported to this client, by name, with the parameters of their last export: its sync data.</summary>
+        public readonly ConcurrentDictionary<string, Tuple<ArrayList, ArrayList>> Exports = new ConcurrentDictionary<string, Tuple<ArrayList, ArrayList>>(StringComparer.OrdinalIgnoreCase);
 
         static readonly ConcurrentDictionary<string, Session> All = new ConcurrentDictionary<string, Session>();
 
@@ -284,27 +287,49 @@ namespace AppServer
             return Guard("DataExport_XSD", () => Zip(hostName, procedureName, parameterNames, parameterValues, XmlWriteMode.WriteSchema));
         }
 
-        /// <summary>This server keeps no remote clients in step: there is never anything to send.</summary>
+        /// <summary>
+        /// The client's sync data: every procedure exported to it in this session, run again with
+        /// the parameters of its last export, one XML data file each in a zip; nothing (0 bytes)
+        /// before its first export.
+        /// </summary>
         public byte[] DataExportSyncData(string hostName)
         {
-            Session.Get(hostName);
-            return new byte[0];
+            return Guard("DataExportSyncData", () =>
+            {
+                var s = Session.Get(hostName);
+                if (s.Exports.IsEmpty) return new byte[0];
+                var files = new List<KeyValuePair<string, DataSet>>();
+                foreach (var e in s.Exports)
+                    files.Add(new KeyValuePair<string, DataSet>(e.Key, Db.CallProcedure(s.Database, e.Key, e.Value.Item1, e.Value.Item2)));
+                return Zip(files, XmlWriteMode.IgnoreSchema);
+            });
         }
 
         static byte[] Zip(string hostName, string procedureName, ArrayList names, ArrayList values, XmlWriteMode mode)
         {
-            var ds = Db.CallProcedure(Session.Get(hostName).Database, procedureName, names, values);
-            var xml = new MemoryStream();
-            ds.WriteXml(xml, mode);
+            var s = Session.Get(hostName);
+            var ds = Db.CallProcedure(s.Database, procedureName, names, values);
+            string name = procedureName.Trim().Trim('[', ']');
+            s.Exports[name] = Tuple.Create(names, values);
+            return Zip(new[] { new KeyValuePair<string, DataSet>(name, ds) }, mode);
+        }
+
+        /// <summary>Each DataSet as the XML data file name.xml, in one zip.</summary>
+        static byte[] Zip(IEnumerable<KeyValuePair<string, DataSet>> files, XmlWriteMode mode)
+        {
             var zipped = new MemoryStream();
             using (var zip = new ZipOutputStream(zipped) { IsStreamOwner = false, UseZip64 = UseZip64.Off })
             {
                 zip.SetLevel(6);
-                string name = procedureName.Trim().Trim('[', ']') + ".xml";
-                zip.PutNextEntry(new ZipEntry(name) { DateTime = DateTime.Now, Size = xml.Length });
-                xml.Position = 0;
-                xml.CopyTo(zip);
-                zip.CloseEntry();
+                foreach (var file in files)
+                {
+                    var xml = new MemoryStream();
+                    file.Value.WriteXml(xml, mode);
+                    zip.PutNextEntry(new ZipEntry(file.Key + ".xml") { DateTime = DateTime.Now, Size = xml.Length });
+                    xml.Position = 0;
+                    xml.CopyTo(zip);
+                    zip.CloseEntry();
+                }
                 zip.Finish();
             }
             return zipped.ToArray();

@@ -1,7 +1,8 @@
 // Part of the stand-in for the application server: rewrites the client's T-SQL (SQL Server's
 // dialect) into the MariaDB forms before a statement runs. The SQL is tokenized, nested by
 // parentheses and each rule below works on that tree, so that string literals, comments and
-// names are never touched by mistake.
+// names are never touched by mistake. Also compiled into ClientSys, where DBUtil reaches MariaDB
+// directly; internal in each.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,9 +11,9 @@ using System.Text;
 namespace AppServer
 {
     /// <summary>What the schema knows of a column name: its values are strings, dates, or other.</summary>
-    public enum ColumnKind { Unknown, String, Date, Other }
+    internal enum ColumnKind { Unknown, String, Date, Other }
 
-    public static class TSql
+    internal static class TSql
     {
         class Node { }
 

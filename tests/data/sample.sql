@@ -79,3 +79,15 @@ INSERT INTO BRT_ActPointDetail (SheetID, DetailID, GoodsID, Points, ShowOrder) V
 INSERT INTO BRT_ShopRatioSheet (SheetID, SheetCode, SheetDate, PosID, StatusID, SheetName, BeginDate, EndDate, MakerID, AuditorID, SheetLocID) VALUES
   (1, 'FT000001', '2024-01-01', 1, 1, '会员卡分摊', '2024-01-01', '2030-12-31', 1, 1, 1);
 INSERT INTO BRT_ShopRatioDetail (SheetID, DetailID, CardTypeID, Ratios, ShowOrder) VALUES (1, 1, 1, 50, 1);
+
+-- A franchisee (FOT_RelatedUnit CSTypeID 1, sub-type 5) with a database of its own on this
+-- MariaDB, named by DBConn, and option 1022 (franchisee data) on: DataManage.DataExport merges
+-- the franchisees' rows.
+UPDATE FOD_Parameter SET DefaultValue = 'y' WHERE ParaCode = '1022';
+INSERT INTO FOT_RelatedUnit (RelID, RelCode, RelName, CSTypeID, UnitTypeID, UnitSubTypeID, DBConn, IsDeleted) VALUES
+  (2, 'J01', '示例加盟商', '1', 1, 5, CONCAT('Server=127.0.0.1;Port=', @@port, ';Database=store_j01;User ID=root;Password=;CharSet=utf8mb4'), 0);
+DROP DATABASE IF EXISTS store_j01;
+CREATE DATABASE store_j01 CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+CREATE TABLE store_j01.FGT_Goods LIKE FGT_Goods;
+INSERT INTO store_j01.FGT_Goods (GoodsID, GoodsCode, GoodsName, Color, Unit, Price, IsDeleted) VALUES
+  (1, 'J00101', '加盟款卫衣 灰色', '灰色', '件', 159, 0), (2, 'J00201', '加盟款短裤 蓝色', '蓝色', '条', 89, 0);

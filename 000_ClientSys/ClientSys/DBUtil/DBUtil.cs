@@ -1,6 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using AppServer;
+using MySqlConnector;
 
 namespace DBUtil
 {
@@ -13,6 +14,8 @@ namespace DBUtil
     /// <summary>
     /// Direct access to a database by connection string. With IsKeepConnect the connection stays
     /// open between calls until the caller closes conn; otherwise each call opens and closes it.
+    /// MariaDB stands in for SQL Server here: the connection is MariaDB's, and each statement's
+    /// T-SQL is rewritten by the AppServer stand-in's TSql.
     /// </summary>
     public interface IDbAccess
     {
@@ -27,15 +30,15 @@ namespace DBUtil
     {
         public static IDbAccess CreateIDB(string connStr, DataBaseType type)
         {
-            return new SqlDbAccess(new SqlConnection(connStr));
+            return new SqlDbAccess(new MySqlConnection(connStr));
         }
     }
 
     internal class SqlDbAccess : IDbAccess
     {
-        private readonly SqlConnection connection;
+        private readonly MySqlConnection connection;
 
-        public SqlDbAccess(SqlConnection connection)
+        public SqlDbAccess(MySqlConnection connection)
         {
             this.connection = connection;
         }
@@ -46,20 +49,25 @@ namespace DBUtil
         public DataTable GetDataTable(string sql)
         {
             DataTable table = new DataTable();
-            Run(() => new SqlDataAdapter(new SqlCommand(sql, connection)).Fill(table));
+            Run(() => new MySqlDataAdapter(Command(sql)).Fill(table));
             return table;
         }
 
         public string GetFirstColumnString(string sql, bool throwIfNone)
         {
             object value = null;
-            Run(() => value = new SqlCommand(sql, connection).ExecuteScalar());
+            Run(() => value = Command(sql).ExecuteScalar());
             if (value == null || value == DBNull.Value)
             {
                 if (throwIfNone) throw new InvalidOperationException("查询无结果：" + sql);
                 return "";
             }
             return value.ToString();
+        }
+
+        private MySqlCommand Command(string sql)
+        {
+            return new MySqlCommand(TSql.Rewrite(sql, null), connection);
         }
 
         private void Run(Action action)
