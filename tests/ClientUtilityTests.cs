@@ -1,4 +1,7 @@
+using System.Collections;
 using System.Data;
+using System.IO;
+using System.Windows.Forms;
 using ClientSys;
 using ClientUtility;
 using Xunit;
@@ -79,6 +82,47 @@ namespace Tests
         {
             Assert.Equal("ZSF", HelpCode.getHelpCode("张三丰"));
             Assert.Equal("WXYa1", HelpCode.getHelpCode("王小云a1"));
+        }
+
+        [Fact]
+        public void PrintsPreviewsASheetByTheLayoutReportDefNames()
+        {
+            Assert.True(ReportManage.LoadReportDef());
+            string layout = Path.Combine(Application.StartupPath, "Report", "P050_M010_F001.repx");
+            File.Delete(layout);
+            using (DialogDriver driver = new DialogDriver(form => form.Close()))
+            {
+                new Prints().Print("P050.M010.F001", Table("Sheet", new[] { "SheetCode" }, new[] { "XS1" }));
+                Assert.Empty(driver.Messages);
+            }
+            Assert.Equal("P050_M010_F001", HX.Report.Report.RptName);
+            Assert.True(File.Exists(layout));
+        }
+
+        private static readonly ArrayList ReportNames = new ArrayList { "@query", "@UserID", "@LocID", "@StoID", "@IsSys" };
+
+        [Fact]
+        public void SyncDataHoldsTheProceduresSyncedToTheClient()
+        {
+            Session.LoginCashier();
+            ArrayList values = new ArrayList { "", User.UserID, User.LocationID, "", User.IsSys };
+            DataSet synced = DataManage.SyncDataExport("Report_TerminalReport", ReportNames, values);
+            Assert.Single(synced.Tables["TerminalReport"].Select("SheetCode = 'XS0001000001'"));
+            string folder = Path.Combine(Application.StartupPath, "SyncData", User.LocationCode + "_" + User.UserCode);
+            Directory.Delete(folder, true);
+            DataManage.DataExportSyncData();
+            Assert.Single(DataManage.ReadXml(folder).Tables["TerminalReport"].Select("SheetCode = 'XS0001000001'"));
+        }
+
+        [Fact]
+        public void FranchiseeExportReadsTheFranchiseesDatabase()
+        {
+            Session.LoginCashier();
+            DataSet ds = DataManage.DataExport("", new ArrayList { "@sql" },
+                new ArrayList { "select top 100000 * from (select GoodsCode from FGT_Goods) t" }, new ArrayList { "示例加盟商" });
+            DataRow[] rows = ds.Tables[0].Select("", "GoodsCode");
+            Assert.Equal(new object[] { "示例加盟商", "J00101" }, rows[0].ItemArray);
+            Assert.Equal(2, rows.Length);
         }
     }
 }

@@ -51,8 +51,8 @@ namespace ClientUtilityExample
             }
             Console.WriteLine("logged in: " + User.UserCode + " at store " + User.LocationCode);
 
-            // The retail sales report of the store (procedure Report_TerminalReport), as the stock
-            // query screen asks for it.
+            // The store's retail sales lines (procedure Report_TerminalReport), asked for as the
+            // terminal report of the sale screen (F013C002) asks for them.
             ArrayList names = new ArrayList { "@query", "@UserID", "@LocID", "@StoID", "@IsSys" };
             ArrayList values = new ArrayList { "", User.UserID, User.LocationID, "", User.IsSys };
             DataSet exported = DataManage.DataExport_XSD("Report_TerminalReport", names, values);
