@@ -198,7 +198,7 @@ namespace ClientUtility
 
                     if (Utility.IsOut)
                     {
-                        System.Diagnostics.Process.Start(Application.StartupPath + "\\Client.exe");
+                        System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "TOPMR.exe"));
                     }
                 }
                 catch (Exception ex)
