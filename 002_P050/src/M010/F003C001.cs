@@ -46,6 +46,12 @@ namespace P050.M010
             this.da = da;
             this.defaultStoID = defaultStoID;
             this.posID = posID;
+            // From the menu (F003()) no POS is given: the logged-in POS and its storage.
+            if (posID == "-1" && ClientSys.User.PosLoginUser != null)
+            {
+                this.posID = posID = ClientSys.User.PosLoginUser.PosID;
+                this.defaultStoID = ClientSys.User.PosLoginUser.StoID;
+            }
             InitializeComponent();
             cSto = new F003C002(da, ds, posID);
             split.Panel1.Controls.Add(cSto);
