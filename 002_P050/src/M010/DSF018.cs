@@ -16,7 +16,7 @@ namespace P050.M010
             DataSetName = "DSF018";
             DSFSchema.AddTable(this, "BRT_CashAccSheet: SheetID*:i, SheetCode, SheetDate:t, AccDate:t, TeamID:i, MakerID:i, AuditorID:i, "
                 + "SheetLocID:i, StatusID:i, BeginAmount:d, AccAmount:d, OKAmount:d, DiffAmount:d, IsAcc:i, "
-                + "IsSaveAmount:b, PrintCount:i, ShowOrder:i, Remark, PosID:i, PosName, TeamName, MakerName");
+                + "IsSaveAmount:b, PrintCount:i+0, ShowOrder:i, Remark, PosID:i, PosName, TeamName, MakerName");
             DSFSchema.AddTable(this, "BRT_CashAccDetail: SheetID*:i, DetailID*:i, PaymentID:i, AccAmount:d, OKAmount:d, DiffAmount:d, "
                 + "ShowOrder:i, Remark, PaymentCode, PaymentName");
             DSFSchema.AddRelation(this, "FK_BRT_CashAccDetail_BRT_CashAccDetail", "BRT_CashAccSheet.SheetID", "BRT_CashAccDetail.SheetID");

@@ -444,10 +444,13 @@ namespace P050.M010
         ///  <param name="e"></param>
         public void DetailColumnChanged(object sender,DataColumnChangeEventArgs e)
         {
+            // 差异 = 确认金额 - 账面金额
+            if ((e.Column.ColumnName == "OKAmount" || e.Column.ColumnName == "AccAmount") && !e.Row.IsNull("OKAmount") && !e.Row.IsNull("AccAmount"))
+                e.Row["DiffAmount"] = Convert.ToDecimal(e.Row["OKAmount"]) - Convert.ToDecimal(e.Row["AccAmount"]);
         }
  
         /// <summary>
-        /// Detail中添加,删除时改变Master中BeginAmount、OKAmount和AccAmount
+        /// Detail中添加,删除时改变Master中BeginAmount、OKAmount、AccAmount和DiffAmount
         /// </summary>
         /// <param name="sender">参数</param>
         private void SheetDetailRowDeletedChanged(object sender, DataRowChangeEventArgs e)
@@ -465,6 +468,7 @@ namespace P050.M010
                     drCurrent["OKAmount"] = ds.Tables["BRT_CashAccDetail"].Compute("SUM(OKAmount)", "SheetID = '" + drCurrent["SheetID"].ToString() + "' and PaymentID > 0");
                     // 账面重新取
                     drCurrent["AccAmount"] = ds.Tables["BRT_CashAccDetail"].Compute("SUM(AccAmount)", "SheetID = '" + drCurrent["SheetID"].ToString() + "'");
+                    drCurrent["DiffAmount"] = ds.Tables["BRT_CashAccDetail"].Compute("SUM(DiffAmount)", "SheetID = '" + drCurrent["SheetID"].ToString() + "'");
                 }
             }
         }
@@ -741,9 +745,9 @@ namespace P050.M010
                 {
                     File.Delete(startPath + @"\PrintBill.txt");
                 }
-                // The slip is written as an intermediate text file with the default code page,
-                // then read back as GB2312 for the printer.
-                StreamWriter sw = new StreamWriter(startPath + @"\PrintBill.txt", false, Encoding.Default);
+                // The slip is written as an intermediate text file in GB2312 (the shop's default
+                // code page, by whose byte counts the columns are padded), then read back.
+                StreamWriter sw = new StreamWriter(startPath + @"\PrintBill.txt", false, Encoding.GetEncoding("GB2312"));
 
                 string strBill = "";
                 string strBillBottom = "";
@@ -866,7 +870,7 @@ namespace P050.M010
         private string PrintStringStyle(string str, int length, int position)
         {
             str = str.Trim();
-            int len = System.Text.Encoding.Default.GetBytes(str).Length;
+            int len = System.Text.Encoding.GetEncoding("GB2312").GetBytes(str).Length;
             if (len < length)
             {
                 int gap = length - len;
@@ -894,9 +898,9 @@ namespace P050.M010
                 for (int i = 0; i < l; i++)
                 {
                     str = str.Substring(0, str.Length - 1);
-                    if (System.Text.Encoding.Default.GetBytes(str).Length + 3 <= length)
+                    if (System.Text.Encoding.GetEncoding("GB2312").GetBytes(str).Length + 3 <= length)
                     {
-                        str = str + GetDot(length - System.Text.Encoding.Default.GetBytes(str).Length);
+                        str = str + GetDot(length - System.Text.Encoding.GetEncoding("GB2312").GetBytes(str).Length);
                         break;
                     }
                 }
