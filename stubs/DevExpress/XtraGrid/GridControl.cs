@@ -35,7 +35,7 @@ namespace DevExpress.XtraGrid
             Size = new Size(400, 200);
         }
 
-        public object DataSource { get => dataSource; set { dataSource = value; FollowMaster(value as BindingSource); DataChanged(); } }
+        public object DataSource { get => dataSource; set { dataSource = value; FollowMaster(value as BindingSource); AtFirstRow(value as BindingSource); DataChanged(); } }
         public string DataMember { get => dataMember; set { dataMember = value ?? ""; DataChanged(); } }
 
         /// <summary>The view shown; the grid's other views (ViewCollection) are kept but not shown.</summary>
@@ -92,6 +92,20 @@ namespace DevExpress.XtraGrid
             };
             master.CurrentChanged += follow;
             master.ListChanged += (s, e) => { if (e.ListChangedType != ListChangedType.ItemChanged) follow(s, e); };
+        }
+
+        static readonly HashSet<BindingSource> atFirstRow = new HashSet<BindingSource>();
+
+        /// <summary>
+        /// Mono's CurrencyManager, when a list at no row (emptied, then merged again) is reset
+        /// with rows, raises PositionChanged while still at no row, so that a handler reading
+        /// Current throws "list position" out of the Merge; .NET is at the first row by then. The
+        /// grid's binding source, and the masters it follows, go to the first row first.
+        /// </summary>
+        static void AtFirstRow(BindingSource bs)
+        {
+            for (; bs != null && atFirstRow.Add(bs); bs = bs.DataSource as BindingSource)
+                bs.PositionChanged += (s, e) => { BindingSource b = (BindingSource)s; if (b.Position < 0 && b.Count > 0) b.Position = 0; };
         }
 
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); DataChanged(); }
