@@ -46,11 +46,11 @@ INSERT INTO FOT_Function (FuncID, FuncCode, FuncName, ParentID, ShowOrder)
   FROM FOT_Function p
   JOIN (SELECT 1 n UNION SELECT 2 UNION SELECT 3 UNION SELECT 4 UNION SELECT 5 UNION SELECT 6 UNION SELECT 7 UNION SELECT 8
         UNION SELECT 9 UNION SELECT 10 UNION SELECT 11 UNION SELECT 999) n
-  WHERE p.ParentID = 0 AND p.FuncID IN (50010, 50020, 50040, 50060, 50090)
+  WHERE p.ParentID = 0 AND p.FuncID IN (50010, 50020, 50040, 50060, 50090, 50110)
      OR p.FuncID = 50011 AND n.n = 1;
--- The cashier's role: the sale screens and all their actions.
+-- The cashier's role: the sale screens of its menu (零售) and all their actions.
 INSERT INTO FOR_RoleFunction (RoleID, FuncID)
-  SELECT 1, FuncID FROM FOT_Function WHERE FuncID IN (50010, 50011, 50012, 50018) OR ParentID IN (50010, 50011);
+  SELECT 1, FuncID FROM FOT_Function WHERE FuncID IN (50010, 50011, 50012, 50018, 50110) OR ParentID IN (50010, 50011, 50110);
 
 -- Payment ways of POS 1 (PaymentType 1 cash, 2 stored-value card, 3 bank card, 10 coupon).
 INSERT INTO FOT_PosPayment (PaymentID, PosID, PaymentCode, PaymentName, PaymentType, IsDefault, Isperform, IsChange, IsUse, IsDeleted, ShowOrder) VALUES

@@ -29,6 +29,65 @@ namespace Tests
             Application.DoEvents();
         }
 
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in All(child)) yield return d;
+            }
+        }
+
+        static int ShownRows(object owner, string grid)
+        {
+            return Field<Control>(owner, grid).Controls.OfType<DataGridView>().Single().Rows.Count;
+        }
+
+        [Fact]
+        public void SheetBrowseShowsTheSheetsGoodsAndPaymentsAndOpensItInTheSaleScreen()
+        {
+            Session.LoginCashier();
+            Assert.True(SheetManage.LoadSheetsDef());
+            using (Client.MainForm main = new Client.MainForm())
+            using (new DialogDriver(f => { if (f.Modal && f.AcceptButton != null) f.AcceptButton.PerformClick(); }))
+            {
+                main.Show();
+                FormBase browse = (FormBase)SheetManage.Open("50011", null, main);
+                Click(browse, "btn_Search");                                      // 查找
+                BindingSource bsHeader = Field<BindingSource>(browse, "bsHeader");
+                bsHeader.Position = bsHeader.Find("SheetCode", "XS0001000001");
+                Application.DoEvents();
+                Assert.Equal(1, ShownRows(browse, "gcGoods"));                    // T00101 S
+                Assert.Equal(1, ShownRows(browse, "gcPay"));                      // 现金 89.10
+                Click(browse, "btn_OK");                                          // 打开
+                Form sale = main.MdiChildren.Single(f => f is P050.M010.F001);
+                Assert.Equal("XS0001000001", ((DataRowView)Field<BindingSource>(sale, "bsHeader").Current)["SheetCode"]);
+                foreach (Form child in main.MdiChildren) child.Dispose();
+            }
+            User.ParentForm = null;
+        }
+
+        [Fact]
+        public void StockQueryFromTheMenuListsThePosStorageAndFindsTheStock()
+        {
+            Session.LoginCashier();
+            Assert.True(SheetManage.LoadSheetsDef());
+            using (Client.MainForm main = new Client.MainForm())
+            using (new DialogDriver())
+            {
+                main.Show();
+                FormBase stock = (FormBase)SheetManage.Open("50012", null, main);
+                Assert.Equal("000101", stock.ds.Tables["FOT_Storage"].Rows.Cast<DataRow>().Single()["StoCode"]);
+                Control query = All(stock).OfType<P050.M010.F003C001>().Single();
+                Field<TextEdit>(query, "txtGoodsCode").Text = "T001";
+                stock.Search();                                                   // 查询: the POS's default storage
+                DataTable found = (DataTable)Field<DevExpress.XtraGrid.GridControl>(query, "gc").DataSource;
+                Assert.Equal(new[] { "T00101M", "T00101S", "T00102M" }, found.Rows.Cast<DataRow>().Select(r => r["GCodeCode"].ToString()));
+                stock.Dispose();
+            }
+            User.ParentForm = null;
+        }
+
         /// <summary>50018 as the sale screen's 功能 → 收银对账 opens it (F001 Func_19): today's POS and team, the POS's payments and parameters.</summary>
         static Form OpenReconciliationFromSale()
         {
@@ -101,6 +160,48 @@ namespace Tests
                 }
                 User.ParentForm = null;
             }
+        }
+
+        [Fact]
+        public void AfterSaleSheetTakesASizeIsPostedAndHandled()
+        {
+            Session.LoginCashier();
+            Assert.True(SheetManage.LoadSheetsDef());
+            using (DialogDriver driver = new DialogDriver { Answer = DialogResult.OK })
+            using (Client.MainForm main = new Client.MainForm())
+            {
+                main.Show();
+                FormBase form = (FormBase)SheetManage.Open("50110", null, main);   // a new sheet (right 50110999)
+                DataRowView sheet = (DataRowView)Field<BindingSource>(form, "bsMain").Current;
+                sheet["PosID"] = 1;
+                sheet["Remark"] = "顾客返修";
+                form.Add();                                                       // 新增
+                DataRowView line = (DataRowView)Field<BindingSource>(form, "bsDetail").Current;
+                line["HelpCode"] = "YLTX";                                        // 圆领T恤, sizes S M L
+                line["ColorHelpCode"] = "HS";
+                line["F2"] = 1m;
+                line["Describe"] = "开线";
+                line.EndEdit();
+                DevExpress.XtraGrid.Views.Grid.GridView gv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gv_Detail");
+                Assert.Equal("M", gv.Columns["F2"].Caption);
+                Assert.Equal(1m, (decimal)line["Quantity"]);
+
+                Click(form, "btn_OK");                                            // 过账: saved, then posted
+                Assert.Empty(driver.Messages.Where(m => !m.Contains("过帐")));
+                Assert.Equal(1, Convert.ToInt32(sheet["StatusID"]));
+                Assert.True(gv.Columns["Result"].OptionsColumn.AllowEdit && gv.OptionsBehavior.Editable);
+                Assert.False(gv.Columns["F2"].OptionsColumn.AllowEdit);
+                line["Result"] = "更换新品";
+                line.EndEdit();
+                Click(form, "btn_Handle");                                        // 处理
+                Hashtable id = new Hashtable { { "@SheetID", sheet["SheetID"] } };
+                RemotingUtility.IRDataAccess da = User.RemotingFactory.CreatePDataAccess();
+                Assert.Equal(7, Convert.ToInt32(da.GetFieldValue(User.HostName, "select StatusID from BRT_AfterSaleOrderSheet where SheetID = @SheetID", id)));
+                Assert.Equal(1m, Convert.ToDecimal(da.GetFieldValue(User.HostName, "select Quantity from BRT_AfterSaleOrderSheet where SheetID = @SheetID", id)));
+                Assert.Equal("1.0000|更换新品", string.Join("|", da.GetFieldValue(User.HostName, "select concat(F2, '|', Result) from BRT_AfterSaleOrderDetail where SheetID = @SheetID", id)));
+                form.Dispose();
+            }
+            User.ParentForm = null;
         }
     }
 }

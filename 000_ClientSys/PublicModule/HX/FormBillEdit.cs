@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using ClientUtility;
 using DevReport;
@@ -34,6 +35,7 @@ namespace HX.PublicModule
         public string ReportTemplateName = "";
         /// <summary>Header sums of the details, "HeaderField,DetailTable.Field|…".</summary>
         public string SheetSumFieldFormat = "";
+        /// <summary>Band index of a banded detail grid where the size band (F1-F20) is shown; -1 none.</summary>
         public int SizeBandShowIndex = -1;
         /// <summary>Header field that must be filled before saving, "Field|Caption".</summary>
         public string SheetMastField = "";
@@ -104,6 +106,7 @@ namespace HX.PublicModule
             }
             if (bsDetail.DataSource == null) bsDetail.DataSource = bsMain;
             if (gc_DetailControl != null) gc_DetailControl.DataSource = bsDetail;
+            AddSizeBand();
             BindingSourceObjs = new object[] { bsMain, bsDetail };
             GridViewObjs = gv_DetailControl == null ? new object[0] : new object[] { gv_DetailControl };
 
@@ -314,6 +317,50 @@ namespace HX.PublicModule
             }
         }
 
+        object sizesShown = "";
+
+        /// <summary>
+        /// The size band: the detail fields F1-F20 under "尺码", inserted at band SizeBandShowIndex
+        /// of a banded detail grid. Field Fn holds the size whose ShowOrder is n in the size group
+        /// of the line's goods; the columns take the sizes of the focused line's goods as captions
+        /// and show only those.
+        /// </summary>
+        void AddSizeBand()
+        {
+            BandedGridView view = gv_DetailControl as BandedGridView;
+            DataTable detail = ds.Tables[DetailTableName];
+            if (view == null || SizeBandShowIndex < 0 || detail == null || !detail.Columns.Contains("F1")) return;
+            GridBand band = new GridBand { Caption = "尺码", Name = "gridBandSize" };
+            for (int i = 1; i <= 20; i++)
+            {
+                BandedGridColumn c = new BandedGridColumn { Caption = "F" + i, FieldName = "F" + i, Name = "colF" + i, Visible = true, VisibleIndex = i - 1, Width = 40 };
+                view.Columns.Add(c);
+                band.Columns.Add(c);
+            }
+            view.Bands.Insert(Math.Min(SizeBandShowIndex, view.Bands.Count), band);
+            bsDetail.CurrentChanged += (s, e) => ShowSizes(view);
+            bsDetail.ListChanged += (s, e) => ShowSizes(view);
+        }
+
+        void ShowSizes(BandedGridView view)
+        {
+            DataRowView drv = bsDetail.Current as DataRowView;
+            object group = drv == null || !drv.Row.Table.Columns.Contains("GoodsGroupID") ? DBNull.Value : drv["GoodsGroupID"];
+            if (Equals(group, sizesShown)) return;
+            sizesShown = group;
+            DataTable sizes = null;
+            if (group != DBNull.Value)
+                sizes = da.DataSetLoad(ClientSys.User.HostName, "Size", "select s.ShowOrder, s.SizeName from FGR_GoodsGroupSize s"
+                    + " inner join FGT_GoodsGroup g on g.GSizeGID = s.GSizeGID where g.GoodsGroupID = @GoodsGroupID",
+                    new System.Collections.Hashtable { { "@GoodsGroupID", group } }).Tables["Size"];
+            for (int i = 1; i <= 20; i++)
+            {
+                DataRow[] size = sizes == null ? new DataRow[0] : sizes.Select("ShowOrder = " + i);
+                view.Columns["F" + i].Caption = size.Length > 0 ? size[0]["SizeName"].ToString() : "F" + i;
+                view.Columns["F" + i].Visible = sizes == null || size.Length > 0;
+            }
+        }
+
         static int NextNo(DataTable t, string column, object sheetID)
         {
             object max = t.Compute("max(" + column + ")", "SheetID = '" + sheetID.ToString().Replace("'", "''") + "'");
@@ -373,9 +420,19 @@ namespace HX.PublicModule
             SetBarTool();
         }
 
+        /// <summary>
+        /// The details may be edited while the sheet may; a posted sheet whose lines take a
+        /// handling result (after-sale sheets, handled at status 7) keeps its Result column open.
+        /// </summary>
         protected override void SetControlEditStatus(bool canedit)
         {
-            if (gv_DetailControl != null) gv_DetailControl.OptionsBehavior.Editable = canedit;
+            if (gv_DetailControl != null)
+            {
+                DevExpress.XtraGrid.Columns.GridColumn result = gv_DetailControl.Columns["Result"];
+                bool handling = result != null && Status() == 1;
+                gv_DetailControl.OptionsBehavior.Editable = canedit || handling;
+                foreach (DevExpress.XtraGrid.Columns.GridColumn c in gv_DetailControl.Columns) c.OptionsColumn.AllowEdit = !handling || c == result;
+            }
             btn_Clear.Enabled = canedit;
         }
 
