@@ -23,11 +23,16 @@ BEGIN
   INSERT INTO tmp_Promot SELECT s.SheetID FROM BRT_PromotionSheet s
     WHERE s.StatusID = 1 AND DATE(s.BeginDate) <= d AND DATE(s.EndDate) >= d
       AND s.SheetID IN (SELECT SheetID FROM BRR_PosPromotion WHERE PosID = p_PosID);
+  -- The editor stores a row's range by RangeID; its code (A all, F goods, S style, ...) comes from BD_Rang.
   SELECT s.* FROM BRT_PromotionSheet s JOIN tmp_Promot t ON t.SheetID = s.SheetID ORDER BY s.SheetID;
-  SELECT r.*, b.RangeName, b.RangeSql FROM BRT_PromotionRang1 r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
-  SELECT r.*, b.RangeName, b.RangeSql FROM BRT_PromotionRang2 r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
-  SELECT r.*, b.RangeName, b.RangeSql FROM BRT_PromotionGifts r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
-  SELECT r.*, b.RangeName, b.RangeSql FROM BRT_PromotionBind r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
+  SELECT r.SheetID, r.DetailID, r.RangeID, IFNULL(NULLIF(r.RangeCode, ''), b.RangeCode) RangeCode, r.TypeID, r.TypeCode, r.TypeCode2, r.TypeName, r.PromTypeID, r.Price, r.NetPrice, r.Quantity, r.Value, r.Value1, r.Value2, r.UnitRatio, r.GiftsCondition, r.ShowOrder,
+    b.RangeName, b.RangeSql FROM BRT_PromotionRang1 r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
+  SELECT r.SheetID, r.DetailID, r.RangeID, IFNULL(NULLIF(r.RangeCode, ''), b.RangeCode) RangeCode, r.TypeID, r.TypeCode, r.TypeName, r.Value, r.ShowOrder,
+    b.RangeName, b.RangeSql FROM BRT_PromotionRang2 r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
+  SELECT r.SheetID, r.DetailID, r.RangeID, IFNULL(NULLIF(r.RangeCode, ''), b.RangeCode) RangeCode, r.TypeID, r.TypeCode, r.TypeName, r.Price, r.NetPrice, r.Quantity, r.Value, r.ShowOrder,
+    b.RangeName, b.RangeSql FROM BRT_PromotionGifts r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
+  SELECT r.SheetID, r.DetailID, r.RangeID, IFNULL(NULLIF(r.RangeCode, ''), b.RangeCode) RangeCode, r.TypeID, r.TypeCode, r.TypeName, r.IsMain, r.Quantity, r.UnitRatio, r.Value, r.ShowOrder,
+    b.RangeName, b.RangeSql FROM BRT_PromotionBind r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
   SELECT r.* FROM BRT_PromotionDiscount r JOIN tmp_Promot t ON t.SheetID = r.SheetID;
   SELECT r.* FROM BRR_CardTypePromotion r JOIN tmp_Promot t ON t.SheetID = r.SheetID;
   SELECT r.*, c.CouponsName, c.CouponsType, c.TimeRange, c.DayNum, c.BeginDate, c.EndDate

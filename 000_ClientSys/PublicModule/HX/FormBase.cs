@@ -295,6 +295,12 @@ namespace HX.PublicModule
         internal static void PostEdits(ContainerControl form)
         {
             form.Validate();
+            // Mono's Validate does nothing ("not yet implemented"): the focused editor and the
+            // editors around it write their bound values themselves.
+            Control focused = form;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null) focused = ((ContainerControl)focused).ActiveControl;
+            for (; focused != null && focused != form; focused = focused.Parent)
+                foreach (Binding b in focused.DataBindings) b.WriteValue();
             PostGridRows(form);
         }
 

@@ -53,19 +53,22 @@ namespace HX.PublicModule
             { SelectPopupType.TextEdit_Goods, new[] { GoodsSql, "HelpCode,GoodsGroupCode,GoodsGroupName" } },
             { SelectPopupType.StyleCode, new[] { GoodsSql, "HelpCode,GoodsGroupCode,GoodsGroupName" } },
             { SelectPopupType.TextEdit_GoodsColor, new[] { ColorSql, "ColorHelpCode,ColorCode,ColorName" } },
-            { SelectPopupType.ColorCode, new[] { ColorSql, "ColorHelpCode,ColorCode,ColorName" } },
+            { SelectPopupType.ColorCode, new[] { GoodsColorSql, "ColorHelpCode,ColorCode,ColorName" } },
             { SelectPopupType.TextEdit_Vip, new[] { "select VIPID, VIPCode VipCode, VIPName, Mobile from FCT_VIP", "VipCode,Mobile,VIPName" } },
         };
         const string GoodsSql = "select g.GoodsGroupID, g.GoodsGroupCode, g.GoodsGroupName, g.HelpCode, g.Unit, g.ColorGroupID, g.GSizeGID SizeGroupID, g.RelID, r.RelName, g.Price"
             + " from FGT_GoodsGroup g left join FOT_RelatedUnit r on r.RelID = g.RelID where g.IsDeleted = 0";
         const string ColorSql = "select ID ColorID, Code ColorCode, HelpCode ColorHelpCode, Name ColorName, ColorGroupID from FGD_GoodsColor where IsDeleted = 0";
+        // A bill's colour column picks the goods of the style in that colour: its GoodsID and price.
+        const string GoodsColorSql = "select c.ID ColorID, c.Code ColorCode, c.HelpCode ColorHelpCode, c.Name ColorName, c.ColorGroupID,"
+            + " g.GoodsID, g.GoodsGroupID, g.Price from FGD_GoodsColor c join FGT_Goods g on g.ColorID = c.ID where c.IsDeleted = 0";
 
         public string[] SearchFields { get { return kinds[PopupType][1].Split(','); } }
 
         /// <summary>
         /// The rows whose search fields equal the input; if none, those that contain it. req holds
         /// values the rows must match (e.g. the PosID picked in another editor); the current header
-        /// row's ColorGroupID narrows colours to the style's colour group.
+        /// row's ColorGroupID narrows colours to the style's colour group, its GoodsGroupID the goods to the style's.
         /// </summary>
         public DataTable Find(string input, IDictionary req)
         {
@@ -81,6 +84,8 @@ namespace HX.PublicModule
             if ((PopupType == SelectPopupType.ColorCode || PopupType == SelectPopupType.TextEdit_GoodsColor) && cur != null
                 && cur.Row.Table.Columns.Contains("ColorGroupID") && cur["ColorGroupID"] != DBNull.Value)
                 cond.Add("ColorGroupID = " + Convert.ToInt32(cur["ColorGroupID"]));
+            if (PopupType == SelectPopupType.ColorCode && cur != null && cur.Row.Table.Columns.Contains("GoodsGroupID") && cur["GoodsGroupID"] != DBNull.Value)
+                cond.Add("GoodsGroupID = " + Convert.ToInt32(cur["GoodsGroupID"]));
             if (all.Columns.Contains("LocID") && PopupType == SelectPopupType.门店5 && !ClientSys.User.IsSys)
                 cond.Add("LocID = '" + Quote(Convert.ToString(ClientSys.User.LocationID)) + "'");
             string where = string.Join(" and ", cond.ToArray());
