@@ -35,6 +35,17 @@ namespace Tests
             Assert.True(PermissionManage.LoadPermission());
             Assert.True(SysOptionManage.LoadSysOption());
         }
+
+        /// <summary>Logs the seeded system user admin in (all rights) through the login window's own path.</summary>
+        public static void LoginAdmin()
+        {
+            Client.Program.Connect();
+            if (User.UserCode == "admin") return;
+            string message;
+            Assert.True(new LoginForm(Database).Login("admin", "admin", out message), message);
+            Assert.True(PermissionManage.LoadPermission());
+            Assert.True(SysOptionManage.LoadSysOption());
+        }
     }
 
     /// <summary>

@@ -32,6 +32,9 @@ INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price,
   (1, 'T00101S', 1, 1, '6900000000011', 99, 100, 0), (2, 'T00101M', 1, 2, '6900000000028', 99, 100, 0),
   (3, 'T00102M', 2, 2, '6900000000035', 99, 100, 0), (4, 'K00101M', 3, 2, '6900000000042', 199, 100, 0),
   (5, 'K00101L', 3, 3, '6900000000059', 199, 100, 0);
+-- A goods code named as the import windows of the sheets look it up: style, '-', size.
+INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price, Discount, IsDeleted) VALUES
+  (6, 'K00101-S', 3, 1, '6900000000066', 199, 100, 0);
 INSERT INTO bp_jxc_new (StoID, GCodeID, BalQuantity, YLQuantity, LocID) VALUES
   (1, 1, 10, 0, 1), (1, 2, 10, 0, 1), (1, 3, 8, 0, 1), (1, 4, 5, 2, 1), (1, 5, 5, 0, 1);
 INSERT INTO GoodsGroupJF (GoodsGroupID, POSID, IsAllow) VALUES (1, 1, 1), (2, 1, 1);

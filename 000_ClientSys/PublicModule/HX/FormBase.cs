@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using ClientUtility;
@@ -250,7 +251,8 @@ namespace HX.PublicModule
 
         /// <summary>
         /// Shows the named toolbar buttons that the screen offers: 打印 where it prints (overrides
-        /// Print), 导出 where it exports (overrides Table, or has a grid the base exports).
+        /// Print), 导出 where it exports (overrides Table, or has a grid the base exports); on a screen
+        /// of tabs, 查询/新增/删除/打印 where the tab shown does them.
         /// </summary>
         public void SetButton(string names)
         {
@@ -262,9 +264,26 @@ namespace HX.PublicModule
 
         bool Offers(string command)
         {
+            // A screen of tabs forwards these commands to the tab shown: offered where that tab does them.
+            ModuleControl tab = ShownTab(this);
+            if (tab != null && Array.IndexOf(new[] { "Search", "Add", "Delete", "Print" }, command) >= 0)
+                return GetType().GetMethod(command, Type.EmptyTypes).DeclaringType != typeof(FormBase)
+                    && tab.GetType().GetMethod(command, Type.EmptyTypes).DeclaringType != typeof(ModuleControl);
             if (command == "Print") return GetType().GetMethod("Print", Type.EmptyTypes).DeclaringType != typeof(FormBase);
             if (command == "Table") return GetType().GetMethod("Table", Type.EmptyTypes).DeclaringType != typeof(FormBase) || Array.Exists(GridViewObjs, o => o is GridView);
             return true;
+        }
+
+        /// <summary>The tab module on the selected page of the form's tab control, if the form has one.</summary>
+        static ModuleControl ShownTab(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is DevExpress.XtraTab.XtraTabControl tabs)
+                    return tabs.SelectedTabPage == null ? null : tabs.SelectedTabPage.Controls.OfType<ModuleControl>().FirstOrDefault();
+                if (!(c is ModuleControl) && ShownTab(c) is ModuleControl found) return found;
+            }
+            return null;
         }
 
         void RunCommand(string name)

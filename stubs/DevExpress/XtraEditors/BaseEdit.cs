@@ -102,7 +102,25 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); properties.RaiseKeyUp(this, e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); properties.RaiseKeyPress(this, e); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
-        protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); if (!e.Cancel) properties.RaiseValidating(this, e); }
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            // A blank editor leaves its null field null: the bindings whose field is null and whose
+            // editor is blank do not write back (Mono's Binding would store "" in the field).
+            var idle = new System.Collections.Generic.List<Binding>();
+            foreach (Binding b in DataBindings)
+            {
+                if (b.DataSourceUpdateMode != DataSourceUpdateMode.OnValidation || b.BindingManagerBase == null || b.BindingManagerBase.Position < 0) continue;
+                var field = b.BindingManagerBase.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
+                var mine = TypeDescriptor.GetProperties(this).Find(b.PropertyName, true);
+                if (field == null || mine == null) continue;
+                object data = field.GetValue(b.BindingManagerBase.Current), shown = mine.GetValue(this);
+                if ((data == null || data is DBNull) && (shown == null || shown is DBNull || Equals(shown, ""))) idle.Add(b);
+            }
+            foreach (Binding b in idle) b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            try { base.OnValidating(e); }
+            finally { foreach (Binding b in idle) b.DataSourceUpdateMode = DataSourceUpdateMode.OnValidation; }
+            if (!e.Cancel) properties.RaiseValidating(this, e);
+        }
 
         public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
         public event ChangingEventHandler EditValueChanging { add => properties.EditValueChanging += value; remove => properties.EditValueChanging -= value; }
