@@ -104,8 +104,9 @@ namespace DevExpress.XtraEditors
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
         protected override void OnValidating(CancelEventArgs e)
         {
-            // A blank editor leaves its null field null: the bindings whose field is null and whose
-            // editor is blank do not write back (Mono's Binding would store "" in the field).
+            // As in .NET, an editor writes back only a value it changed: the bindings whose editor
+            // shows the field's value (or is blank over a null field) do not write (Mono's Binding
+            // would store it again, or "" for null, and mark the row changed).
             var idle = new System.Collections.Generic.List<Binding>();
             foreach (Binding b in DataBindings)
             {
@@ -114,7 +115,8 @@ namespace DevExpress.XtraEditors
                 var mine = TypeDescriptor.GetProperties(this).Find(b.PropertyName, true);
                 if (field == null || mine == null) continue;
                 object data = field.GetValue(b.BindingManagerBase.Current), shown = mine.GetValue(this);
-                if ((data == null || data is DBNull) && (shown == null || shown is DBNull || Equals(shown, ""))) idle.Add(b);
+                if ((data == null || data is DBNull) ? shown == null || shown is DBNull || Equals(shown, "")
+                    : Equals(shown, data) || Convert.ToString(shown) == Convert.ToString(data)) idle.Add(b);
             }
             foreach (Binding b in idle) b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             try { base.OnValidating(e); }
