@@ -314,6 +314,11 @@ namespace HX.PublicModule
         internal static void PostEdits(ContainerControl form)
         {
             form.Validate();
+            // Mono's Validate does nothing: the focused editor validates itself.
+            Control focused = form;
+            while (focused is ContainerControl cc && cc.ActiveControl != null && cc.ActiveControl != focused) focused = cc.ActiveControl;
+            for (Control c = focused; c != null && c != form; c = c.Parent)
+                if (c is DevExpress.XtraEditors.BaseEdit edit) { edit.DoValidate(); break; }
             PostGridRows(form);
         }
 

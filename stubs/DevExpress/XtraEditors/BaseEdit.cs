@@ -124,6 +124,15 @@ namespace DevExpress.XtraEditors
             if (!e.Cancel) properties.RaiseValidating(this, e);
         }
 
+        /// <summary>Validates the editor as leaving it does, posting its value to its bindings; false when refused.</summary>
+        public virtual bool DoValidate()
+        {
+            var e = new CancelEventArgs();
+            OnValidating(e);
+            if (!e.Cancel) OnValidated(EventArgs.Empty);
+            return !e.Cancel;
+        }
+
         public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
         public event ChangingEventHandler EditValueChanging { add => properties.EditValueChanging += value; remove => properties.EditValueChanging -= value; }
 
