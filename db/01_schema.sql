@@ -288,7 +288,7 @@ CREATE TABLE FOR_PosPrintTemplate (
   `Code` VARCHAR(100),
   `Name` VARCHAR(100),
   `Template` TEXT,
-  `IsEnable` VARCHAR(5),
+  `IsEnable` TINYINT(1),
   PRIMARY KEY (ID)
 );
 CREATE TABLE FOR_PosUser (

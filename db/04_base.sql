@@ -53,11 +53,13 @@ INSERT INTO FOR_RoleFunction (RoleID, FuncID)
   SELECT 1, FuncID FROM FOT_Function WHERE FuncID IN (50010, 50011, 50012, 50018) OR ParentID IN (50010, 50011);
 
 -- Payment ways of POS 1 (PaymentType 1 cash, 2 stored-value card, 3 bank card, 10 coupon).
+-- Isperform 1 marks a payment the sale screen books as non-performance (the sheet's
+-- Nonperformance, taken off the lines' Amount): the coupon.
 INSERT INTO FOT_PosPayment (PaymentID, PosID, PaymentCode, PaymentName, PaymentType, IsDefault, Isperform, IsChange, IsUse, IsDeleted, ShowOrder) VALUES
-  (1, 1, '01', '现金', 1, 1, 1, 1, 1, 0, 1),
-  (2, 1, '02', '储值卡', 2, 0, 1, 0, 1, 0, 2),
-  (3, 1, '03', '银行卡', 3, 0, 1, 0, 1, 0, 3),
-  (4, 1, '04', '优惠券', 10, 0, 0, 0, 1, 0, 4);
+  (1, 1, '01', '现金', 1, 1, 0, 1, 1, 0, 1),
+  (2, 1, '02', '储值卡', 2, 0, 0, 0, 1, 0, 2),
+  (3, 1, '03', '银行卡', 3, 0, 0, 0, 1, 0, 3),
+  (4, 1, '04', '优惠券', 10, 0, 1, 0, 1, 0, 4);
 
 -- System options of location 1 (FOD_Parameter, read at login): decimals and switches.
 INSERT INTO FOD_Parameter (LocID, ParaCode, ParaDescribe, DefaultValue, IsUse, ShowOrder) VALUES
@@ -68,13 +70,18 @@ INSERT INTO FOD_Parameter (LocID, ParaCode, ParaDescribe, DefaultValue, IsUse, S
 -- POS options of POS 1 (FOR_PosParameters): 001/002 rounding of amounts and prices (A = round, 2 places).
 INSERT INTO FOR_PosParameters (PosID, ParaCode, ParaName, DefaultTag, DefaultValue, IsModify, ShowOrder) VALUES
   (1, '001', '金额舍入', 'A', '2', 1, 1), (1, '002', '单价舍入', 'A', '2', 1, 2), (1, '003', '过账回写导购', 'N', '', 1, 3),
-  (1, '004', '必须输入导购', 'N', '', 1, 4), (1, '006', '打印小票', 'N', '', 1, 6), (1, '007', '允许改价', 'Y', '', 1, 7),
+  (1, '004', '打印小票', 'Y', '1', 1, 4), (1, '006', '开钱箱', 'Y', '', 1, 6), (1, '007', '允许改价', 'Y', '', 1, 7),
   (1, '009', '低于参考价销售', 'Y', '', 1, 9), (1, '010', '最低折扣控制', 'N', '', 1, 10), (1, '011', '先刷卡后结算', 'N', '', 1, 11),
   (1, '012', '付款方式', 'N', '', 1, 12), (1, '013', '退货按原付款方式', 'N', '', 1, 13), (1, '014', '储值卡付款', 'Y', '', 1, 14),
   (1, '015', '积分', 'N', '', 1, 15), (1, '017', '导购按编号查找', 'N', '', 1, 17), (1, '018', '显示商品图片', 'N', '', 0, 18),
   (1, '019', '优惠券', 'Y', '', 1, 19), (1, '020', '每单优惠券张数', 'Y', '1', 1, 20);
+-- 004 prints the receipt on posting (DefaultValue copies), 006 opens the drawer (F12 and after
+-- posting). The receipt's template: {column[:format]} of the header, {商品信息} the goods lines
+-- (template 100101, columns of a line), {付款信息} the payments (100102).
 INSERT INTO FOR_PosPrintTemplate (PosID, Code, Name, Template, IsEnable) VALUES
-  (1, '1001', '小票', '', 'True'), (1, '100101', '小票商品行', '', 'True'), (1, '100102', '小票付款行', '', 'True');
+  (1, '1001', '小票', '{PosName} 零售小票\n编号:{SheetCode}\n日期:{SheetDate:yyyy/MM/dd}  收银员:{MakerName}\n导购:{GuideUserName}  会员卡:{CardCode}\n--------------------------------\n{商品信息}--------------------------------\n数量:{Quantity:0}  合计:{Amount:0.00}\n{付款信息}找零:{ChangeAmount:0.00}\n促销:{促销方案}\n本次积分:{PointsSum:0}  剩余积分:{剩余积分:0}\n打印时间:{打印时间:yyyy/MM/dd HH:mm:ss}\n', 1),
+  (1, '100101', '小票商品行', '{GoodsName} {GCodeCode}\n  {DiscountPrice:0.00} x {Quantity:0} = {Amount:0.00}\n', 1),
+  (1, '100102', '小票付款行', '{PaymentName}: {PayAmount:0.00}\n', 1);
 
 -- Dictionaries the screens read.
 INSERT INTO BD_Dict (ID, TypeCode, Code, Name, Tag, IsDeleted) VALUES

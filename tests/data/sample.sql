@@ -32,18 +32,27 @@ INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price,
   (1, 'T00101S', 1, 1, '6900000000011', 99, 100, 0), (2, 'T00101M', 1, 2, '6900000000028', 99, 100, 0),
   (3, 'T00102M', 2, 2, '6900000000035', 99, 100, 0), (4, 'K00101M', 3, 2, '6900000000042', 199, 100, 0),
   (5, 'K00101L', 3, 3, '6900000000059', 199, 100, 0);
+-- The styles' business domain in storage 1: OperateType 0, the operate type of the promotion below.
+INSERT INTO FOT_GoodsDomain (GoodsGroupID, StoID, DomainID, OperateType) VALUES (1, 1, 0, 0), (2, 1, 0, 0);
 INSERT INTO bp_jxc_new (StoID, GCodeID, BalQuantity, YLQuantity, LocID) VALUES
   (1, 1, 10, 0, 1), (1, 2, 10, 0, 1), (1, 3, 8, 0, 1), (1, 4, 5, 2, 1), (1, 5, 5, 0, 1);
 INSERT INTO GoodsGroupJF (GoodsGroupID, POSID, IsAllow) VALUES (1, 1, 1), (2, 1, 1);
+-- The sales guide of POS 1.
+INSERT INTO FOT_PosGuide (ID, PosID, Code, Name, RegionID, StoID, Mobile, IsDeleted) VALUES (1, 1, 'G01', '李四', -1, 1, '', 0);
 INSERT INTO GoodsMsgDetail (GoodsGroupID, MsgName1, MsgName2, MsgName3, ImgPath) VALUES (1, '纯棉', '常规版型', '可机洗', '');
 
--- A member with a card (runs out in 20 days, so it shows in the reminder), a stored-value card and a coupon.
+-- A member with a card (runs out in 20 days, so it shows in the reminder: the sale screen counts
+-- a card valid for PeriodDate × 365 days from CreateDate), a stored-value card and a coupon.
 INSERT INTO FCD_CardType (ID, Code, Name, PeriodDate, IsShare, IsVisible, OneAmount, IsAutoOpen, Discount, IsDeleted) VALUES
   (1, '01', '普通会员卡', 2, 1, 1, 500, 1, 95, 0);
 INSERT INTO FCT_VIP (VIPID, VIPCode, VIPName, Sex, Birthday, Mobile, Tel, HelpCode, WXUserName, LocID, AreaID, RegionID, Status, CreateDate) VALUES
   (1, 'V0001', '张三', '男', '1990-05-20', '13800000001', '', 'ZS', '', 1, 1, 1, 1, '2024-01-01');
 INSERT INTO FCT_Card (CardID, CardCode, CardTypeID, VIPID, CardStatusID, CreateDate, ValidDate, LocID, PosID) VALUES
-  (1, 'C0001', 1, 1, 1, '2024-01-01', CURDATE() + INTERVAL 20 DAY, 1, 1);
+  (1, 'C0001', 1, 1, 1, CURDATE() + INTERVAL 20 DAY - INTERVAL 730 DAY, CURDATE() + INTERVAL 20 DAY, 1, 1);
+-- Its card type's rule at POS 1 (a point for every 1.00 paid) and option 1023 on: the card's member
+-- gets the style's member price (VIPPrice).
+INSERT INTO BAT_PosCardRule (PosID, CardTypeID, Amount, Rate, IsEffect) VALUES (1, 1, 1, 1, 1);
+UPDATE FOD_Parameter SET DefaultValue = 'y' WHERE ParaCode = '1023';
 INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted) VALUES (1, '01', '储值卡', NULL, 500, 'True', 0);
 INSERT INTO VC_ValueCard (VCID, VCCode, SerialNum, CardNum, TypeID, CardID, StatusID, Balance, ClientName, ClientMobile, ClientBirthday, ClientCardNo, SheetLocID, PosID, CreateDate) VALUES
   (1, 'VC0001', 'SN0001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01');
@@ -74,7 +83,7 @@ INSERT INTO BRT_PosSheetDetail (SheetID, DetailID, GCodeID, BarCode, Price, Quan
   ModPriceReason, GuideUserID, RegionID, PromQuantity, PSheetID, PSheetCode, PSheetPromPlan, PModeID, IsSetSpecial, Points, Nonperformance, GoodsGroupID, RelID, ShowOrder, Remark, Description) VALUES
   (1, 1, 1, '6900000000011', 99, 1, 90, 89.10, 89.10, 9.90, 0, 1, -1, -1, -1, 1, 1, 'CX000001', 'P001', 1, 0, 89, 0, 1, 1, 1, '', '');
 INSERT INTO BRT_PosSheetPay (SheetID, DetailID, PaymentID, PaymentCode, PaymentType, PayAmount, CurrencyAmount, NoChangeAmount, ChangeAmount, Points, Isperform, ShowOrder, Remark) VALUES
-  (1, 1, 1, '01', 1, 89.10, 89.10, 0, 0, 0, 1, 1, '');
+  (1, 1, 1, '01', 1, 89.10, 89.10, 0, 0, 0, 0, 1, '');
 INSERT INTO BRT_ActPointSheet (SheetID, SheetCode, SheetDate, PosID, StatusID, BeginDate, EndDate, MakerID, AuditorID) VALUES
   (1, 'KD000001', '2024-01-01', 1, 1, '2024-01-01', '2030-12-31', 1, 1);
 INSERT INTO BRT_ActPointDetail (SheetID, DetailID, GoodsID, Points, ShowOrder) VALUES (1, 1, 1, 15, 1);

@@ -30,7 +30,7 @@ namespace P050.M010
                 + "RePrint:b, CancelSheet:b, ModData:b, DailyState:b, CancelDailyState:b");
             DSFSchema.AddTable(this, "BRT_PosDayEnd: PosID*:i, PosDate*:t, PosTime:t, IsEnd:b, IsAuto:b, PosCode, PosName");
             DSFSchema.AddTable(this, "BD_ValueCardType: ID*:i, Code, Name, GCodeID:i, FaceValue:d, IsShare, IsDeleted:b");
-            DSFSchema.AddTable(this, "FOR_PosPrintTemplate: ID*:i, PosID:i, Code, Name, Template, IsEnable");
+            DSFSchema.AddTable(this, "FOR_PosPrintTemplate: ID*:i, PosID:i, Code, Name, Template, IsEnable:b");
             DSFSchema.AddTable(this, "BAT_VIPPointDetail: SheetID:i, DetailID:i, RangeID:i, TypeID:i, TypeCode, TypeName, Rate:d, Amount:d, "
                 + "Points:d, TypeID1:i");
             DSFSchema.AddTable(this, "VC_VipCoupon: CouponID:i, CouponCode, CouponName, CouponsID:i, TimeRange:i, BeginDate:t, EndDate:t, "

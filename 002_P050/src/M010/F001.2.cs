@@ -92,7 +92,7 @@ namespace P050.M010
                     // Amount columns on the header are rounded to the till's format rule
                     // (paraAmountTag, paraAmountValue) whenever they change; writing the value
                     // back would loop without the flag.
-                    if (e.Column.ColumnName == "DiscAmount" || e.Column.ColumnName == "PayAmount" || e.Column.ColumnName == "ChangeAmount" || e.Column.ColumnName == "NoChangeAmount" || e.Column.ColumnName == "CurrencyAmount")
+                    if (e.Column.ColumnName == "DiscountAmount" || e.Column.ColumnName == "PayAmount" || e.Column.ColumnName == "ChangeAmount" || e.Column.ColumnName == "NoChangeAmount" || e.Column.ColumnName == "CurrencyAmount")
                     {
                         if(e.Row[e.Column.ColumnName]!=null)
                         {

@@ -514,7 +514,7 @@ namespace P050.M010
                     // The header Amount is kept from before the sum so that the rounding
                     // difference can be measured.
                     decimal oldAmount = (decimal)drTarget["Amount"];
-                    base.SumToParent(ds, this.bsHeader, this.Tables[0], "Quantity,BRT_PosSheetDetail.Quantity|Amount,BRT_PosSheetDetail.Amount|DiscAmount,BRT_PosSheetDetail.DiscountAmount");                    
+                    base.SumToParent(ds, this.bsHeader, this.Tables[0], "Quantity,BRT_PosSheetDetail.Quantity|Amount,BRT_PosSheetDetail.Amount|DiscountAmount,BRT_PosSheetDetail.DiscountAmount");                    
 
                     // Rounding runs only when the summed Amount has actually changed. This keeps
                     // RemoveCoin from being reset on unrelated row events.

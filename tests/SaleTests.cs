@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using DevExpress.XtraEditors;
+using HX.PublicModule;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The retail sheet 50010 (P050.M010.F001) opened through SheetManage into the main window
+    /// and driven by its own function keys: RunFunc for a key, Enter for what is typed into the
+    /// entry box; the dialogs it opens are answered by DialogDriver.
+    /// </summary>
+    [Collection("Session")]
+    public class SaleTests
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        static void Key(Form sale, string key) => sale.GetType().GetMethod("RunFunc", Own).Invoke(sale, new object[] { key });
+
+        /// <summary>Types the text into the entry box and presses Enter.</summary>
+        static void Type(Form sale, string text)
+        {
+            ((Control)sale.GetType().GetField("txt_Code", Own).GetValue(sale)).Text = text;
+            sale.GetType().GetMethod("XtraForm_KeyDown", Own).Invoke(sale, new object[] { sale, new KeyEventArgs(Keys.Return) });
+        }
+
+        static DataSet Data(Form sale) => ((FormBase)sale).ds;
+
+        static object Db(string sql) => User.RemotingFactory.CreatePDataAccess().GetFieldValue(User.HostName, sql);
+
+        /// <summary>Pays in the payment dialog F005: each amount on the focused way of paying, then an empty OK.</summary>
+        static Action<Form> Pay(params string[] amounts) => form =>
+        {
+            if (!(form is P050.M010.F005)) return;
+            TextEdit amount = All(form).OfType<TextEdit>().First();
+            Button ok = (Button)form.AcceptButton;
+            foreach (string a in amounts) { amount.Text = a; ok.PerformClick(); }
+            amount.Text = ""; ok.PerformClick();
+        };
+
+        /// <summary>Logs the cashier in and opens 50010 in a new main window, as the menu does.</summary>
+        static Form Open(out Client.MainForm main)
+        {
+            Session.LoginCashier();
+            Assert.True(SheetManage.LoadSheetsDef());
+            main = new Client.MainForm();
+            main.Show();
+            return SheetManage.Open("50010", null, main);
+        }
+
+        static void Close(Client.MainForm main)
+        {
+            foreach (Form child in main.MdiChildren) child.Dispose();
+            main.Dispose();
+            User.ParentForm = null;
+        }
+
+        static string Out(string name) => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+
+        /// <summary>
+        /// A sale: guide G01, card C0001 (member prices 89 and 179), two T-shirts at the
+        /// promotion's 90 % (80.10 each) and trousers at 80 % (143.20), paid 400 in cash: change
+        /// 96.60. Posting saves the amounts, prints the receipt to the printer, opens the drawer
+        /// and starts a new sheet.
+        /// </summary>
+        [Fact]
+        public void ASaleIsPaidInCashAndPosted()
+        {
+            Session.LoginCashier();
+            int pdfs = System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length;
+            string drawer = Out("rawprint/PDF.bin");
+            long drawerBytes = System.IO.File.Exists(drawer) ? new System.IO.FileInfo(drawer).Length : 0;
+            object last = Db("select max(SheetID) from BRT_PosSheet");
+            Client.MainForm main = null;
+            try
+            {
+                DialogDriver driver = new DialogDriver(Pay("400"));
+                using (driver)
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "C0001");   // the guide, the member's card
+                    Type(sale, "6900000000011");
+                    Key(sale, "3"); Type(sale, "2");
+                    Type(sale, "6900000000042");
+                    Key(sale, "5"); Type(sale, "80");
+                    DataTable lines = Data(sale).Tables["BRT_PosSheetDetail"];
+                    Assert.Equal(new[] { 89m, 179m }, lines.Rows.Cast<DataRow>().Select(r => (decimal)r["Price"]));
+                    Key(sale, "f1");   // payment
+                    Key(sale, "f1");   // post
+                    Assert.Empty(driver.Messages);
+                    Assert.Equal(0, Data(sale).Tables["BRT_PosSheet"].Rows.Count);
+                }
+                string sheet = "(select max(SheetID) from BRT_PosSheet)";
+                Assert.NotEqual(last.ToString(), Db("select max(SheetID) from BRT_PosSheet").ToString());
+                Assert.Equal("1 303.40 400.00 96.60 303.40 1", Db("select concat_ws(' ', StatusID, Amount, PayAmount, ChangeAmount, CurrencyAmount, PrintCount) from BRT_PosSheet where SheetID = " + sheet));
+                Assert.Equal("2.0000 90.0000 160.20 P001,1.0000 80.0000 143.20 ", Db("select group_concat(concat_ws(' ', Quantity, Discount, Amount, ifnull(PSheetCode, '')) order by DetailID) from BRT_PosSheetDetail where SheetID = " + sheet));
+                Assert.Equal("1 400.00", Db("select concat_ws(' ', PaymentID, PayAmount) from BRT_PosSheetPay where SheetID = " + sheet));
+                Assert.True(new System.IO.FileInfo(drawer).Length > drawerBytes);
+                for (int i = 0; i < 100 && System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length == pdfs; i++) System.Threading.Thread.Sleep(200);
+                Assert.Equal(pdfs + 1, System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length);
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+    }
+}
