@@ -581,6 +581,15 @@ CREATE TABLE FCT_VIP (
   `Status` INT,
   `CreateDate` DATETIME,
   `Remark` VARCHAR(500),
+  `Province` VARCHAR(100),
+  `City` VARCHAR(100),
+  `Country` VARCHAR(100),
+  `ZipCode` VARCHAR(100),
+  `Email` VARCHAR(100),
+  `Fax` VARCHAR(100),
+  `IC` VARCHAR(100),
+  `Password` VARCHAR(100),
+  `IsUsePassword` TINYINT(1),
   PRIMARY KEY (VIPID)
 );
 CREATE TABLE FCT_Card (

@@ -113,5 +113,62 @@ namespace Tests
                 if (main != null) Close(main);
             }
         }
+
+        /// <summary>
+        /// 原单退货: the sample's posted sheet XS0001000001 is opened through 编号 … (the sheet
+        /// browse 50011 and its 确定), copied as a return (F034 确定: the original payment) and
+        /// posted as a negative sheet that names the original.
+        /// </summary>
+        [Fact]
+        public void APostedSheetIsReturnedWithItsOriginalPayment()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                DialogDriver driver = new DialogDriver(form => { if (form is P050.M010.F034) form.AcceptButton.PerformClick(); });
+                using (driver)
+                {
+                    Form sale = Open(out main);
+                    ButtonEdit sheetCode = (ButtonEdit)sale.GetType().GetField("txt_SheetCode", Own).GetValue(sale);
+                    sale.GetType().GetMethod("txtSheetID_ButtonClick", Own).Invoke(sale, new object[] { sheetCode, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(sheetCode.Properties.Buttons[0]) });
+                    FormBase browse = (FormBase)main.MdiChildren.Single(f => f is P050.M010.F002);
+                    browse.Search();
+                    BindingSource found = (BindingSource)browse.GetType().GetField("bsHeader", Own).GetValue(browse);
+                    found.Position = found.Find("SheetCode", "XS0001000001");
+                    browse.GetType().GetMethod("btn_OK_Click", Own).Invoke(browse, new object[] { null, EventArgs.Empty });
+                    driver.Answer = DialogResult.OK;   // 再次复制 when a run before returned it already
+                    Key(sale, "copysheet");
+                    Assert.All(driver.Messages, m => Assert.Contains("已被复制过", m));
+                }
+                Assert.Equal("1 -1.0000 -89.10 -89.10 -->XS0001000001", Db("select concat_ws(' ', StatusID, Quantity, Amount, PayAmount, Description) from BRT_PosSheet where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+                Assert.Equal("-1.0000 -89.10", Db("select concat_ws(' ', Quantity, Amount) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>A barcode no goods has is refused with a message and adds no line.</summary>
+        [Fact]
+        public void AnUnknownBarcodeIsRefused()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver())
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000009999");
+                    Assert.Equal(new[] { "款号无效！" }, driver.Messages);
+                    Assert.Equal(0, Data(sale).Tables["BRT_PosSheetDetail"].Rows.Count);
+                }
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
     }
 }
