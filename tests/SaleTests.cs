@@ -37,13 +37,21 @@ namespace Tests
 
         static object Db(string sql) => User.RemotingFactory.CreatePDataAccess().GetFieldValue(User.HostName, sql);
 
-        /// <summary>Pays in the payment dialog F005: each amount on the focused way of paying, then an empty OK.</summary>
-        static Action<Form> Pay(params string[] amounts) => form =>
+        /// <summary>
+        /// Pays in the payment dialog F005: each amount on the focused way of paying ("next" moves
+        /// to the next way), then an empty OK; a value card is read from the reader (F026 确定).
+        /// </summary>
+        static Action<Form> Pay(params string[] steps) => form =>
         {
+            if (form is P050.M010.F026) ((SimpleButton)form.GetType().GetField("btnOK", Own).GetValue(form)).PerformClick();
             if (!(form is P050.M010.F005)) return;
             TextEdit amount = All(form).OfType<TextEdit>().First();
             Button ok = (Button)form.AcceptButton;
-            foreach (string a in amounts) { amount.Text = a; ok.PerformClick(); }
+            foreach (string a in steps)
+            {
+                if (a == "next") ((BindingSource)form.GetType().GetField("bs", Own).GetValue(form)).MoveNext();
+                else { amount.Text = a; ok.PerformClick(); }
+            }
             amount.Text = ""; ok.PerformClick();
         };
 
@@ -167,6 +175,37 @@ namespace Tests
             }
             finally
             {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// A T-shirt (99 at the promotion's 90 %: 89.10) paid 50.00 by the value card on the
+        /// reader and 39.10 in cash: after posting the card's balance is 50.00 lower.
+        /// </summary>
+        [Fact]
+        public void AValueCardOnTheReaderPaysPartOfASale()
+        {
+            Session.LoginCashier();
+            System.IO.File.WriteAllText(Out("cardreader.txt"), "3052046001");
+            decimal balance = Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'"));
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(Pay("next", "50", "39.10")))
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000011");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Empty(driver.Messages);
+                }
+                Assert.Equal("2 50.00 3052046001,1 39.10 ", Db("select group_concat(concat_ws(' ', PaymentID, PayAmount, VCSerialNum) order by PaymentID desc) from BRT_PosSheetPay where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+                Assert.Equal(balance - 50, Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'")));
+            }
+            finally
+            {
+                System.IO.File.Delete(Out("cardreader.txt"));
                 if (main != null) Close(main);
             }
         }

@@ -55,7 +55,7 @@ INSERT INTO BAT_PosCardRule (PosID, CardTypeID, Amount, Rate, IsEffect) VALUES (
 UPDATE FOD_Parameter SET DefaultValue = 'y' WHERE ParaCode = '1023';
 INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted) VALUES (1, '01', '储值卡', NULL, 500, 'True', 0);
 INSERT INTO VC_ValueCard (VCID, VCCode, SerialNum, CardNum, TypeID, CardID, StatusID, Balance, ClientName, ClientMobile, ClientBirthday, ClientCardNo, SheetLocID, PosID, CreateDate) VALUES
-  (1, 'VC0001', 'SN0001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01');
+  (1, 'VC0001', '3052046001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01');
 -- The member's pay code for that card in the ERP (its stand-in stubs/Gateway answers from it).
 INSERT INTO ERP_PayCode (PayCode, CardNum) VALUES ('281234567890123456', '8800000001');
 INSERT INTO VC_Coupons (CouponsID, CouponsCode, CouponsName, CouponsType, LowSaleNum, ReducePrice, CheckGoods, TimeRange, DayNum, BeginDate, EndDate, TotalNum, Received, StatusID, IsDeleted) VALUES
