@@ -209,5 +209,41 @@ namespace Tests
                 if (main != null) Close(main);
             }
         }
+
+        /// <summary>
+        /// Coupon QC0001 (100 off 20) through 核销券 (J) on trousers of 179 for C0001's member:
+        /// the sale is 159.00; posted, the coupon is used by that sheet and refused on the next.
+        /// </summary>
+        [Fact]
+        public void ACouponIsUsedOnceAndThenRefused()
+        {
+            Session.LoginCashier();
+            Db("update VC_VipCoupon set IsUse = 0, UseSheetID = null where CouponCode = 'QC0001'");
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(Pay("200")))
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "C0001");
+                    Type(sale, "6900000000042");
+                    Key(sale, "j"); Type(sale, "QC0001");
+                    Assert.Empty(driver.Messages);
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Empty(driver.Messages);
+                    Type(sale, "G01"); Type(sale, "C0001");
+                    Type(sale, "6900000000042");
+                    Key(sale, "j"); Type(sale, "QC0001");
+                    Assert.Equal(new[] { "优惠券已使用！" }, driver.Messages);
+                }
+                string sheet = "(select max(SheetID) from BRT_PosSheet)";
+                Assert.Equal("159.00", Db("select Amount from BRT_PosSheet where SheetID = " + sheet).ToString());
+                Assert.Equal("1 1", Db("select concat_ws(' ', c.IsUse, count(p.CouponID)) from VC_VipCoupon c join BRT_PosSheetCoupon p on p.CouponID = c.CouponID and p.SheetID = c.UseSheetID where c.CouponCode = 'QC0001' and c.UseSheetID = " + sheet));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
     }
 }

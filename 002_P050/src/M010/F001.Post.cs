@@ -49,6 +49,9 @@ namespace P050.M010
             if (drv["PrintCount"] == DBNull.Value) drv["PrintCount"] = 0;
             drv.EndEdit();
             AddEvent("50010", "零售单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(), 2, "确认并过账");
+            // Saving numbers the sheet, and the new SheetID reloads the coupon list from the
+            // database (bsDetail_CurrentChanged), where this sheet's coupons are not yet.
+            DataTable used = dsCommon.Tables["VC_VipCoupon"].Copy();
             if (Save(false) != 0)
             {
                 drv["StatusID"] = 0;
@@ -57,7 +60,7 @@ namespace P050.M010
             }
             try
             {
-                PostOutside(drv);
+                PostOutside(drv, used);
             }
             catch (Exception ex)
             {
@@ -69,13 +72,13 @@ namespace P050.M010
         }
 
         /// <summary>Books the posted sheet's coupons, value card payments and promotion top-ups.</summary>
-        private void PostOutside(DataRowView drv)
+        private void PostOutside(DataRowView drv, DataTable usedCoupons)
         {
             int sheetID = Convert.ToInt32(drv["SheetID"]);
             bool isReturn = Convert.ToDecimal(drv["Amount"]) < 0;
             DateTime now = DateTime.Now;
             // Coupons paid with: used by this sheet, or given back by a return.
-            foreach (DataRow c in dsCommon.Tables["VC_VipCoupon"].Rows)
+            foreach (DataRow c in usedCoupons.Rows)
             {
                 Hashtable used = new Hashtable { { "@SheetID", sheetID }, { "@CouponID", Convert.ToInt32(c["CouponID"]) } };
                 da.ExecuteSQL(User.HostName, "insert into BRT_PosSheetCoupon (SheetID, CouponID) values (@SheetID, @CouponID)", used);
