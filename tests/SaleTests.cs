@@ -59,6 +59,7 @@ namespace Tests
         static Form Open(out Client.MainForm main)
         {
             Session.LoginCashier();
+            Assert.True(SysOptionManage.LoadSysOption());   // as at login: other tests change the options in memory
             Assert.True(SheetManage.LoadSheetsDef());
             main = new Client.MainForm();
             main.Show();
@@ -144,6 +145,9 @@ namespace Tests
                     BindingSource found = (BindingSource)browse.GetType().GetField("bsHeader", Own).GetValue(browse);
                     found.Position = found.Find("SheetCode", "XS0001000001");
                     browse.GetType().GetMethod("btn_OK_Click", Own).Invoke(browse, new object[] { null, EventArgs.Empty });
+                    DataRow original = Data(sale).Tables["BRT_PosSheet"].Select("SheetCode = 'XS0001000001'")[0];
+                    Assert.Single(Data(sale).Tables["BRT_PosSheetDetail"].Select("SheetID = " + original["SheetID"]));
+                    Assert.Equal("XS0001000001", ((DataRowView)((BindingSource)sale.GetType().GetField("bsHeader", Own).GetValue(sale)).Current)["SheetCode"]);
                     driver.Answer = DialogResult.OK;   // 再次复制 when a run before returned it already
                     Key(sale, "copysheet");
                     Assert.All(driver.Messages, m => Assert.Contains("已被复制过", m));
@@ -239,6 +243,34 @@ namespace Tests
                 string sheet = "(select max(SheetID) from BRT_PosSheet)";
                 Assert.Equal("159.00", Db("select Amount from BRT_PosSheet where SheetID = " + sheet).ToString());
                 Assert.Equal("1 1", Db("select concat_ws(' ', c.IsUse, count(p.CouponID)) from VC_VipCoupon c join BRT_PosSheetCoupon p on p.CouponID = c.CouponID and p.SheetID = c.UseSheetID where c.CouponCode = 'QC0001' and c.UseSheetID = " + sheet));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// Two pairs of trousers at full price (2 × 199) meet the payment-time promotion P002
+        /// (two pieces at 80 %): payment offers it, and taken, and the sheet is posted at 318.40.
+        /// </summary>
+        [Fact]
+        public void APromotionIsAppliedAtPayment()
+        {
+            Session.LoginCashier();
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(Pay("400")) { Answer = DialogResult.OK })
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000059");
+                    Key(sale, "3"); Type(sale, "2");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Equal(new[] { "您要使用促销方案[两件八折]吗？" }, driver.Messages);
+                }
+                Assert.Equal("2.0000 80.0000 318.40 2.2", Db("select concat_ws(' ', Quantity, Discount, Amount, PSheetID) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
             }
             finally
             {

@@ -74,6 +74,18 @@ INSERT INTO BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, T
 INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (1, 1, 1);
 INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (1, -1, 1), (1, 1, 1);
 
+-- A promotion chosen at payment (mode 2, two pieces of any goods, both lines in range): 80 % off
+-- the lines at full price.
+INSERT INTO BRT_PromotionSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, ModeID, PromTypeID, DiscTypeID,
+  PromPlan, PromPlanName, BeginDate, EndDate, IsEffect, IsVisible, OperateType, TotalBenefits, PrintCount, Remark) VALUES
+  (2, 'CX000002', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 2, 1, 1, 'P002', '两件八折', '2024-01-01', '2030-12-31', 1, 1, -1, 80, 0, '两件八折');
+INSERT INTO BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) VALUES
+  (2, 1, 1, 'A', -1, '*', '全部商品', 0, 1);
+INSERT INTO BRT_PromotionRang2 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) VALUES
+  (2, 1, 1, 'A', -1, '*', '全部商品', 0, 1);
+INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (2, 1, 1);
+INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (2, -1, 1), (2, 1, 1);
+
 -- One posted sale at POS 1 with its line and payment, and the mall rates for the statement.
 INSERT INTO BRT_PosSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, StoID, PosID, TeamID, WeatherID, CardID,
   GuideUserID, RegionID, SaleModelD, IsAcc, Quantity, Amount, DiscountAmount, RemoveCoin, PayAmount, ChangeAmount, CurrencyAmount, Nonperformance,

@@ -24,8 +24,8 @@ namespace P050.M010
                 + "GuideUserName, RegionCode, RegionName, WelfareCode, WelfareName, PermissionUserID");
             DSFSchema.AddTable(this, "BRT_PosSheetDetail: SheetID*:i, DetailID*:i, GCodeID:i, BarCode, Price:d, Quantity:d, Discount:d, "
                 + "DiscountPrice:d, Amount:d, DiscountAmount:d, RefPrice:d, BusiTypeId:i, ModPriceReason:i, "
-                + "GuideUserID:i, RegionID:i, PromQuantity:d, PSheetID:i, PDetailID:i, PSheetCode, PSheetPromPlan, "
-                + "PModeID:i, IsSetSpecial:b, Points:d, Nonperformance:d, VCSerialNum, OperateType:i, DomainID:i, "
+                + "GuideUserID:i, RegionID:i, PSheetID, PDetailID:i, PSheetCode, PSheetPromPlan, "
+                + "PModeID, IsSetSpecial:b, Points:d, Nonperformance:d, VCSerialNum, OperateType:i, DomainID:i, "
                 + "GoodsGroupID:i, RelID:i, GoodsProperty3:i, WelfareID:i, ShowOrder:i, Remark, Description, GCodeCode, "
                 + "GSName, GoodsCode, GoodsName, Color, Unit, GoodsID:i, BrandID:i, BSTypeID:i, BMTypeID:i, BBTypeID:i, "
                 + "GSizeID:i, StoryID:i, ChannelID:i, DivisionID:i, GenderID:i, SeasonID:i, DecadeID:i, PostSeasonID:i, "

@@ -106,50 +106,50 @@ namespace P050.M010
 					currTypeID = currTypeID + "," + typeID.ToString();
 				}
 			}
-			currSql = "select * from View_GoodsCode where ";
+			currSql = "select * from View_GoodsCode where 1=1";
 			// The range code is read from the first target row only, so all targets passed in are
-			// taken to share one range code. A code outside the listed ones leaves the WHERE
-			// clause empty.
+			// taken to share one range code. A code outside the listed ones (A, all goods) adds no
+			// filter.
 			string RangeCode = ds.Tables["BindT"].Rows[0]["RangeCode"].ToString();
 			if(RangeCode == "B")
 			{
-				currSql = currSql + " BrandID in (" + currTypeID + ")";
+				currSql = currSql + " and BrandID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "C")
 			{
-				currSql = currSql + " BBTypeID in (" + currTypeID + ")";
+				currSql = currSql + " and BBTypeID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "D")
 			{
-				currSql = currSql + " BMTypeID in (" + currTypeID + ")";
+				currSql = currSql + " and BMTypeID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "E")
 			{
-				currSql = currSql + " BSMTypeID in (" + currTypeID + ")";
+				currSql = currSql + " and BSMTypeID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "E1")
 			{
-				currSql = currSql + " PostSeasonID in (" + currTypeID + ")";
+				currSql = currSql + " and PostSeasonID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "E2")
 			{
-				currSql = currSql + " DecadeID in (" + currTypeID + ")";
+				currSql = currSql + " and DecadeID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "E3")
 			{
-				currSql = currSql + " GenderID in (" + currTypeID + ")";
+				currSql = currSql + " and GenderID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "F")
 			{
-				currSql = currSql + " GoodsID in (" + currTypeID + ")";
+				currSql = currSql + " and GoodsID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "G")
 			{
-				currSql = currSql + " RelID in (" + currTypeID + ")";
+				currSql = currSql + " and RelID in (" + currTypeID + ")";
 			}
 			else if(RangeCode == "S")
 			{
-				currSql = currSql + " GoodsGroupID in (" + currTypeID + ")";
+				currSql = currSql + " and GoodsGroupID in (" + currTypeID + ")";
 			}
 			return currSql;
 		}

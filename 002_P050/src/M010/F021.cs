@@ -77,8 +77,8 @@ namespace P050.M010
 			rite_Price.DecimalType = "1002";
 			// da has to exist before GetData runs, since GetData loads the goods through it.
 			da = ClientSys.User.RemotingFactory.CreatePDataAccess();
-			
-			GetData();
+			// The goods are loaded when the form shows, after the caller has set StoID.
+			Load += delegate { GetData(); };
 		}
 		
 		/// <summary>
@@ -108,43 +108,43 @@ namespace P050.M010
 			string strRangeCode = ds.Tables["Gifts"].Rows[0]["RangeCode"].ToString();
 			if(strRangeCode == "B")
 			{
-				SQLExt = SQLExt + " BrandID in (" + strTypeIDS + ")";
+				SQLExt = SQLExt + " and BrandID in (" + strTypeIDS + ")";
 			}
 			else if(strRangeCode == "C")
 			{
-				SQLExt = SQLExt + " BBTypeID in (" + strTypeIDS + ")";
+				SQLExt = SQLExt + " and BBTypeID in (" + strTypeIDS + ")";
 			}
 			else if(strRangeCode == "D")
 			{
-				SQLExt = SQLExt + " BMTypeID in (" + strTypeIDS + ")";
+				SQLExt = SQLExt + " and BMTypeID in (" + strTypeIDS + ")";
 			}
 			else if (strRangeCode == "E")
 			{
-				SQLExt = SQLExt + " BSMTypeID in (" + strTypeIDS + ")";
+				SQLExt = SQLExt + " and BSMTypeID in (" + strTypeIDS + ")";
 			}
             else if (strRangeCode == "E1")
             {
-                SQLExt = SQLExt + " PostSeasonID in (" + strTypeIDS + ")";
+                SQLExt = SQLExt + " and PostSeasonID in (" + strTypeIDS + ")";
             }
             else if (strRangeCode == "E2")
             {
-                SQLExt = SQLExt + " DecadeID in (" + strTypeIDS + ")";
+                SQLExt = SQLExt + " and DecadeID in (" + strTypeIDS + ")";
             }
             else if (strRangeCode == "E3")
             {
-                SQLExt = SQLExt + " GenderID in (" + strTypeIDS + ")";
+                SQLExt = SQLExt + " and GenderID in (" + strTypeIDS + ")";
             }
 			else if (strRangeCode == "F")
 			{
-				SQLExt = SQLExt + " GoodsID in (" + strTypeIDS + ")";
+				SQLExt = SQLExt + " and GoodsID in (" + strTypeIDS + ")";
 			}
 			else if (strRangeCode == "G")
 			{
-				SQLExt = SQLExt + " RelID in (" + strTypeIDS + ")";
+				SQLExt = SQLExt + " and RelID in (" + strTypeIDS + ")";
 			}
 			else if (strRangeCode == "S")
 			{
-				SQLExt = SQLExt + " GoodsGroupID in (" + strTypeIDS + ")";
+				SQLExt = SQLExt + " and GoodsGroupID in (" + strTypeIDS + ")";
 			}
 			//取商品数据
 			ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "View_NoGoodsCode", SQLExt));
