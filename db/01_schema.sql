@@ -288,7 +288,7 @@ CREATE TABLE FOR_PosPrintTemplate (
   `Code` VARCHAR(100),
   `Name` VARCHAR(100),
   `Template` TEXT,
-  `IsEnable` VARCHAR(5),
+  `IsEnable` TINYINT(1),
   PRIMARY KEY (ID)
 );
 CREATE TABLE FOR_PosUser (
@@ -581,6 +581,15 @@ CREATE TABLE FCT_VIP (
   `Status` INT,
   `CreateDate` DATETIME,
   `Remark` VARCHAR(500),
+  `Province` VARCHAR(100),
+  `City` VARCHAR(100),
+  `Country` VARCHAR(100),
+  `ZipCode` VARCHAR(100),
+  `Email` VARCHAR(100),
+  `Fax` VARCHAR(100),
+  `IC` VARCHAR(100),
+  `Password` VARCHAR(100),
+  `IsUsePassword` TINYINT(1),
   PRIMARY KEY (VIPID)
 );
 CREATE TABLE FCT_Card (
@@ -909,11 +918,11 @@ CREATE TABLE BRT_PosSheetDetail (
   `GuideUserID` INT,
   `RegionID` INT,
   `PromQuantity` DECIMAL(18,4),
-  `PSheetID` INT,
+  `PSheetID` VARCHAR(100),
   `PDetailID` INT,
   `PSheetCode` VARCHAR(100),
   `PSheetPromPlan` VARCHAR(100),
-  `PModeID` INT,
+  `PModeID` VARCHAR(100),
   `IsSetSpecial` TINYINT(1),
   `Points` DECIMAL(18,4),
   `Nonperformance` DECIMAL(18,2),

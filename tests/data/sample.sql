@@ -35,21 +35,30 @@ INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price,
 -- A goods code named as the import windows of the sheets look it up: style, '-', size.
 INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price, Discount, IsDeleted) VALUES
   (6, 'K00101-S', 3, 1, '6900000000066', 199, 100, 0);
+-- The styles' business domain in storage 1: OperateType 0, the operate type of the promotion below.
+INSERT INTO FOT_GoodsDomain (GoodsGroupID, StoID, DomainID, OperateType) VALUES (1, 1, 0, 0), (2, 1, 0, 0);
 INSERT INTO bp_jxc_new (StoID, GCodeID, BalQuantity, YLQuantity, LocID) VALUES
   (1, 1, 10, 0, 1), (1, 2, 10, 0, 1), (1, 3, 8, 0, 1), (1, 4, 5, 2, 1), (1, 5, 5, 0, 1);
 INSERT INTO GoodsGroupJF (GoodsGroupID, POSID, IsAllow) VALUES (1, 1, 1), (2, 1, 1);
+-- The sales guide of POS 1.
+INSERT INTO FOT_PosGuide (ID, PosID, Code, Name, RegionID, StoID, Mobile, IsDeleted) VALUES (1, 1, 'G01', '李四', -1, 1, '', 0);
 INSERT INTO GoodsMsgDetail (GoodsGroupID, MsgName1, MsgName2, MsgName3, ImgPath) VALUES (1, '纯棉', '常规版型', '可机洗', '');
 
--- A member with a card (runs out in 20 days, so it shows in the reminder), a stored-value card and a coupon.
+-- A member with a card (runs out in 20 days, so it shows in the reminder: the sale screen counts
+-- a card valid for PeriodDate × 365 days from CreateDate), a stored-value card and a coupon.
 INSERT INTO FCD_CardType (ID, Code, Name, PeriodDate, IsShare, IsVisible, OneAmount, IsAutoOpen, Discount, IsDeleted) VALUES
   (1, '01', '普通会员卡', 2, 1, 1, 500, 1, 95, 0);
 INSERT INTO FCT_VIP (VIPID, VIPCode, VIPName, Sex, Birthday, Mobile, Tel, HelpCode, WXUserName, LocID, AreaID, RegionID, Status, CreateDate) VALUES
   (1, 'V0001', '张三', '男', '1990-05-20', '13800000001', '', 'ZS', '', 1, 1, 1, 1, '2024-01-01');
 INSERT INTO FCT_Card (CardID, CardCode, CardTypeID, VIPID, CardStatusID, CreateDate, ValidDate, LocID, PosID) VALUES
-  (1, 'C0001', 1, 1, 1, '2024-01-01', CURDATE() + INTERVAL 20 DAY, 1, 1);
+  (1, 'C0001', 1, 1, 1, CURDATE() + INTERVAL 20 DAY - INTERVAL 730 DAY, CURDATE() + INTERVAL 20 DAY, 1, 1);
+-- Its card type's rule at POS 1 (a point for every 1.00 paid) and option 1023 on: the card's member
+-- gets the style's member price (VIPPrice).
+INSERT INTO BAT_PosCardRule (PosID, CardTypeID, Amount, Rate, IsEffect) VALUES (1, 1, 1, 1, 1);
+UPDATE FOD_Parameter SET DefaultValue = 'y' WHERE ParaCode = '1023';
 INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted) VALUES (1, '01', '储值卡', NULL, 500, 'True', 0);
 INSERT INTO VC_ValueCard (VCID, VCCode, SerialNum, CardNum, TypeID, CardID, StatusID, Balance, ClientName, ClientMobile, ClientBirthday, ClientCardNo, SheetLocID, PosID, CreateDate) VALUES
-  (1, 'VC0001', 'SN0001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01');
+  (1, 'VC0001', '3052046001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01');
 -- The member's pay code for that card in the ERP (its stand-in stubs/Gateway answers from it).
 INSERT INTO ERP_PayCode (PayCode, CardNum) VALUES ('281234567890123456', '8800000001');
 INSERT INTO VC_Coupons (CouponsID, CouponsCode, CouponsName, CouponsType, LowSaleNum, ReducePrice, CheckGoods, TimeRange, DayNum, BeginDate, EndDate, TotalNum, Received, StatusID, IsDeleted) VALUES
@@ -68,6 +77,18 @@ INSERT INTO BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, T
 INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (1, 1, 1);
 INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (1, -1, 1), (1, 1, 1);
 
+-- A promotion chosen at payment (mode 2, two pieces of any goods, both lines in range): 80 % off
+-- the lines at full price.
+INSERT INTO BRT_PromotionSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, ModeID, PromTypeID, DiscTypeID,
+  PromPlan, PromPlanName, BeginDate, EndDate, IsEffect, IsVisible, OperateType, TotalBenefits, PrintCount, Remark) VALUES
+  (2, 'CX000002', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 2, 1, 1, 'P002', '两件八折', '2024-01-01', '2030-12-31', 1, 1, -1, 80, 0, '两件八折');
+INSERT INTO BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) VALUES
+  (2, 1, 1, 'A', -1, '*', '全部商品', 0, 1);
+INSERT INTO BRT_PromotionRang2 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) VALUES
+  (2, 1, 1, 'A', -1, '*', '全部商品', 0, 1);
+INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (2, 1, 1);
+INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (2, -1, 1), (2, 1, 1);
+
 -- One posted sale at POS 1 with its line and payment, and the mall rates for the statement.
 INSERT INTO BRT_PosSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, StoID, PosID, TeamID, WeatherID, CardID,
   GuideUserID, RegionID, SaleModelD, IsAcc, Quantity, Amount, DiscountAmount, RemoveCoin, PayAmount, ChangeAmount, CurrencyAmount, Nonperformance,
@@ -77,7 +98,7 @@ INSERT INTO BRT_PosSheetDetail (SheetID, DetailID, GCodeID, BarCode, Price, Quan
   ModPriceReason, GuideUserID, RegionID, PromQuantity, PSheetID, PSheetCode, PSheetPromPlan, PModeID, IsSetSpecial, Points, Nonperformance, GoodsGroupID, RelID, ShowOrder, Remark, Description) VALUES
   (1, 1, 1, '6900000000011', 99, 1, 90, 89.10, 89.10, 9.90, 0, 1, -1, -1, -1, 1, 1, 'CX000001', 'P001', 1, 0, 89, 0, 1, 1, 1, '', '');
 INSERT INTO BRT_PosSheetPay (SheetID, DetailID, PaymentID, PaymentCode, PaymentType, PayAmount, CurrencyAmount, NoChangeAmount, ChangeAmount, Points, Isperform, ShowOrder, Remark) VALUES
-  (1, 1, 1, '01', 1, 89.10, 89.10, 0, 0, 0, 1, 1, '');
+  (1, 1, 1, '01', 1, 89.10, 89.10, 0, 0, 0, 0, 1, '');
 INSERT INTO BRT_ActPointSheet (SheetID, SheetCode, SheetDate, PosID, StatusID, BeginDate, EndDate, MakerID, AuditorID) VALUES
   (1, 'KD000001', '2024-01-01', 1, 1, '2024-01-01', '2030-12-31', 1, 1);
 INSERT INTO BRT_ActPointDetail (SheetID, DetailID, GoodsID, Points, ShowOrder) VALUES (1, 1, 1, 15, 1);

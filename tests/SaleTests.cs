@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using DevExpress.XtraEditors;
+using HX.PublicModule;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The retail sheet 50010 (P050.M010.F001) opened through SheetManage into the main window
+    /// and driven by its own function keys: RunFunc for a key, Enter for what is typed into the
+    /// entry box; the dialogs it opens are answered by DialogDriver.
+    /// </summary>
+    [Collection("Session")]
+    public class SaleTests
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
+        static void Key(Form sale, string key) => sale.GetType().GetMethod("RunFunc", Own).Invoke(sale, new object[] { key });
+
+        /// <summary>Types the text into the entry box and presses Enter.</summary>
+        static void Type(Form sale, string text)
+        {
+            ((Control)sale.GetType().GetField("txt_Code", Own).GetValue(sale)).Text = text;
+            sale.GetType().GetMethod("XtraForm_KeyDown", Own).Invoke(sale, new object[] { sale, new KeyEventArgs(Keys.Return) });
+        }
+
+        static DataSet Data(Form sale) => ((FormBase)sale).ds;
+
+        static object Db(string sql) => User.RemotingFactory.CreatePDataAccess().GetFieldValue(User.HostName, sql);
+
+        /// <summary>
+        /// Pays in the payment dialog F005: each amount on the focused way of paying ("next" moves
+        /// to the next way), then an empty OK; a value card is read from the reader (F026 确定).
+        /// </summary>
+        static Action<Form> Pay(params string[] steps) => form =>
+        {
+            if (form is P050.M010.F026) ((SimpleButton)form.GetType().GetField("btnOK", Own).GetValue(form)).PerformClick();
+            if (!(form is P050.M010.F005)) return;
+            TextEdit amount = All(form).OfType<TextEdit>().First();
+            Button ok = (Button)form.AcceptButton;
+            foreach (string a in steps)
+            {
+                if (a == "next") ((BindingSource)form.GetType().GetField("bs", Own).GetValue(form)).MoveNext();
+                else { amount.Text = a; ok.PerformClick(); }
+            }
+            amount.Text = ""; ok.PerformClick();
+        };
+
+        /// <summary>Logs the cashier in and opens 50010 in a new main window, as the menu does.</summary>
+        static Form Open(out Client.MainForm main)
+        {
+            Session.LoginCashier();
+            Assert.True(SysOptionManage.LoadSysOption());   // as at login: other tests change the options in memory
+            Assert.True(SheetManage.LoadSheetsDef());
+            main = new Client.MainForm();
+            main.Show();
+            return SheetManage.Open("50010", null, main);
+        }
+
+        static void Close(Client.MainForm main)
+        {
+            foreach (Form child in main.MdiChildren) child.Dispose();
+            main.Dispose();
+            User.ParentForm = null;
+        }
+
+        static string Out(string name) => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+
+        /// <summary>
+        /// A sale: guide G01, card C0001 (member prices 89 and 179), two T-shirts at the
+        /// promotion's 90 % (80.10 each) and trousers at 80 % (143.20), paid 400 in cash: change
+        /// 96.60. Posting saves the amounts, prints the receipt to the printer, opens the drawer
+        /// and starts a new sheet.
+        /// </summary>
+        [Fact]
+        public void ASaleIsPaidInCashAndPosted()
+        {
+            Session.LoginCashier();
+            int pdfs = System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length;
+            string drawer = Out("rawprint/PDF.bin");
+            long drawerBytes = System.IO.File.Exists(drawer) ? new System.IO.FileInfo(drawer).Length : 0;
+            object last = Db("select max(SheetID) from BRT_PosSheet");
+            Client.MainForm main = null;
+            try
+            {
+                DialogDriver driver = new DialogDriver(Pay("400"));
+                using (driver)
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "C0001");   // the guide, the member's card
+                    Type(sale, "6900000000011");
+                    Key(sale, "3"); Type(sale, "2");
+                    Type(sale, "6900000000042");
+                    Key(sale, "5"); Type(sale, "80");
+                    DataTable lines = Data(sale).Tables["BRT_PosSheetDetail"];
+                    Assert.Equal(new[] { 89m, 179m }, lines.Rows.Cast<DataRow>().Select(r => (decimal)r["Price"]));
+                    Key(sale, "f1");   // payment
+                    Key(sale, "f1");   // post
+                    Assert.Empty(driver.Messages);
+                    Assert.Equal(0, Data(sale).Tables["BRT_PosSheet"].Rows.Count);
+                }
+                string sheet = "(select max(SheetID) from BRT_PosSheet)";
+                Assert.NotEqual(last.ToString(), Db("select max(SheetID) from BRT_PosSheet").ToString());
+                Assert.Equal("1 303.40 400.00 96.60 303.40 1", Db("select concat_ws(' ', StatusID, Amount, PayAmount, ChangeAmount, CurrencyAmount, PrintCount) from BRT_PosSheet where SheetID = " + sheet));
+                Assert.Equal("2.0000 90.0000 160.20 P001,1.0000 80.0000 143.20 ", Db("select group_concat(concat_ws(' ', Quantity, Discount, Amount, ifnull(PSheetCode, '')) order by DetailID) from BRT_PosSheetDetail where SheetID = " + sheet));
+                Assert.Equal("1 400.00", Db("select concat_ws(' ', PaymentID, PayAmount) from BRT_PosSheetPay where SheetID = " + sheet));
+                Assert.True(new System.IO.FileInfo(drawer).Length > drawerBytes);
+                for (int i = 0; i < 100 && System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length == pdfs; i++) System.Threading.Thread.Sleep(200);
+                Assert.Equal(pdfs + 1, System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length);
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// 原单退货: the sample's posted sheet XS0001000001 is opened through 编号 … (the sheet
+        /// browse 50011 and its 确定), copied as a return (F034 确定: the original payment) and
+        /// posted as a negative sheet that names the original.
+        /// </summary>
+        [Fact]
+        public void APostedSheetIsReturnedWithItsOriginalPayment()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                DialogDriver driver = new DialogDriver(form => { if (form is P050.M010.F034) form.AcceptButton.PerformClick(); });
+                using (driver)
+                {
+                    Form sale = Open(out main);
+                    ButtonEdit sheetCode = (ButtonEdit)sale.GetType().GetField("txt_SheetCode", Own).GetValue(sale);
+                    sale.GetType().GetMethod("txtSheetID_ButtonClick", Own).Invoke(sale, new object[] { sheetCode, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(sheetCode.Properties.Buttons[0]) });
+                    FormBase browse = (FormBase)main.MdiChildren.Single(f => f is P050.M010.F002);
+                    browse.Search();
+                    BindingSource found = (BindingSource)browse.GetType().GetField("bsHeader", Own).GetValue(browse);
+                    found.Position = found.Find("SheetCode", "XS0001000001");
+                    browse.GetType().GetMethod("btn_OK_Click", Own).Invoke(browse, new object[] { null, EventArgs.Empty });
+                    DataRow original = Data(sale).Tables["BRT_PosSheet"].Select("SheetCode = 'XS0001000001'")[0];
+                    Assert.Single(Data(sale).Tables["BRT_PosSheetDetail"].Select("SheetID = " + original["SheetID"]));
+                    Assert.Equal("XS0001000001", ((DataRowView)((BindingSource)sale.GetType().GetField("bsHeader", Own).GetValue(sale)).Current)["SheetCode"]);
+                    driver.Answer = DialogResult.OK;   // 再次复制 when a run before returned it already
+                    Key(sale, "copysheet");
+                    Assert.All(driver.Messages, m => Assert.Contains("已被复制过", m));
+                }
+                Assert.Equal("1 -1.0000 -89.10 -89.10 -->XS0001000001", Db("select concat_ws(' ', StatusID, Quantity, Amount, PayAmount, Description) from BRT_PosSheet where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+                Assert.Equal("-1.0000 -89.10", Db("select concat_ws(' ', Quantity, Amount) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>A barcode no goods has is refused with a message and adds no line.</summary>
+        [Fact]
+        public void AnUnknownBarcodeIsRefused()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver())
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000009999");
+                    Assert.Equal(new[] { "款号无效！" }, driver.Messages);
+                    Assert.Equal(0, Data(sale).Tables["BRT_PosSheetDetail"].Rows.Count);
+                }
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// A T-shirt (99 at the promotion's 90 %: 89.10) paid 50.00 by the value card on the
+        /// reader and 39.10 in cash: after posting the card's balance is 50.00 lower.
+        /// </summary>
+        [Fact]
+        public void AValueCardOnTheReaderPaysPartOfASale()
+        {
+            Session.LoginCashier();
+            System.IO.File.WriteAllText(Out("cardreader.txt"), "3052046001");
+            decimal balance = Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'"));
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(Pay("next", "50", "39.10")))
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000011");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Empty(driver.Messages);
+                }
+                Assert.Equal("2 50.00 3052046001,1 39.10 ", Db("select group_concat(concat_ws(' ', PaymentID, PayAmount, VCSerialNum) order by PaymentID desc) from BRT_PosSheetPay where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+                Assert.Equal(balance - 50, Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'")));
+            }
+            finally
+            {
+                System.IO.File.Delete(Out("cardreader.txt"));
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// Coupon QC0001 (100 off 20) through 核销券 (J) on trousers of 179 for C0001's member:
+        /// the sale is 159.00; posted, the coupon is used by that sheet and refused on the next.
+        /// </summary>
+        [Fact]
+        public void ACouponIsUsedOnceAndThenRefused()
+        {
+            Session.LoginCashier();
+            Db("update VC_VipCoupon set IsUse = 0, UseSheetID = null where CouponCode = 'QC0001'");
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(Pay("200")))
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "C0001");
+                    Type(sale, "6900000000042");
+                    Key(sale, "j"); Type(sale, "QC0001");
+                    Assert.Empty(driver.Messages);
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Empty(driver.Messages);
+                    Type(sale, "G01"); Type(sale, "C0001");
+                    Type(sale, "6900000000042");
+                    Key(sale, "j"); Type(sale, "QC0001");
+                    Assert.Equal(new[] { "优惠券已使用！" }, driver.Messages);
+                }
+                string sheet = "(select max(SheetID) from BRT_PosSheet)";
+                Assert.Equal("159.00", Db("select Amount from BRT_PosSheet where SheetID = " + sheet).ToString());
+                Assert.Equal("1 1", Db("select concat_ws(' ', c.IsUse, count(p.CouponID)) from VC_VipCoupon c join BRT_PosSheetCoupon p on p.CouponID = c.CouponID and p.SheetID = c.UseSheetID where c.CouponCode = 'QC0001' and c.UseSheetID = " + sheet));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// Two pairs of trousers at full price (2 × 199) meet the payment-time promotion P002
+        /// (two pieces at 80 %): payment offers it, and taken, and the sheet is posted at 318.40.
+        /// </summary>
+        [Fact]
+        public void APromotionIsAppliedAtPayment()
+        {
+            Session.LoginCashier();
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(Pay("400")) { Answer = DialogResult.OK })
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000059");
+                    Key(sale, "3"); Type(sale, "2");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Equal(new[] { "您要使用促销方案[两件八折]吗？" }, driver.Messages);
+                }
+                Assert.Equal("2.0000 80.0000 318.40 2.2", Db("select concat_ws(' ', Quantity, Discount, Amount, PSheetID) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+    }
+}
