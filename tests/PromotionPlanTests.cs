@@ -17,8 +17,16 @@ namespace Tests
     /// a saved sheet.
     /// </summary>
     [Collection("Session")]
-    public class PromotionPlanTests
+    public class PromotionPlanTests : IDisposable
     {
+        /// <summary>The plans and adjustments a test posted are undone again, so that the other tests' sales keep the sample's prices.</summary>
+        public void Dispose()
+        {
+            var da = User.RemotingFactory.CreatePDataAccess();
+            da.ExecuteSQL(User.HostName, "update BRT_PromotionSheet set StatusID = 2 where PromPlan like 'T_-%'");
+            da.ExecuteSQL(User.HostName, "update BRT_PromotionRetailSheet set StatusID = 2 where StatusID = 1");
+        }
+
         static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
@@ -59,6 +67,7 @@ namespace Tests
             {
                 var head = (DataRowView)Field<BindingSource>(f, "bsMain").Current;
                 head["PromPlan"] = plan;
+                head["OperateType"] = -1; // 不限制经营类型
                 fill(head, (DataRowView)Field<BindingSource>(f, "bsRange1").Current);
                 DataSet ds = ((HX.PublicModule.FormBase)f).ds;
                 Pick(f, "popup_Pos", ds.Tables["FOT_Pos"], "PosCode", "0001", "btnOK");

@@ -72,6 +72,8 @@ namespace Tests
             OnScreen("50011", browse =>
             {
                 browse.Search();
+                BindingSource sheets = Field<BindingSource>(browse, "bsHeader");
+                sheets.Position = sheets.Find("SheetCode", "XS0001000001");
                 Application.DoEvents();
                 GridView goods = Field<GridView>(browse, "gvGoods");
                 GridView pay = Field<GridView>(browse, "gvPay");
