@@ -12,17 +12,14 @@ using DevExpress.XtraEditors;
 using HX.PublicModule;
 using Xunit;
 
+using static Tests.Screens;
+
 namespace Tests
 {
     /// <summary>Sheet browse (50011), stock query (50012), cash reconciliation (50018) and the after-sale sheet (50110), each through its own code.</summary>
     [Collection("Session")]
     public class BrowseAndReconciliationTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         static void Click(object owner, string button)
         {
             Field<SimpleButton>(owner, button).PerformClick();

@@ -11,17 +11,14 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using Xunit;
 
+using static Tests.Screens;
+
 namespace Tests
 {
     /// <summary>The mall and store screens 50040, 50050, 50060, 50070, 50080, opened from the menu into the main window.</summary>
     [Collection("Session")]
     public class MallAndStoreTests
     {
-        static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         /// <summary>Clicks a toolbar button, as the user does.</summary>
         static void Command(Form form, string name)
         {
@@ -65,29 +62,29 @@ namespace Tests
             Session.LoginAdmin();
             WithScreen("50040", f =>
             {
-                P001.M010.PopupContainerEditBase pos = Get<P001.M010.PopupContainerEditBase>(f, "pceb_Pos");
+                P001.M010.PopupContainerEditBase pos = Field<P001.M010.PopupContainerEditBase>(f, "pceb_Pos");
                 pos.Properties.Pick(pos, pos.Properties.Search("0001").Rows[0]);
-                P001.M010.RepositoryItemPopupContainerEditBase card = Get<P001.M010.RepositoryItemPopupContainerEditBase>(f, "pceb_Card");
+                P001.M010.RepositoryItemPopupContainerEditBase card = Field<P001.M010.RepositoryItemPopupContainerEditBase>(f, "pceb_Card");
                 card.Pick(null, card.Search("01").Rows[0]);
-                GridView gv = Get<GridView>(f, "gv_Detail");
+                GridView gv = Field<GridView>(f, "gv_Detail");
                 gv.SetRowCellValue(0, gv.Columns["Points"], 12m);
                 gv.SetRowCellValue(0, gv.Columns["Ratios"], 30m);
                 Command(f, "Save");
-                DataRowView sheet = (DataRowView)Get<BindingSource>(f, "bsMain").Current;
+                DataRowView sheet = (DataRowView)Field<BindingSource>(f, "bsMain").Current;
                 string where = " from BRT_ShopRatioSheet where SheetID = " + Convert.ToInt32(sheet["SheetID"]);
                 Assert.Equal("1", Scalar("select PosID" + where).ToString());
                 Assert.Equal("1", Scalar("select CardTypeID from BRT_ShopRatioDetail where SheetID = " + Convert.ToInt32(sheet["SheetID"])).ToString());
 
                 using (DialogDriver driver = new DialogDriver { Answer = DialogResult.OK })
                 {
-                    Get<SimpleButton>(f, "btn_OK").PerformClick();
+                    Field<SimpleButton>(f, "btn_OK").PerformClick();
                     Assert.Equal("1", Scalar("select StatusID" + where).ToString());
-                    Get<SimpleButton>(f, "btn_UndoOK").PerformClick();
-                    Get<PopupContainerEdit>(f, "btn_Func").ShowPopup();
-                    Get<SimpleButton>(f, "btn_Cancel").PerformClick();
+                    Field<SimpleButton>(f, "btn_UndoOK").PerformClick();
+                    Field<PopupContainerEdit>(f, "btn_Func").ShowPopup();
+                    Field<SimpleButton>(f, "btn_Cancel").PerformClick();
                     Assert.Equal("2", Scalar("select StatusID" + where).ToString());
-                    Get<PopupContainerEdit>(f, "btn_Func").ShowPopup();
-                    Get<SimpleButton>(f, "btn_UndoCancel").PerformClick();
+                    Field<PopupContainerEdit>(f, "btn_Func").ShowPopup();
+                    Field<SimpleButton>(f, "btn_UndoCancel").PerformClick();
                     Assert.Equal(new[] { "您确认单据过帐吗?", "您确认撤消过帐吗?", "您确认取消单据吗?", "您确认撤消取消吗?" }, driver.Messages);
                 }
                 Assert.Equal("0", Scalar("select StatusID" + where).ToString());
@@ -100,9 +97,9 @@ namespace Tests
             Session.LoginCashier();
             WithScreen("50050", f =>
             {
-                P001.M010.PopupContainerEditBase pos = Get<P001.M010.PopupContainerEditBase>(f, "pceb_Pos");
+                P001.M010.PopupContainerEditBase pos = Field<P001.M010.PopupContainerEditBase>(f, "pceb_Pos");
                 pos.Properties.Pick(pos, pos.Properties.Search("0001").Rows[0]);
-                Get<DevExpress.XtraEditors.DateEdit>(f, "de_StartDate").EditValue = new DateTime(2024, 1, 1);
+                Field<DevExpress.XtraEditors.DateEdit>(f, "de_StartDate").EditValue = new DateTime(2024, 1, 1);
                 Command(f, "Search");
                 DataRow sale = f.GetType().GetField("ds", BindingFlags.Instance | BindingFlags.Public).GetValue(f) is DataSet ds
                     ? ds.Tables["PosSheet"].Rows.Cast<DataRow>().Single() : null;
@@ -121,23 +118,23 @@ namespace Tests
             File.WriteAllText(csv, "款号,尺码,参考价\nK00101,S,150\n");
             WithScreen("50060", f =>
             {
-                PopupContainerEdit sto = Get<PopupContainerEdit>(f, "pceb_Sto");
+                PopupContainerEdit sto = Field<PopupContainerEdit>(f, "pceb_Sto");
                 sto.ShowPopup();
-                GridView gvSto = Get<GridView>(f, "gv_Sto");
+                GridView gvSto = Field<GridView>(f, "gv_Sto");
                 gvSto.SetRowCellValue(0, gvSto.Columns["IsSelected"], true);
-                Get<SimpleButton>(f, "btnOK").PerformClick();
+                Field<SimpleButton>(f, "btnOK").PerformClick();
 
                 using (DialogDriver driver = new DialogDriver { Answer = DialogResult.OK })
                 {
-                    Get<PopupContainerEdit>(f, "btn_Send").ShowPopup();
-                    Get<SimpleButton>(f, "btn_SendFromCase").PerformClick();
+                    Field<PopupContainerEdit>(f, "btn_Send").ShowPopup();
+                    Field<SimpleButton>(f, "btn_SendFromCase").PerformClick();
                     P001.M070.F001 import = Application.OpenForms.OfType<P001.M070.F001>().Single();
                     import.LoadFile(csv);
                     import.Import();
                     Assert.Equal(new[] { "导入成功！" }, driver.Messages);
-                    Get<SimpleButton>(f, "btn_OK").PerformClick();
+                    Field<SimpleButton>(f, "btn_OK").PerformClick();
                 }
-                DataRowView sheet = (DataRowView)Get<BindingSource>(f, "bsMain").Current;
+                DataRowView sheet = (DataRowView)Field<BindingSource>(f, "bsMain").Current;
                 int id = Convert.ToInt32(sheet["SheetID"]);
                 Assert.Equal("1", Scalar("select StatusID from BRT_DiscountAdjSheet where SheetID = " + id).ToString());
                 Assert.Equal("1", Scalar("select StoID from BRR_DisAdjStorage where SheetID = " + id).ToString());
@@ -151,12 +148,12 @@ namespace Tests
             Session.LoginCashier();
             WithScreen("50070", f =>
             {
-                XtraTabControl tabs = Get<XtraTabControl>(f, "xtraTabControl");
-                tabs.SelectedTabPage = Get<XtraTabPage>(f, "PF001C008");
+                XtraTabControl tabs = Field<XtraTabControl>(f, "xtraTabControl");
+                tabs.SelectedTabPage = Field<XtraTabPage>(f, "PF001C008");
                 Application.DoEvents();
                 Command(f, "Add");
                 P050.M070.F001C008 guides = f.Controls.Find("F001C008", true).OfType<P050.M070.F001C008>().Single();
-                GridView gv = Get<GridView>(guides, "gv_Guide");
+                GridView gv = Field<GridView>(guides, "gv_Guide");
                 gv.SetRowCellValue(gv.RowCount - 1, gv.Columns["Code"], "G901");
                 gv.SetRowCellValue(gv.RowCount - 1, gv.Columns["Name"], "王导购");
                 Command(f, "Save");
@@ -178,10 +175,10 @@ namespace Tests
             {
                 Command(f, "Search");
                 P050.M080.F001C002 stores = f.Controls.Find("F001C002", true).OfType<P050.M080.F001C002>().Single();
-                GridView gvSto = Get<GridView>(stores, "gvSto");
+                GridView gvSto = Field<GridView>(stores, "gvSto");
                 gvSto.SetRowCellValue(0, gvSto.Columns["IsSelect"], true);
-                XtraTabControl tabs = Get<XtraTabControl>(f, "xtraTabControl");
-                tabs.SelectedTabPage = Get<XtraTabPage>(f, "PF001C002");
+                XtraTabControl tabs = Field<XtraTabControl>(f, "xtraTabControl");
+                tabs.SelectedTabPage = Field<XtraTabPage>(f, "PF001C002");
                 Application.DoEvents();
                 Command(f, "Search");
                 DataSet ds = (DataSet)f.GetType().GetField("ds").GetValue(f);

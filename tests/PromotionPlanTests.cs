@@ -9,6 +9,8 @@ using ClientUtility;
 using DevExpress.XtraEditors;
 using Xunit;
 
+using static Tests.Screens;
+
 namespace Tests
 {
     /// <summary>
@@ -26,9 +28,6 @@ namespace Tests
             da.ExecuteSQL(User.HostName, "update BRT_PromotionSheet set StatusID = 2 where PromPlan like 'T_-%'");
             da.ExecuteSQL(User.HostName, "update BRT_PromotionRetailSheet set StatusID = 2 where StatusID = 1");
         }
-
-        static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
         static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null,

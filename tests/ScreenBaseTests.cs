@@ -12,22 +12,14 @@ using DevExpress.XtraGrid.Views.Grid;
 using HX.PublicModule;
 using Xunit;
 
+using static Tests.Screens;
+
 namespace Tests
 {
     /// <summary>What every screen rests on: pop-up buttons, grids bound through relations, edits posted before a command, flag types, T-SQL forms.</summary>
     [Collection("Session")]
     public class ScreenBaseTests
     {
-        static T Field<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, name);
-        }
-
         static object Call(object form, string method, params object[] args)
         {
             return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);

@@ -19,6 +19,21 @@ namespace Tests
     {
     }
 
+    /// <summary>Reaches into the screens and dialogs as the tests drive them.</summary>
+    internal static class Screens
+    {
+        /// <summary>A field of a screen or dialog, a private one too, looked up through its base classes.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+
     internal static class Session
     {
         public const string Database = "store";
