@@ -216,7 +216,8 @@ namespace Tests
 
         /// <summary>
         /// Coupon QC0001 (100 off 20) through 核销券 (J) on trousers of 179 for C0001's member:
-        /// the sale is 159.00; posted, the coupon is used by that sheet and refused on the next.
+        /// the sale is 159.00; the coupon way of paying (F031 确定) does not count it again, so
+        /// 200 is paid in cash. Posted, the coupon is used by that sheet and refused on the next.
         /// </summary>
         [Fact]
         public void ACouponIsUsedOnceAndThenRefused()
@@ -226,7 +227,12 @@ namespace Tests
             Client.MainForm main = null;
             try
             {
-                using (DialogDriver driver = new DialogDriver(Pay("200")))
+                Action<Form> pay = Pay("next", "next", "next", "20", "200");
+                using (DialogDriver driver = new DialogDriver(form =>
+                {
+                    if (form is P050.M010.F031) ((SimpleButton)form.GetType().GetField("btnUse", Own).GetValue(form)).PerformClick();
+                    else pay(form);
+                }))
                 {
                     Form sale = Open(out main);
                     Type(sale, "G01"); Type(sale, "C0001");
@@ -242,6 +248,7 @@ namespace Tests
                 }
                 string sheet = "(select max(SheetID) from BRT_PosSheet)";
                 Assert.Equal("159.00", Db("select Amount from BRT_PosSheet where SheetID = " + sheet).ToString());
+                Assert.Equal("1 200.00", Db("select group_concat(concat_ws(' ', PaymentID, PayAmount)) from BRT_PosSheetPay where SheetID = " + sheet));
                 Assert.Equal("1 1", Db("select concat_ws(' ', c.IsUse, count(p.CouponID)) from VC_VipCoupon c join BRT_PosSheetCoupon p on p.CouponID = c.CouponID and p.SheetID = c.UseSheetID where c.CouponCode = 'QC0001' and c.UseSheetID = " + sheet));
             }
             finally

@@ -428,7 +428,9 @@ namespace P050.M010
                 if (txtCode.Text.Trim().ToString() != "")
                     SelectCoupons();
                 ds.Tables["VC_VipCoupon"].Clear();
-                CouponsValue = Convert.ToInt32(dtCoupon.Compute("sum(ReducePrice)", "1=1"));
+                // 核销券 (CouponRemark 1) already took its value off the lines: it stays listed but is not paid with again.
+                object couponsPaid = dtCoupon.Compute("sum(ReducePrice)", "isnull(CouponRemark,'') <> '1'");
+                CouponsValue = couponsPaid == DBNull.Value ? 0 : Convert.ToInt32(couponsPaid);
                 foreach (DataRow drCoupon in dtCoupon.Rows)
                 {
                     DataRow dtC = ds.Tables["VC_VipCoupon"].NewRow();
@@ -446,7 +448,7 @@ namespace P050.M010
                     dtC["CheckGoods"] = drCoupon["CheckGoods"];
                     dtC["CardID"] = drCoupon["CardID"];
                     dtC["UseSheetID"] = ds.Tables["BRT_PosSheet"].Rows[0]["SheetID"];
-                    dtC["CouponRemark"] = "2";
+                    dtC["CouponRemark"] = drCoupon["CouponRemark"].ToString() == "1" ? "1" : "2";
                     ds.Tables["VC_VipCoupon"].Rows.Add(dtC);
                     DialogResult = DialogResult.OK;
                 }
