@@ -215,6 +215,125 @@ namespace Tests
         }
 
         /// <summary>
+        /// 储值卡 (I): the unsold card VC0002 typed by its serial number is a line of its type's
+        /// goods (200); paid in cash and posted, the card is in use at this POS.
+        /// </summary>
+        [Fact]
+        public void AnUnsoldValueCardIsSold()
+        {
+            Session.LoginCashier();
+            Db("update VC_ValueCard set StatusID = 0, PosID = null where SerialNum = '3052046002'");
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(Pay("200")))
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Key(sale, "i"); Type(sale, "3052046002");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Empty(driver.Messages);
+                }
+                Assert.Equal("7 200.00 3052046002", Db("select concat_ws(' ', GCodeID, Amount, VCSerialNum) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+                Assert.Equal("1 1", Db("select concat_ws(' ', StatusID, PosID) from VC_ValueCard where SerialNum = '3052046002'"));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// Three pairs of trousers at full price (597, the payment-time promotion declined) and no
+        /// member card reach the card type's 500 (option 1012): the open-card dialog offers that type.
+        /// </summary>
+        [Fact]
+        public void ASaleAboveTheThresholdOffersACard()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                Action<Form> pay = Pay("597");
+                string offered = null;
+                using (DialogDriver driver = new DialogDriver(form =>
+                {
+                    if (form is P005.M070.F002) { offered = All(form).OfType<Label>().First().Text; form.Close(); }
+                    else pay(form);
+                }))
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000059");
+                    Key(sale, "3"); Type(sale, "3");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Equal(new[] { "您要使用促销方案[两件八折]吗？" }, driver.Messages);
+                }
+                Assert.Equal("卡类型：普通会员卡", offered);
+                Assert.Equal("597.00", Db("select Amount from BRT_PosSheet where SheetID = (select max(SheetID) from BRT_PosSheet)").ToString());
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// 报表查询 (B) opens F013: its sales summary lists today's sales of this POS and its stock
+        /// tab the store's stock.
+        /// </summary>
+        [Fact]
+        public void TheReportQueryShowsTodaysSalesAndTheStock()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                Form sale = Open(out main);
+                Key(sale, "b");
+                FormBase report = (FormBase)main.MdiChildren.Single(f => f is P050.M010.F013);
+                DevExpress.XtraTab.XtraTabControl tabs = report.Controls.OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+                Func<int, IEnumerable<DataRow>> shown = i => ((DataTable)All(tabs.TabPages[i]).OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource).Rows.Cast<DataRow>();
+                report.Search();
+                Assert.Contains(shown(0), r => r["GoodsCode"].ToString() == "T00101");
+                tabs.SelectedTabPage = tabs.TabPages[2];
+                report.Search();
+                Assert.Contains(shown(2), r => r["GCodeCode"].ToString() == "T00101S");
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// 事件查看器 (F11) on the sample's posted sheet, opened through 编号 … (the sheet browse),
+        /// lists its events.
+        /// </summary>
+        [Fact]
+        public void APostedSheetListsItsEvents()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                Form sale = Open(out main);
+                ButtonEdit sheetCode = (ButtonEdit)sale.GetType().GetField("txt_SheetCode", Own).GetValue(sale);
+                sale.GetType().GetMethod("txtSheetID_ButtonClick", Own).Invoke(sale, new object[] { sheetCode, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(sheetCode.Properties.Buttons[0]) });
+                FormBase browse = (FormBase)main.MdiChildren.Single(f => f is P050.M010.F002);
+                browse.Search();
+                BindingSource found = (BindingSource)browse.GetType().GetField("bsHeader", Own).GetValue(browse);
+                found.Position = found.Find("SheetCode", "XS0001000001");
+                browse.GetType().GetMethod("btn_OK_Click", Own).Invoke(browse, new object[] { null, EventArgs.Empty });
+                Key(sale, "f11");
+                Form events = main.MdiChildren.Single(f => f is P001.M050.F001);
+                DataTable rows = (DataTable)All(events).OfType<DataGridView>().Single().DataSource;
+                Assert.Equal(new[] { "过账" }, rows.Rows.Cast<DataRow>().Select(r => r["事件"].ToString()));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
         /// Coupon QC0001 (100 off 20) through 核销券 (J) on trousers of 179 for C0001's member:
         /// the sale is 159.00; the coupon way of paying (F031 确定) does not count it again, so
         /// 200 is paid in cash. Posted, the coupon is used by that sheet and refused on the next.

@@ -56,9 +56,23 @@ INSERT INTO FCT_Card (CardID, CardCode, CardTypeID, VIPID, CardStatusID, CreateD
 -- gets the style's member price (VIPPrice).
 INSERT INTO BAT_PosCardRule (PosID, CardTypeID, Amount, Rate, IsEffect) VALUES (1, 1, 1, 1, 1);
 UPDATE FOD_Parameter SET DefaultValue = 'y' WHERE ParaCode = '1023';
-INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted) VALUES (1, '01', '储值卡', NULL, 500, 'True', 0);
+-- Option 1012 on (y: only undiscounted lines count): a sale of 500 (the card type's OneAmount)
+-- or more without a card offers to open one.
+UPDATE FOD_Parameter SET DefaultValue = 'y' WHERE ParaCode = '1012';
+-- A card type of 200 sold as the goods code 7 (not sold as plain goods: GoodsProperty3 0), and its
+-- card VC0002, not sold yet (StatusID 0): 储值卡 (I) sells it.
+INSERT INTO FGT_GoodsGroup (GoodsGroupID, GoodsGroupCode, GoodsGroupName, HelpCode, Unit, RelID, ColorGroupID, GSizeGID, VIPPrice, Price, GoodsProperty3, GoodsStatusID, BrandID, OnLineDate, IsDeleted) VALUES
+  (3, 'VC01', '储值卡', 'CZK', '张', 1, 1, 1, 200, 200, 0, 0, 1, '2024-01-01', 0);
+INSERT INTO FGT_Goods (GoodsID, GoodsCode, GoodsName, GoodsGroupID, ColorID, Color, Unit, Price, BuyPrice, BrandID, IsNoGoods, GoodsProperty3, HelpCode, OnLineDate, IsDeleted) VALUES
+  (4, 'VC0101', '储值卡 200', 3, 1, '黑色', '张', 200, 0, 1, 0, 0, 'CZK', '2024-01-01', 0);
+INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price, Discount, IsDeleted) VALUES
+  (7, 'VC0101S', 4, 1, '6900000000073', 200, 100, 0);
+INSERT INTO bp_jxc_new (StoID, GCodeID, BalQuantity, YLQuantity, LocID) VALUES (1, 7, 10, 0, 1);
+INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted) VALUES (1, '01', '储值卡', NULL, 500, 'True', 0),
+  (2, '02', '储值卡200', 7, 200, 'True', 0);
 INSERT INTO VC_ValueCard (VCID, VCCode, SerialNum, CardNum, TypeID, CardID, StatusID, Balance, ClientName, ClientMobile, ClientBirthday, ClientCardNo, SheetLocID, PosID, CreateDate) VALUES
-  (1, 'VC0001', '3052046001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01');
+  (1, 'VC0001', '3052046001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01'),
+  (2, 'VC0002', '3052046002', '8800000002', 2, -1, 0, 200, '', '', NULL, '', 1, NULL, '2024-01-01');
 -- The member's pay code for that card in the ERP (its stand-in stubs/Gateway answers from it).
 INSERT INTO ERP_PayCode (PayCode, CardNum) VALUES ('281234567890123456', '8800000001');
 INSERT INTO VC_Coupons (CouponsID, CouponsCode, CouponsName, CouponsType, LowSaleNum, ReducePrice, CheckGoods, TimeRange, DayNum, BeginDate, EndDate, TotalNum, Received, StatusID, IsDeleted) VALUES
@@ -89,7 +103,7 @@ INSERT INTO BRT_PromotionRang2 (SheetID, DetailID, RangeID, RangeCode, TypeID, T
 INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (2, 1, 1);
 INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (2, -1, 1), (2, 1, 1);
 
--- One posted sale at POS 1 with its line and payment, and the mall rates for the statement.
+-- One posted sale at POS 1 with its line, payment and posting event, and the mall rates for the statement.
 INSERT INTO BRT_PosSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, StoID, PosID, TeamID, WeatherID, CardID,
   GuideUserID, RegionID, SaleModelD, IsAcc, Quantity, Amount, DiscountAmount, RemoveCoin, PayAmount, ChangeAmount, CurrencyAmount, Nonperformance,
   PointsSum, VIPPoint, BillCode, PrintCount, Remark, Description) VALUES
@@ -99,6 +113,8 @@ INSERT INTO BRT_PosSheetDetail (SheetID, DetailID, GCodeID, BarCode, Price, Quan
   (1, 1, 1, '6900000000011', 99, 1, 90, 89.10, 89.10, 9.90, 0, 1, -1, -1, -1, 1, 1, 'CX000001', 'P001', 1, 0, 89, 0, 1, 1, 1, '', '');
 INSERT INTO BRT_PosSheetPay (SheetID, DetailID, PaymentID, PaymentCode, PaymentType, PayAmount, CurrencyAmount, NoChangeAmount, ChangeAmount, Points, Isperform, ShowOrder, Remark) VALUES
   (1, 1, 1, '01', 1, 89.10, 89.10, 0, 0, 0, 0, 1, '');
+INSERT INTO BP_SheetEvent (SheetTypeID, SheetID, EventTypeID, EventName, EventDate, UserID, UserName, Remark) VALUES
+  (50010, 1, 2, '过账', CONCAT(CURDATE(), ' 10:00:00'), 2, '收银员', '确认并过账');
 INSERT INTO BRT_ActPointSheet (SheetID, SheetCode, SheetDate, PosID, StatusID, BeginDate, EndDate, MakerID, AuditorID) VALUES
   (1, 'KD000001', '2024-01-01', 1, 1, '2024-01-01', '2030-12-31', 1, 1);
 INSERT INTO BRT_ActPointDetail (SheetID, DetailID, GoodsID, Points, ShowOrder) VALUES (1, 1, 1, 15, 1);

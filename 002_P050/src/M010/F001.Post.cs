@@ -119,6 +119,10 @@ namespace P050.M010
             foreach (DataRow p in ds.Tables[Tables[2]].Select("SheetID = " + sheetID + " and VCSerialNum <> '' and VCSerialNum <> '0'"))
                 da.ExecuteSQL(User.HostName, "update VC_ValueCard set Balance = Balance - @Amount where SerialNum = @SerialNum",
                     new Hashtable { { "@Amount", Convert.ToDecimal(p["PayAmount"]) }, { "@SerialNum", p["VCSerialNum"].ToString() } });
+            // A value card sold by a line (储值卡 I) is in use from now, at this POS; a return takes it back.
+            foreach (DataRow l in ds.Tables[Tables[1]].Select("SheetID = " + sheetID + " and VCSerialNum <> ''"))
+                da.ExecuteSQL(User.HostName, "update VC_ValueCard set StatusID = @StatusID, SheetLocID = @LocID, PosID = @PosID where SerialNum = @SerialNum",
+                    new Hashtable { { "@StatusID", isReturn ? 0 : 1 }, { "@LocID", drv["SheetLocID"] }, { "@PosID", drv["PosID"] }, { "@SerialNum", l["VCSerialNum"].ToString() } });
             // A promotion's top-up goes on the member's value card; a return takes it back.
             if (dsPromot != null && dsPromot.Tables.Contains("VC_ValueCardOfPromotion"))
                 foreach (DataRow v in dsPromot.Tables["VC_ValueCardOfPromotion"].Rows)
