@@ -651,6 +651,9 @@ CREATE TABLE BD_ValueCardType (
   `FaceValue` DECIMAL(18,2),
   `IsShare` VARCHAR(5),
   `IsDeleted` TINYINT(1),
+  `LimitTypeID` INT,
+  `MinCharge` DECIMAL(18,2),
+  `MaxCharge` DECIMAL(18,2),
   PRIMARY KEY (ID)
 );
 CREATE TABLE VC_BalanceCombineSheet (

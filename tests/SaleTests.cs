@@ -334,6 +334,44 @@ namespace Tests
         }
 
         /// <summary>
+        /// 储值卡合并 (L, F027): the card on the reader and the card typed by its number (VC0002,
+        /// in use) are listed and their merge is saved as a submitted sheet of the two cards.
+        /// </summary>
+        [Fact]
+        public void TwoValueCardsAreMerged()
+        {
+            Session.LoginCashier();
+            Db("update VC_ValueCard set StatusID = 1 where SerialNum = '3052046002'");
+            System.IO.File.WriteAllText(Out("cardreader.txt"), "3052046001");
+            object last = Db("select ifnull(max(SheetID), 0) from VC_BalanceCombineSheet");
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver(form =>
+                {
+                    if (!(form is P050.M010.F027)) return;
+                    Func<string, SimpleButton> button = name => (SimpleButton)form.GetType().GetField(name, Own).GetValue(form);
+                    button("btn_ReadCard").PerformClick();
+                    System.IO.File.Delete(Out("cardreader.txt"));
+                    ((Control)form.GetType().GetField("txt_CardNum", Own).GetValue(form)).Text = "8800000002";
+                    button("btn_ReadCard").PerformClick();
+                    button("btn_OK").PerformClick();
+                }) { Answer = DialogResult.OK })
+                {
+                    Form sale = Open(out main);
+                    Key(sale, "l");
+                    Assert.Equal(new[] { "您确认要合并卡余额吗?", "合并成功！" }, driver.Messages);
+                }
+                Assert.Equal("4 1,2", Db("select concat_ws(' ', s.StatusID, group_concat(d.VCID order by d.VCID)) from VC_BalanceCombineSheet s join VC_BalanceCombineDetail d on d.SheetID = s.SheetID where s.SheetID > " + last + " group by s.SheetID"));
+            }
+            finally
+            {
+                System.IO.File.Delete(Out("cardreader.txt"));
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
         /// Coupon QC0001 (100 off 20) through 核销券 (J) on trousers of 179 for C0001's member:
         /// the sale is 159.00; the coupon way of paying (F031 确定) does not count it again, so
         /// 200 is paid in cash. Posted, the coupon is used by that sheet and refused on the next.

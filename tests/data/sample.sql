@@ -68,8 +68,9 @@ INSERT INTO FGT_Goods (GoodsID, GoodsCode, GoodsName, GoodsGroupID, ColorID, Col
 INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price, Discount, IsDeleted) VALUES
   (7, 'VC0101S', 4, 1, '6900000000073', 200, 100, 0);
 INSERT INTO bp_jxc_new (StoID, GCodeID, BalQuantity, YLQuantity, LocID) VALUES (1, 7, 10, 0, 1);
-INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted) VALUES (1, '01', '储值卡', NULL, 500, 'True', 0),
-  (2, '02', '储值卡200', 7, 200, 'True', 0);
+-- Both card types spend by the same rules (LimitTypeID, MinCharge, MaxCharge), so their cards may be merged (F027).
+INSERT INTO BD_ValueCardType (ID, Code, Name, GCodeID, FaceValue, IsShare, IsDeleted, LimitTypeID, MinCharge, MaxCharge) VALUES
+  (1, '01', '储值卡', NULL, 500, 'True', 0, 1, 0, 0), (2, '02', '储值卡200', 7, 200, 'True', 0, 1, 0, 0);
 INSERT INTO VC_ValueCard (VCID, VCCode, SerialNum, CardNum, TypeID, CardID, StatusID, Balance, ClientName, ClientMobile, ClientBirthday, ClientCardNo, SheetLocID, PosID, CreateDate) VALUES
   (1, 'VC0001', '3052046001', '8800000001', 1, 1, 1, 500, '张三', '13800000001', '1990-05-20', '', 1, 1, '2024-01-01'),
   (2, 'VC0002', '3052046002', '8800000002', 2, -1, 0, 200, '', '', NULL, '', 1, NULL, '2024-01-01');

@@ -2,6 +2,7 @@
 // Hosts a drop-down-list ComboBox showing each item's Description; EditValue is the chosen item's Value.
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -36,6 +37,13 @@ namespace DevExpress.XtraEditors
         protected virtual void OnSelectedIndexChanged() => SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 
         public int SelectedIndex { get => combo.SelectedIndex; set => combo.SelectedIndex = value; }
+
+        /// <summary>The chosen item's value, as EditValue (a binding's property: F027 binds MainVCID to it).</summary>
+        [Bindable(true)]
+        public object Value { get => EditValue; set => EditValue = value; }
+        public event EventHandler ValueChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+
         public ImageComboBoxItem SelectedItem
         {
             get => combo.SelectedIndex >= 0 && combo.SelectedIndex < Properties.Items.Count ? Properties.Items[combo.SelectedIndex] : null;
@@ -110,7 +118,7 @@ namespace DevExpress.XtraEditors.Controls
         internal ImageComboBoxItemCollection(RepositoryItemImageComboBox owner) { this.owner = owner; }
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) Items.Add(i); owner.ItemsChanged(); }
         public void AddRange(object[] items) { foreach (var i in items) Items.Add(i as ImageComboBoxItem ?? new ImageComboBoxItem(i)); owner.ItemsChanged(); }
-        public void Add(object value) => Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value));
+        public void Add(object value) => base.Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value));
         protected override void InsertItem(int index, ImageComboBoxItem item) { base.InsertItem(index, item); owner.ItemsChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); owner.ItemsChanged(); }
         protected override void ClearItems() { base.ClearItems(); owner.ItemsChanged(); }
