@@ -362,7 +362,7 @@ namespace Tests
                     Key(sale, "l");
                     Assert.Equal(new[] { "您确认要合并卡余额吗?", "合并成功！" }, driver.Messages);
                 }
-                Assert.Equal("4 1,2", Db("select concat_ws(' ', s.StatusID, group_concat(d.VCID order by d.VCID)) from VC_BalanceCombineSheet s join VC_BalanceCombineDetail d on d.SheetID = s.SheetID where s.SheetID > " + last + " group by s.SheetID"));
+                Assert.Equal("4 1 1,2", Db("select concat_ws(' ', s.StatusID, s.MainVCID, group_concat(d.VCID order by d.VCID)) from VC_BalanceCombineSheet s join VC_BalanceCombineDetail d on d.SheetID = s.SheetID where s.SheetID > " + last + " group by s.SheetID"));
             }
             finally
             {

@@ -24,6 +24,9 @@ namespace DevExpress.XtraEditors
                 var items = Properties.Items;
                 object v = combo.SelectedIndex >= 0 && combo.SelectedIndex < items.Count ? items[combo.SelectedIndex].Value : null;
                 if (!SetValueFromInput(v)) UpdateDisplay();
+                // A choice made here (by the user or the code) is the row's value, as .NET's
+                // EndCurrentEdit would write it; Mono's binding waits for a validation.
+                else foreach (Binding b in DataBindings) if (b.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation && b.BindingManagerBase?.Position >= 0) b.WriteValue();
                 OnSelectedIndexChanged();
             };
             Size = new System.Drawing.Size(100, 20);
