@@ -31,7 +31,8 @@ BEGIN
     b.RangeName, b.RangeSql FROM BRT_PromotionRang2 r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
   SELECT r.SheetID, r.DetailID, r.RangeID, IFNULL(NULLIF(r.RangeCode, ''), b.RangeCode) RangeCode, r.TypeID, r.TypeCode, r.TypeName, r.Price, r.NetPrice, r.Quantity, r.Value, r.ShowOrder,
     b.RangeName, b.RangeSql FROM BRT_PromotionGifts r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
-  SELECT r.SheetID, r.DetailID, r.RangeID, IFNULL(NULLIF(r.RangeCode, ''), b.RangeCode) RangeCode, r.TypeID, r.TypeCode, r.TypeName, r.IsMain, r.Quantity, r.UnitRatio, r.Value, r.ShowOrder,
+  -- The bind rows without their Quantity: the bind dialog (F020) adds its own, the cap of each row.
+  SELECT r.SheetID, r.DetailID, r.RangeID, IFNULL(NULLIF(r.RangeCode, ''), b.RangeCode) RangeCode, r.TypeID, r.TypeCode, r.TypeName, r.IsMain, r.UnitRatio, r.Value, r.ShowOrder,
     b.RangeName, b.RangeSql FROM BRT_PromotionBind r JOIN tmp_Promot t ON t.SheetID = r.SheetID LEFT JOIN BD_Rang b ON b.RangeID = r.RangeID;
   SELECT r.* FROM BRT_PromotionDiscount r JOIN tmp_Promot t ON t.SheetID = r.SheetID;
   SELECT r.* FROM BRR_CardTypePromotion r JOIN tmp_Promot t ON t.SheetID = r.SheetID;

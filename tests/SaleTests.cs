@@ -441,5 +441,75 @@ namespace Tests
                 if (main != null) Close(main);
             }
         }
+
+        /// <summary>
+        /// A pair of black socks meets P004 (mode 4, a gift for one piece): payment opens 选择赠品
+        /// (F021) listing the white socks of the store, at most 1; one ticked, the promotion is
+        /// taken and the line is posted under it.
+        /// </summary>
+        [Fact]
+        public void AGiftIsChosenForAPromotionAtPayment()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                Action<Form> pay = Pay("29");
+                DataRow gift = null;
+                using (DialogDriver driver = new DialogDriver(form =>
+                {
+                    if (!(form is P050.M010.F021 gifts)) { pay(form); return; }
+                    gift = gifts.ds.Tables["View_NoGoodsCode"].Rows.Cast<DataRow>().Single();
+                    gift["IsSelected"] = true; gift["PromotQuantity"] = 1;
+                    ((SimpleButton)form.GetType().GetField("btn_OK", Own).GetValue(form)).PerformClick();
+                }) { Answer = DialogResult.OK })
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000080");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Equal(new[] { "您要使用促销方案[买黑袜赠白袜]吗？" }, driver.Messages);
+                }
+                Assert.Equal("W00102 1.0000", gift["GoodsCode"] + " " + gift["Quantity"]);
+                Assert.Equal("8 29.00 4.4 P004", Db("select concat_ws(' ', GCodeID, Amount, PSheetID, PSheetCode) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// A pair of grey socks (29) meets P006 (mode 6, a T-shirt bound at 50 %): payment opens
+        /// 选择捆绑商品 (F020), where two T-shirts asked for are cut to the one the pair allows;
+        /// taken, the sheet is posted at 29 + 49.50.
+        /// </summary>
+        [Fact]
+        public void ABoundItemIsAddedAtPayment()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                Action<Form> pay = Pay("78.50");
+                using (DialogDriver driver = new DialogDriver(form =>
+                {
+                    if (!(form is P050.M010.F020)) { pay(form); return; }
+                    DataSet bind = (DataSet)form.GetType().GetField("ds", Own).GetValue(form);
+                    bind.Tables["View_GoodsCode"].Select("GCodeID = 1")[0]["Quantity"] = 2m;
+                    ((SimpleButton)form.GetType().GetField("btn_OK", Own).GetValue(form)).PerformClick();
+                }) { Answer = DialogResult.OK })
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000103");
+                    Key(sale, "f1"); Key(sale, "f1");
+                    Assert.Equal(new[] { "您要使用促销方案[灰袜搭T恤半价]吗？" }, driver.Messages);
+                }
+                Assert.Equal("10 1.0000 29.00 6.6,1 1.0000 49.50 6.6", Db("select group_concat(concat_ws(' ', GCodeID, Quantity, Amount, PSheetID) order by DetailID) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
     }
 }

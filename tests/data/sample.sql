@@ -104,6 +104,37 @@ INSERT INTO BRT_PromotionRang2 (SheetID, DetailID, RangeID, RangeCode, TypeID, T
 INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (2, 1, 1);
 INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (2, -1, 1), (2, 1, 1);
 
+-- Socks (style W001), sold by no other example, each colour with a promotion chosen at payment
+-- that opens a dialog: one pair of black socks gives a gift of the white ones chosen in 选择赠品
+-- (mode 4, F021); one pair of white socks gives a gift of the black ones chosen from the stock
+-- (mode 5, F022); grey socks bind a T-shirt at 50 % (mode 6, F020).
+INSERT INTO FGT_GoodsGroup (GoodsGroupID, GoodsGroupCode, GoodsGroupName, HelpCode, Unit, RelID, ColorGroupID, GSizeGID, VIPPrice, Price, GoodsProperty3, GoodsStatusID, BrandID, OnLineDate, IsDeleted) VALUES
+  (4, 'W001', '棉袜', 'MW', '双', 1, 1, 1, 29, 29, 1, 0, 1, '2024-03-01', 0);
+INSERT INTO FGT_Goods (GoodsID, GoodsCode, GoodsName, GoodsGroupID, ColorID, Color, Unit, Price, BuyPrice, BrandID, DivisionID, BBTypeID, BMTypeID, BSTypeID,
+  SeriesID, PostSeasonID, DecadeID, SeasonID, GenderID, StoryID, ChannelID, FabricID, IsNoGoods, GoodsProperty1, GoodsProperty2, GoodsProperty3, HelpCode, OnLineDate, IsDeleted) VALUES
+  (5, 'W00101', '棉袜 黑色', 4, 1, '黑色', '双', 29, 10, 1, 1, 1, 2, 2, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 1, 'MWHS', '2024-03-01', 0),
+  (6, 'W00102', '棉袜 白色', 4, 2, '白色', '双', 29, 10, 1, 1, 1, 2, 2, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 1, 'MWBS', '2024-03-01', 0),
+  (7, 'W00103', '棉袜 灰色', 4, 1, '灰色', '双', 29, 10, 1, 1, 1, 2, 2, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 1, 'MWHS', '2024-03-01', 0);
+INSERT INTO FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price, Discount, IsDeleted) VALUES
+  (8, 'W00101M', 5, 2, '6900000000080', 29, 100, 0), (9, 'W00102M', 6, 2, '6900000000097', 29, 100, 0),
+  (10, 'W00103M', 7, 2, '6900000000103', 29, 100, 0);
+INSERT INTO FOT_GoodsDomain (GoodsGroupID, StoID, DomainID, OperateType) VALUES (4, 1, 0, 0);
+INSERT INTO bp_jxc_new (StoID, GCodeID, BalQuantity, YLQuantity, LocID) VALUES (1, 8, 10, 0, 1), (1, 9, 10, 0, 1), (1, 10, 10, 0, 1);
+INSERT INTO GoodsGroupJF (GoodsGroupID, POSID, IsAllow) VALUES (4, 1, 1);
+INSERT INTO BRT_PromotionSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, ModeID, PromTypeID, DiscTypeID,
+  PromPlan, PromPlanName, BeginDate, EndDate, IsEffect, IsVisible, OperateType, GiftsCondition, GiftsFull, GiftsGain, GiftsLimit, GiftsMultiple, PrintCount, Remark) VALUES
+  (4, 'CX000004', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 4, 1, 1, 'P004', '买黑袜赠白袜', '2024-01-01', '2030-12-31', 1, 1, -1, 1, 1, 1, 1, 0, 0, '买黑袜赠白袜'),
+  (5, 'CX000005', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 5, 1, 1, 'P005', '买白袜赠黑袜', '2024-01-01', '2030-12-31', 1, 1, -1, 1, 1, 1, 1, 0, 0, '买白袜赠黑袜'),
+  (6, 'CX000006', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 6, 1, 1, 'P006', '灰袜搭T恤半价', '2024-01-01', '2030-12-31', 1, 1, -1, 0, 0, 0, 0, 0, 0, '灰袜搭T恤半价');
+INSERT INTO BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) VALUES
+  (4, 1, 9, 'F', 5, 'W00101', '棉袜 黑色', 0, 1), (5, 1, 9, 'F', 6, 'W00102', '棉袜 白色', 0, 1);
+INSERT INTO BRT_PromotionGifts (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Price, NetPrice, Quantity, Value, ShowOrder) VALUES
+  (4, 1, 9, 'F', 6, 'W00102', '棉袜 白色', 29, 0, 1, 0, 1), (5, 1, 9, 'F', 5, 'W00101', '棉袜 黑色', 29, 0, 1, 0, 1);
+INSERT INTO BRT_PromotionBind (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, IsMain, UnitRatio, Value, ShowOrder) VALUES
+  (6, 1, 9, 'F', 7, 'W00103', '棉袜 灰色', 1, 1, 100, 1), (6, 2, 9, 'F', 1, 'T00101', '圆领T恤 黑色', 0, 1, 50, 2);
+INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (4, 1, 1), (5, 1, 1), (6, 1, 1);
+INSERT INTO BRR_CardTypePromotion (SheetID, TypeID, IsVisible) VALUES (4, -1, 1), (4, 1, 1), (5, -1, 1), (5, 1, 1), (6, -1, 1), (6, 1, 1);
+
 -- One posted sale at POS 1 with its line, payment and posting event, and the mall rates for the statement.
 INSERT INTO BRT_PosSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, StoID, PosID, TeamID, WeatherID, CardID,
   GuideUserID, RegionID, SaleModelD, IsAcc, Quantity, Amount, DiscountAmount, RemoveCoin, PayAmount, ChangeAmount, CurrencyAmount, Nonperformance,

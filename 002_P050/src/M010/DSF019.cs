@@ -29,7 +29,7 @@ namespace P050.M010
             DSFSchema.AddTable(this, "BRT_PromotionGifts: SheetID:i, DetailID:i, RangeID:i, RangeCode, TypeID:i, TypeCode, TypeName, "
                 + "Price:d, NetPrice:d, Quantity:d, Value:d, ShowOrder:i, RangeName, RangeSql");
             DSFSchema.AddTable(this, "BRT_PromotionBind: SheetID:i, DetailID:i, RangeID:i, RangeCode, TypeID:i, TypeCode, TypeName, "
-                + "IsMain:b, Quantity:d, UnitRatio:d, Value:d, ShowOrder:i, RangeName, RangeSql");
+                + "IsMain:b, UnitRatio:d, Value:d, ShowOrder:i, RangeName, RangeSql");
             DSFSchema.AddTable(this, "BRT_PromotionDiscount: SheetID:i, DetailID:i, TypeID:i, Value1:d, Value2:d, IsVisible:b, ShowOrder:i");
             DSFSchema.AddTable(this, "BRR_CardTypePromotion: SheetID:i, TypeID:i, IsVisible:b");
             DSFSchema.AddTable(this, "BRT_PromotionCoupons: SheetID:i, DetailID:i, CouponsID:i, Value:d, ShowOrder:i, CouponsName, "

@@ -2465,6 +2465,7 @@ namespace P050.M010
                             bCanSelected = false;
                             break;
                         }
+                        bindingfee = bindingfee1;
                     }
                 }
 

@@ -156,6 +156,8 @@ namespace P050.M010
 			CIntPromotQuantity.DataType = System.Type.GetType("System.Decimal");
 			ds.Tables["View_NoGoodsCode"].Columns.Add(CIntPromotQuantity);
 			//添加赠送数量列
+			// The view's own Quantity (the stock) gives way to the maximum gift quantity.
+			if (ds.Tables["View_NoGoodsCode"].Columns.Contains("Quantity")) ds.Tables["View_NoGoodsCode"].Columns.Remove("Quantity");
 			DataColumn CDecQuantity = new DataColumn();
 			CDecQuantity.ColumnName = "Quantity";
 			CDecQuantity.DefaultValue = 0;
