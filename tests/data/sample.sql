@@ -86,7 +86,7 @@ INSERT INTO VC_CouponsRang (CouponsID, RangeID, RangeCode, TypeID, TypeCode, Typ
 -- A promotion in force at POS 1: T-shirts (style T001) at 90 %.
 INSERT INTO BRT_PromotionSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, ModeID, PromTypeID, DiscTypeID,
   PromPlan, PromPlanName, BeginDate, EndDate, IsEffect, IsVisible, OperateType, PrintCount, Remark) VALUES
-  (1, 'CX000001', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 1, 1, 1, 'P001', 'T恤九折', '2024-01-01', '2030-12-31', 1, 1, 0, 0, '');
+  (1, 'CX000001', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 1, 1, 1, 'P001', 'T恤九折', '2024-01-01', '2030-12-31', 1, 1, 0, 0, 'T恤九折');
 INSERT INTO BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) VALUES
   (1, 1, 11, 'S', 1, 'T001', '圆领T恤', 90, 1);
 INSERT INTO BRR_PosPromotion (SheetID, PosID, IsVisible) VALUES (1, 1, 1);
