@@ -267,11 +267,16 @@ namespace HX.PublicModule
             // A screen of tabs forwards these commands to the tab shown: offered where that tab does them.
             ModuleControl tab = ShownTab(this);
             if (tab != null && Array.IndexOf(new[] { "Search", "Add", "Delete", "Print" }, command) >= 0)
-                return GetType().GetMethod(command, Type.EmptyTypes).DeclaringType != typeof(FormBase)
-                    && tab.GetType().GetMethod(command, Type.EmptyTypes).DeclaringType != typeof(ModuleControl);
-            if (command == "Print") return GetType().GetMethod("Print", Type.EmptyTypes).DeclaringType != typeof(FormBase);
-            if (command == "Table") return GetType().GetMethod("Table", Type.EmptyTypes).DeclaringType != typeof(FormBase) || Array.Exists(GridViewObjs, o => o is GridView);
+                return Overrides(this, typeof(FormBase), command) && Overrides(tab, typeof(ModuleControl), command);
+            if (command == "Print") return Overrides(this, typeof(FormBase), "Print");
+            if (command == "Table") return Overrides(this, typeof(FormBase), "Table") || Array.Exists(GridViewObjs, o => o is GridView);
             return true;
+        }
+
+        /// <summary>Whether the object's class overrides the command that the base class leaves empty.</summary>
+        static bool Overrides(object o, Type baseClass, string command)
+        {
+            return o.GetType().GetMethod(command, Type.EmptyTypes).DeclaringType != baseClass;
         }
 
         /// <summary>The tab module on the selected page of the form's tab control, if the form has one.</summary>
@@ -313,8 +318,7 @@ namespace HX.PublicModule
         /// </summary>
         internal static void PostEdits(ContainerControl form)
         {
-            form.Validate();
-            // Mono's Validate does nothing: the focused editor validates itself.
+            // Mono's Form.Validate does nothing: the focused editor validates itself.
             Control focused = form;
             while (focused is ContainerControl cc && cc.ActiveControl != null && cc.ActiveControl != focused) focused = cc.ActiveControl;
             for (Control c = focused; c != null && c != form; c = c.Parent)

@@ -180,9 +180,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             // BindingSource chained through a relation changes its list, the cells would stay blank.
             if (Grid != null && GridControl?.DataSource is BindingSource bs && bs.List != boundList)
             {
-                boundList = bs.List;
-                Grid.DataSource = null;
-                Grid.DataSource = bs;
+                Bind(Grid, GridControl);
                 SyncCurrentCell();
             }
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted) HideEditor(false);
@@ -214,16 +212,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g == null) return;
             var gc = GridControl;
             HideEditor(false);
-            if (g.DataSource != gc.DataSource || g.DataMember != gc.DataMember)
-            {
-                boundList = (gc.DataSource as BindingSource)?.List;
-                g.DataSource = null;
-                g.DataMember = gc.DataMember;
-                g.DataSource = gc.DataSource;
-            }
+            if (g.DataSource != gc.DataSource || g.DataMember != gc.DataMember) Bind(g, gc);
             LayoutChanged();
             SyncCurrentCell();
             CheckFocusedRow();
+        }
+
+        /// <summary>Binds the DataGridView afresh to the grid's DataSource/DataMember (and notes the BindingSource's list it reads).</summary>
+        void Bind(GridDataView g, GridControl gc)
+        {
+            boundList = (gc.DataSource as BindingSource)?.List;
+            g.DataSource = null;
+            g.DataMember = gc.DataMember;
+            g.DataSource = gc.DataSource;
         }
 
         internal override void LayoutChanged()
