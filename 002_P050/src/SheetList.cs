@@ -14,7 +14,7 @@ namespace P050
     /// <summary>
     /// 单据列表 (50041, 50061, 50091): the sheets of the calling screen's header table (the table
     /// its bsMain shows) made at this store between two dates. 确定 (or a double click) loads the
-    /// chosen sheet into the screen's ds, by the screen's own ReadHeader where it has one, and moves
+    /// chosen sheet into the screen's ds, by the screen's own ReadHeader (each caller has one), and moves
     /// bsMain to it.
     /// </summary>
     public class SheetList : XtraForm
@@ -84,15 +84,7 @@ namespace P050
                 if (f is FormBase && ((FormBase)f).ds == ds) owner = f;
             MethodInfo read = owner == null ? null : owner.GetType().GetMethod("ReadHeader",
                 BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(string) }, null);
-            if (read != null)
-                read.Invoke(owner, new object[] { sheetID });
-            else
-            {
-                DataTable t = ds.Tables[bsMain.DataMember].Clone();
-                t.ImportRow(picked);
-                t.AcceptChanges();
-                ds.Merge(t, false, MissingSchemaAction.Ignore);
-            }
+            if (read != null) read.Invoke(owner, new object[] { sheetID });
             int pos = bsMain.Find("SheetID", Convert.ToInt32(sheetID));
             if (pos >= 0) bsMain.Position = pos;
             DialogResult = DialogResult.OK;
