@@ -52,12 +52,13 @@ INSERT INTO FOT_Function (FuncID, FuncCode, FuncName, ParentID, ShowOrder)
 INSERT INTO FOR_RoleFunction (RoleID, FuncID)
   SELECT 1, FuncID FROM FOT_Function WHERE FuncID IN (50010, 50011, 50012, 50018, 50110) OR ParentID IN (50010, 50011, 50110);
 
--- Payment ways of POS 1 (PaymentType 1 cash, 2 stored-value card, 3 bank card, 10 coupon).
+-- Payment ways of POS 1 (PaymentType 1 cash, 3 bank card, 4 stored-value card, 10 coupon; type 2 is
+-- paying by points, whose Param1 the receipt takes off 剩余积分).
 -- Isperform 1 marks a payment the sale screen books as non-performance (the sheet's
 -- Nonperformance, taken off the lines' Amount): the coupon.
 INSERT INTO FOT_PosPayment (PaymentID, PosID, PaymentCode, PaymentName, PaymentType, IsDefault, Isperform, IsChange, IsUse, IsDeleted, ShowOrder) VALUES
   (1, 1, '01', '现金', 1, 1, 0, 1, 1, 0, 1),
-  (2, 1, '02', '储值卡', 2, 0, 0, 0, 1, 0, 2),
+  (2, 1, '02', '储值卡', 4, 0, 0, 0, 1, 0, 2),
   (3, 1, '03', '银行卡', 3, 0, 0, 0, 1, 0, 3),
   (4, 1, '04', '优惠券', 10, 0, 1, 0, 1, 0, 4);
 
@@ -77,11 +78,12 @@ INSERT INTO FOR_PosParameters (PosID, ParaCode, ParaName, DefaultTag, DefaultVal
   (1, '019', '优惠券', 'Y', '', 1, 19), (1, '020', '每单优惠券张数', 'Y', '1', 1, 20);
 -- 004 prints the receipt on posting (DefaultValue copies), 006 opens the drawer (F12 and after
 -- posting). The receipt's template: {column[:format]} of the header, {商品信息} the goods lines
--- (template 100101, columns of a line), {付款信息} the payments (100102).
+-- (template 100101, columns of a line), {付款信息} the payments (100102; {余额} a value
+-- card's balance).
 INSERT INTO FOR_PosPrintTemplate (PosID, Code, Name, Template, IsEnable) VALUES
   (1, '1001', '小票', '{PosName} 零售小票\n编号:{SheetCode}\n日期:{SheetDate:yyyy/MM/dd}  收银员:{MakerName}\n导购:{GuideUserName}  会员卡:{CardCode}\n--------------------------------\n{商品信息}--------------------------------\n数量:{Quantity:0}  合计:{Amount:0.00}\n{付款信息}找零:{ChangeAmount:0.00}\n促销:{促销方案}\n本次积分:{PointsSum:0}  剩余积分:{剩余积分:0}\n打印时间:{打印时间:yyyy/MM/dd HH:mm:ss}\n', 1),
   (1, '100101', '小票商品行', '{GoodsName} {GCodeCode}\n  {DiscountPrice:0.00} x {Quantity:0} = {Amount:0.00}\n', 1),
-  (1, '100102', '小票付款行', '{PaymentName}: {PayAmount:0.00}\n', 1);
+  (1, '100102', '小票付款行', '{PaymentName}: {PayAmount:0.00}{余额:"  储值卡余额:"0.00}\n', 1);
 
 -- Dictionaries the screens read.
 INSERT INTO BD_Dict (ID, TypeCode, Code, Name, Tag, IsDeleted) VALUES

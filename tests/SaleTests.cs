@@ -79,7 +79,8 @@ namespace Tests
         /// A sale: guide G01, card C0001 (member prices 89 and 179), two T-shirts at the
         /// promotion's 90 % (80.10 each) and trousers at 80 % (143.20), paid 400 in cash: change
         /// 96.60. Posting saves the amounts, prints the receipt to the printer, opens the drawer
-        /// and starts a new sheet.
+        /// and starts a new, blank sheet; the sheet's 过帐时间 is the posting's time. The header shows the
+        /// card and the guide as they are given.
         /// </summary>
         [Fact]
         public void ASaleIsPaidInCashAndPosted()
@@ -96,7 +97,9 @@ namespace Tests
                 using (driver)
                 {
                     Form sale = Open(out main);
+                    Func<string> shown = () => string.Join(" ", new[] { "txt_CardID", "txt_GuideUserName" }.Select(f => ((Control)sale.GetType().GetField(f, Own).GetValue(sale)).Text));
                     Type(sale, "G01"); Type(sale, "C0001");   // the guide, the member's card
+                    Assert.Equal("C0001 李四", shown());
                     Type(sale, "6900000000011");
                     Key(sale, "3"); Type(sale, "2");
                     Type(sale, "6900000000042");
@@ -107,10 +110,11 @@ namespace Tests
                     Key(sale, "f1");   // post
                     Assert.Empty(driver.Messages);
                     Assert.Equal(0, Data(sale).Tables["BRT_PosSheet"].Rows.Count);
+                    Assert.Equal(" ", shown());
                 }
                 string sheet = "(select max(SheetID) from BRT_PosSheet)";
                 Assert.NotEqual(last.ToString(), Db("select max(SheetID) from BRT_PosSheet").ToString());
-                Assert.Equal("1 303.40 400.00 96.60 303.40 1", Db("select concat_ws(' ', StatusID, Amount, PayAmount, ChangeAmount, CurrencyAmount, PrintCount) from BRT_PosSheet where SheetID = " + sheet));
+                Assert.Equal("1 303.40 400.00 96.60 303.40 1 1", Db("select concat_ws(' ', StatusID, Amount, PayAmount, ChangeAmount, CurrencyAmount, PrintCount, AccDate >= SheetDate) from BRT_PosSheet where SheetID = " + sheet));
                 Assert.Equal("2.0000 90.0000 160.20 P001,1.0000 80.0000 143.20 ", Db("select group_concat(concat_ws(' ', Quantity, Discount, Amount, ifnull(PSheetCode, '')) order by DetailID) from BRT_PosSheetDetail where SheetID = " + sheet));
                 Assert.Equal("1 400.00", Db("select concat_ws(' ', PaymentID, PayAmount) from BRT_PosSheetPay where SheetID = " + sheet));
                 Assert.True(new System.IO.FileInfo(drawer).Length > drawerBytes);
@@ -185,7 +189,8 @@ namespace Tests
 
         /// <summary>
         /// A T-shirt (99 at the promotion's 90 %: 89.10) paid 50.00 by the value card on the
-        /// reader and 39.10 in cash: after posting the card's balance is 50.00 lower.
+        /// reader and 39.10 in cash: after posting the card's balance is 50.00 lower, and the
+        /// receipt printed shows the line and the card's new balance.
         /// </summary>
         [Fact]
         public void AValueCardOnTheReaderPaysPartOfASale()
@@ -193,6 +198,7 @@ namespace Tests
             Session.LoginCashier();
             System.IO.File.WriteAllText(Out("cardreader.txt"), "3052046001");
             decimal balance = Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'"));
+            int pdfs = System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length;
             Client.MainForm main = null;
             try
             {
@@ -206,6 +212,13 @@ namespace Tests
                 }
                 Assert.Equal("2 50.00 3052046001,1 39.10 ", Db("select group_concat(concat_ws(' ', PaymentID, PayAmount, VCSerialNum) order by PaymentID desc) from BRT_PosSheetPay where SheetID = (select max(SheetID) from BRT_PosSheet)"));
                 Assert.Equal(balance - 50, Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'")));
+                for (int i = 0; i < 100 && System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length == pdfs; i++) System.Threading.Thread.Sleep(200);
+                string pdf = System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").OrderBy(System.IO.File.GetLastWriteTime).Last();
+                System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                string receipt = System.Text.RegularExpressions.Regex.Replace(text.StandardOutput.ReadToEnd(), @"\s", "");   // the PDF's text may split words
+                text.WaitForExit();
+                Assert.Contains("89.10x1=89.10", receipt);
+                Assert.Contains("储值卡:50.00储值卡余额:" + (balance - 50).ToString("0.00"), receipt);
             }
             finally
             {
@@ -372,9 +385,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// Coupon QC0001 (100 off 20) through 核销券 (J) on trousers of 179 for C0001's member:
-        /// the sale is 159.00; the coupon way of paying (F031 确定) does not count it again, so
-        /// 200 is paid in cash. Posted, the coupon is used by that sheet and refused on the next.
+        /// Coupon QC0001 (100 off 20) through 核销券 (J) on trousers of 179 for C0001's member and a
+        /// T-shirt under the promotion P001 (80.10): the sale is 239.10, the T-shirt keeps its
+        /// promotion; the coupon way of paying (F031 确定) does not count it again, so 240 is paid
+        /// in cash. Posted, the coupon is used by that sheet and refused on the next.
         /// </summary>
         [Fact]
         public void ACouponIsUsedOnceAndThenRefused()
@@ -384,7 +398,7 @@ namespace Tests
             Client.MainForm main = null;
             try
             {
-                Action<Form> pay = Pay("next", "next", "next", "20", "200");
+                Action<Form> pay = Pay("next", "next", "next", "20", "240");
                 using (DialogDriver driver = new DialogDriver(form =>
                 {
                     if (form is P050.M010.F031) ((SimpleButton)form.GetType().GetField("btnUse", Own).GetValue(form)).PerformClick();
@@ -394,8 +408,10 @@ namespace Tests
                     Form sale = Open(out main);
                     Type(sale, "G01"); Type(sale, "C0001");
                     Type(sale, "6900000000042");
+                    Type(sale, "6900000000011");
                     Key(sale, "j"); Type(sale, "QC0001");
                     Assert.Empty(driver.Messages);
+                    Assert.Equal(239.10m, (decimal)Data(sale).Tables["BRT_PosSheet"].Rows[0]["Amount"]);
                     Key(sale, "f1"); Key(sale, "f1");
                     Assert.Empty(driver.Messages);
                     Type(sale, "G01"); Type(sale, "C0001");
@@ -404,8 +420,9 @@ namespace Tests
                     Assert.Equal(new[] { "优惠券已使用！" }, driver.Messages);
                 }
                 string sheet = "(select max(SheetID) from BRT_PosSheet)";
-                Assert.Equal("159.00", Db("select Amount from BRT_PosSheet where SheetID = " + sheet).ToString());
-                Assert.Equal("1 200.00", Db("select group_concat(concat_ws(' ', PaymentID, PayAmount)) from BRT_PosSheetPay where SheetID = " + sheet));
+                Assert.Equal("239.10", Db("select Amount from BRT_PosSheet where SheetID = " + sheet).ToString());
+                Assert.Equal(",P001", Db("select group_concat(ifnull(PSheetCode, '') order by DetailID) from BRT_PosSheetDetail where SheetID = " + sheet));
+                Assert.Equal("1 240.00", Db("select group_concat(concat_ws(' ', PaymentID, PayAmount)) from BRT_PosSheetPay where SheetID = " + sheet));
                 Assert.Equal("1 1", Db("select concat_ws(' ', c.IsUse, count(p.CouponID)) from VC_VipCoupon c join BRT_PosSheetCoupon p on p.CouponID = c.CouponID and p.SheetID = c.UseSheetID where c.CouponCode = 'QC0001' and c.UseSheetID = " + sheet));
             }
             finally

@@ -208,7 +208,7 @@ namespace P050.M010
                 foreach (DataRow drTem in gidsArr)
                 {
                     gidsStr += Convert.ToDecimal(drTem["GCodeID"]) + ",";
-                    pscodesStr += Convert.ToDecimal(drTem["PSheetCode"]) + ",";
+                    pscodesStr += drTem["PSheetCode"] + ",";
                 }
                 if (gidsStr != "")
                     gidsStr = " and GCodeID in (" + gidsStr.Substring(0, gidsStr.Length - 1) + ")";

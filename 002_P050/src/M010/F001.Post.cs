@@ -46,6 +46,7 @@ namespace P050.M010
             drv["AuditorID"] = User.UserID;
             drv["AuditorCode"] = User.UserCode;
             drv["AuditorName"] = User.UserName;
+            drv["AccDate"] = DateTime.Now;
             if (drv["PrintCount"] == DBNull.Value) drv["PrintCount"] = 0;
             drv.EndEdit();
             AddEvent("50010", "零售单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(), 2, "确认并过账");

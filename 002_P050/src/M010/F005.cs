@@ -119,7 +119,7 @@ namespace P050.M010
                 if (f031.ShowDialog() != DialogResult.OK) return;
                 value = f031.CouponsValue;
             }
-            else if (type == "2" && value > 0)
+            else if (type == "4" && value > 0)
             {
                 bool allowInput = dsCommon.Tables["FOR_PosParameters"].Select("ParaCode = '014' and DefaultTag = 'N'").Length > 0;
                 F026 f026 = new F026(false, allowInput);

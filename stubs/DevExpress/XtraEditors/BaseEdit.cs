@@ -22,7 +22,33 @@ namespace DevExpress.XtraEditors
             properties = CreateRepositoryItem();
             properties.Owners.Add(this);
             SetStyle(ControlStyles.Selectable, true);
+            DataBindings.CollectionChanged += (s, e) => WatchBindings();
         }
+
+        readonly System.Collections.Generic.HashSet<IBindingList> watched = new System.Collections.Generic.HashSet<IBindingList>();
+
+        /// <summary>
+        /// Mono's CurrencyManager pushes a row's values to its bindings only when its position
+        /// moves; .NET also does when a field of the current row changes, and blanks them when the
+        /// list empties. The editor reads its bindings again on each change of their list.
+        /// </summary>
+        void WatchBindings()
+        {
+            foreach (Binding b in DataBindings)
+                if (b.BindingManagerBase is CurrencyManager cm && cm.List is IBindingList list && watched.Add(list))
+                    list.ListChanged += (s, e) => ReadBindings(cm, e);
+        }
+
+        void ReadBindings(CurrencyManager cm, ListChangedEventArgs e)
+        {
+            if (IsDisposed || (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex != cm.Position)) return;
+            foreach (Binding b in DataBindings)
+                if (b.BindingManagerBase != cm) continue;
+                else if (cm.Position >= 0 && cm.Position < cm.Count) b.ReadValue();
+                else TypeDescriptor.GetProperties(this).Find(b.PropertyName, true)?.SetValue(this, null);
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); WatchBindings(); }
 
         protected abstract RepositoryItem CreateRepositoryItem();
 
