@@ -216,5 +216,48 @@ namespace Tests
             }
             User.ParentForm = null;
         }
+        /// <summary>
+        /// 50110 in its window as it opens: a new sheet of two lines, saved with the grid scrolled to
+        /// its last column, keeps its grid (the lines reload with the size band as it was).
+        /// </summary>
+        [Fact]
+        public void AfterSaleSheetKeepsItsGridOnSave()
+        {
+            Session.LoginCashier();
+            Assert.True(SheetManage.LoadSheetsDef());
+            using (new DialogDriver())
+            using (Client.MainForm main = new Client.MainForm())
+            {
+                main.Show();
+                FormBase form = (FormBase)SheetManage.Open("50110", null, main);
+                ((DataRowView)Field<BindingSource>(form, "bsMain").Current)["PosID"] = 1;
+                foreach (string size in new[] { "F1", "F3" })
+                {
+                    form.Add();
+                    DataRowView line = (DataRowView)Field<BindingSource>(form, "bsDetail").Current;
+                    line["HelpCode"] = "YLTX";
+                    line["ColorHelpCode"] = "HS";
+                    line[size] = 1m;
+                    line.EndEdit();
+                }
+                DevExpress.XtraGrid.Views.Grid.GridView gv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gv_Detail");
+                gv.FocusedColumn = gv.Columns["Result"];
+                Application.DoEvents();
+                Exception painting = null;
+                System.Threading.ThreadExceptionEventHandler caught = (s, e) => painting = e.Exception;
+                Application.ThreadException += caught;
+                try
+                {
+                    Assert.True(form.Save());
+                    Application.DoEvents();                                            // the grid paints
+                }
+                finally { Application.ThreadException -= caught; }
+                Assert.Null(painting);
+                DataGridView grid = Field<Control>(form, "gc_Detail").Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "S", "M", "L" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName.StartsWith("F")).Select(c => c.HeaderText));
+                form.Dispose();
+            }
+            User.ParentForm = null;
+        }
     }
 }

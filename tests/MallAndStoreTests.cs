@@ -64,9 +64,9 @@ namespace Tests
             {
                 P001.M010.PopupContainerEditBase pos = Field<P001.M010.PopupContainerEditBase>(f, "pceb_Pos");
                 pos.Properties.Pick(pos, pos.Properties.Search("0001").Rows[0]);
-                P001.M010.RepositoryItemPopupContainerEditBase card = Field<P001.M010.RepositoryItemPopupContainerEditBase>(f, "pceb_Card");
-                card.Pick(null, card.Search("01").Rows[0]);
                 GridView gv = Field<GridView>(f, "gv_Detail");
+                TypeInCell(gv, 0, "CardTypeCode", "01");                                  // the card type's code, looked up on Enter
+                Assert.Equal("普通会员卡", gv.GetRowCellValue(0, "CardTypeName"));
                 gv.SetRowCellValue(0, gv.Columns["Points"], 12m);
                 gv.SetRowCellValue(0, gv.Columns["Ratios"], 30m);
                 Command(f, "Save");
@@ -88,6 +88,31 @@ namespace Tests
                     Assert.Equal(new[] { "您确认单据过帐吗?", "您确认撤消过帐吗?", "您确认取消单据吗?", "您确认撤消取消吗?" }, driver.Messages);
                 }
                 Assert.Equal("0", Scalar("select StatusID" + where).ToString());
+            });
+        }
+
+        /// <summary>50040: the sample's sheet reopened from the sheet list (50041) shows its store.</summary>
+        [Fact]
+        public void ShopRatioSheetReopenedFromItsListShowsItsStore()
+        {
+            Session.LoginAdmin();
+            WithScreen("50040", f =>
+            {
+                using (new DialogDriver(w =>
+                {
+                    if (!(w is P050.SheetList list)) return;
+                    Field<DateEdit>(list, "deBegin").EditValue = new DateTime(2024, 1, 1);
+                    list.Query();
+                    DataTable listed = Field<DataTable>(list, "list");
+                    Field<GridView>(list, "gv").FocusedRowHandle = listed.Rows.IndexOf(listed.Select("SheetCode = 'FT000001'").Single());
+                    list.OpenSheet();
+                }))
+                {
+                    ButtonEdit code = Field<ButtonEdit>(f, "txt_SheetCode");
+                    code.PerformClick(code.Properties.Buttons[0]);
+                }
+                Assert.Equal("FT000001", ((DataRowView)Field<BindingSource>(f, "bsMain").Current)["SheetCode"]);
+                Assert.Equal("一号收银台", Field<P001.M010.PopupContainerEditBase>(f, "pceb_Pos").Text);
             });
         }
 
@@ -139,6 +164,30 @@ namespace Tests
                 Assert.Equal("1", Scalar("select StatusID from BRT_DiscountAdjSheet where SheetID = " + id).ToString());
                 Assert.Equal("1", Scalar("select StoID from BRR_DisAdjStorage where SheetID = " + id).ToString());
                 Assert.Equal("6 150.00", Scalar("select concat(GCodeID, ' ', RefPrice) from BRT_DiscountAdjDetail where SheetID = " + id).ToString());
+            });
+        }
+
+        /// <summary>
+        /// 50060: a goods code typed into a line's cell is looked up on Enter, and the line is saved
+        /// with its goods code and price; a code that names no goods opens the goods window
+        /// instead, and closed, the line takes nothing.
+        /// </summary>
+        [Fact]
+        public void DiscountSheetLooksUpTheGoodsCodeTypedInALine()
+        {
+            Session.LoginAdmin();
+            WithScreen("50060", f =>
+            {
+                GridView gv = Field<GridView>(f, "gv_Detail");
+                bool asked = false;
+                using (new DialogDriver(w => { if (w is P001.M030.F001) { asked = true; w.Close(); } }))
+                    TypeInCell(gv, 0, "GCodeCode", "X999");
+                Assert.True(asked);
+                Assert.Equal(-1, Convert.ToInt32(gv.GetRowCellValue(0, "GCodeID")));
+                TypeInCell(gv, 0, "GCodeCode", "K00101M");
+                Command(f, "Save");
+                int id = Convert.ToInt32(((DataRowView)Field<BindingSource>(f, "bsMain").Current)["SheetID"]);
+                Assert.Equal("4 199.00", Scalar("select concat(GCodeID, ' ', Price) from BRT_DiscountAdjDetail where SheetID = " + id).ToString());
             });
         }
 

@@ -32,6 +32,30 @@ namespace Tests
             }
             throw new MissingFieldException(owner.GetType().Name, name);
         }
+
+        /// <summary>
+        /// Presses a key on a control as the message loop hands it on: its pre-processing (dialog
+        /// keys, PreviewKeyDown) first, then, unless that took the key, the control's own KeyDown.
+        /// </summary>
+        public static void Press(Control c, Keys key)
+        {
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);   // WM_KEYDOWN
+            if (c.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { m });
+            Application.DoEvents();
+        }
+
+        /// <summary>Opens a grid cell's editor with F2, types the text into it and presses Enter.</summary>
+        public static void TypeInCell(DevExpress.XtraGrid.Views.Grid.GridView gv, int row, string column, string text)
+        {
+            gv.FocusedRowHandle = row;
+            gv.FocusedColumn = gv.Columns[column];
+            DataGridView grid = gv.GridControl.Controls.OfType<DataGridView>().Single();
+            Press(grid, Keys.F2);
+            DevExpress.XtraEditors.BaseEdit editor = grid.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().Single();
+            editor.EditValue = text;
+            Press(editor.Controls.OfType<TextBoxBase>().Single(), Keys.Enter);
+        }
     }
 
     internal static class Session

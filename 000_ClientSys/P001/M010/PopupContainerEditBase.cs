@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
@@ -20,7 +21,7 @@ namespace P001.M010
 
         public PopupType PopupTypeStyle { get { return Properties.PopupTypeStyle; } set { Properties.PopupTypeStyle = value; } }
         public Fields[] FieldsList { get { return Properties.FieldsList; } set { Properties.FieldsList = value; } }
-        public object DataSource { get { return Properties.DataSource; } set { Properties.DataSource = value; } }
+        public object DataSource { get { return Properties.DataSource; } set { Properties.DataSource = value; ShowCurrentOf(value as BindingSource); } }
         public string DataMember { get { return Properties.DataMember; } set { Properties.DataMember = value ?? ""; } }
         public string DisplayMember { get { return Properties.DisplayMember; } set { Properties.DisplayMember = value ?? ""; } }
         public string WhereString { get { return Properties.WhereString; } set { Properties.WhereString = value ?? ""; } }
@@ -28,6 +29,21 @@ namespace P001.M010
         public DataSet InitDataSet { get { return Properties.InitDataset; } set { Properties.InitDataset = value; } }
         public bool IsQuery { get { return Properties.IsQuery; } set { Properties.IsQuery = value; } }
         public Hashtable ValueList { get { return Properties.ValueList; } set { Properties.ValueList = value; } }
+
+        /// <summary>Shows the value of DisplayMember (or DataMember) in the current row of a BindingSource, as the row moves or changes.</summary>
+        void ShowCurrentOf(BindingSource bs)
+        {
+            if (bs == null) return;
+            bs.CurrentChanged += delegate { ShowCurrent(); };
+            bs.ListChanged += delegate { ShowCurrent(); };
+        }
+
+        void ShowCurrent()
+        {
+            DataRowView row = Properties.CurrentRow();
+            string member = DisplayMember != "" ? DisplayMember : DataMember;
+            EditValue = row == null || member == "" || !row.Row.Table.Columns.Contains(member) ? null : row[member];
+        }
     }
 
     /// <summary>The search pop-up of the query panels (brand, classes, team): the same pop-up, typed text searched.</summary>

@@ -344,8 +344,11 @@ namespace HX.PublicModule
 
         void ShowSizes(BandedGridView view)
         {
+            // While the lines are reloaded (after a save) there is no current line for a moment:
+            // the band stays as it is, as switching its columns then breaks the grid's layout.
             DataRowView drv = bsDetail.Current as DataRowView;
-            object group = drv == null || !drv.Row.Table.Columns.Contains("GoodsGroupID") ? DBNull.Value : drv["GoodsGroupID"];
+            if (drv == null) return;
+            object group = !drv.Row.Table.Columns.Contains("GoodsGroupID") ? DBNull.Value : drv["GoodsGroupID"];
             if (Equals(group, sizesShown)) return;
             sizesShown = group;
             DataTable sizes = null;

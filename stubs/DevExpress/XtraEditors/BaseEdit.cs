@@ -71,6 +71,7 @@ namespace DevExpress.XtraEditors
             c.Dock = DockStyle.Fill;
             // Mono sizes a docked TextBox to one line when its handle is made; lay it out again then.
             c.HandleCreated += (s, e) => c.BeginInvoke(new Action(PerformLayout));
+            c.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
             c.KeyDown += (s, e) => OnKeyDown(e);
             c.KeyUp += (s, e) => OnKeyUp(e);
             c.KeyPress += (s, e) => OnKeyPress(e);

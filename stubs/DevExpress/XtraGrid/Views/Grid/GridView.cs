@@ -458,6 +458,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             ed.Bounds = connected.GetCellDisplayRectangle(colIndex, row, false);
             object v = GetRowCellValue(row, c);
             ed.EditValue = v is DBNull ? null : v;
+            ed.PreviewKeyDown += OnEditorPreviewKeyDown;
             ed.KeyDown += OnEditorKeyDown;
             connected.Controls.Add(ed);
             ed.Focus();
@@ -482,12 +483,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (post)
                 try { SetRowCellValue(editorRow, editorColumn, ed.EditValue); }
                 catch (Exception ex) when (ex is ArgumentException || ex is FormatException || ex is InvalidCastException || ex is DataException) { }
+            ed.PreviewKeyDown -= OnEditorPreviewKeyDown;
             ed.KeyDown -= OnEditorKeyDown;
             ed.Visible = false;
             connected?.Controls.Remove(ed);
             if (connected != null && connected.IsHandleCreated) connected.BeginInvoke(new Action(ed.Dispose)); else ed.Dispose();
             if (hadFocus) connected?.Focus();
         }
+
+        /// <summary>Enter and Tab reach the open editor's own KeyDown first, not the grid's dialog keys.</summary>
+        static void OnEditorPreviewKeyDown(object sender, PreviewKeyDownEventArgs e) { if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) e.IsInputKey = true; }
 
         /// <summary>Escape cancels the edit; Enter and Tab end it and go on as in the grid; function, page and Ctrl/Alt keys reach the view's KeyDown.</summary>
         void OnEditorKeyDown(object sender, KeyEventArgs e)
