@@ -64,13 +64,14 @@ namespace Tests
             User.ParentForm = null;
         }
 
+        /// <summary>50012 lists the POS's storage and finds T001's stock; its printout (打印, a generated layout) shows each row's last columns too.</summary>
         [Fact]
         public void StockQueryFromTheMenuListsThePosStorageAndFindsTheStock()
         {
             Session.LoginCashier();
             Assert.True(SheetManage.LoadSheetsDef());
             using (Client.MainForm main = new Client.MainForm())
-            using (new DialogDriver())
+            using (new DialogDriver(f => { if (f is HX.Report.PreviewForm) { f.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick(); f.Close(); } }))
             {
                 main.Show();
                 FormBase stock = (FormBase)SheetManage.Open("50012", null, main);
@@ -80,6 +81,11 @@ namespace Tests
                 stock.Search();                                                   // 查询: the POS's default storage
                 DataTable found = (DataTable)Field<DevExpress.XtraGrid.GridControl>(query, "gc").DataSource;
                 Assert.Equal(new[] { "T00101M", "T00101S", "T00102M" }, found.Rows.Cast<DataRow>().Select(r => r["GCodeCode"].ToString()));
+                int pdfs = PdfCount();
+                stock.Print();
+                string printed = PrintedText(pdfs);
+                foreach (DataRow r in found.Rows)                                   // the row's last columns: price, stock, reserved, for sale, amount
+                    Assert.Contains(string.Concat(new[] { "Price", "BalQuantity", "YLQuantity", "Quantity", "Amount" }.Select(c => Convert.ToString(r[c]))), printed);
                 stock.Dispose();
             }
             User.ParentForm = null;

@@ -198,7 +198,7 @@ namespace Tests
             Session.LoginCashier();
             System.IO.File.WriteAllText(Out("cardreader.txt"), "3052046001");
             decimal balance = Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'"));
-            int pdfs = System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length;
+            int pdfs = Screens.PdfCount();
             Client.MainForm main = null;
             try
             {
@@ -212,11 +212,7 @@ namespace Tests
                 }
                 Assert.Equal("2 50.00 3052046001,1 39.10 ", Db("select group_concat(concat_ws(' ', PaymentID, PayAmount, VCSerialNum) order by PaymentID desc) from BRT_PosSheetPay where SheetID = (select max(SheetID) from BRT_PosSheet)"));
                 Assert.Equal(balance - 50, Convert.ToDecimal(Db("select Balance from VC_ValueCard where SerialNum = '3052046001'")));
-                for (int i = 0; i < 100 && System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length == pdfs; i++) System.Threading.Thread.Sleep(200);
-                string pdf = System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").OrderBy(System.IO.File.GetLastWriteTime).Last();
-                System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-                string receipt = System.Text.RegularExpressions.Regex.Replace(text.StandardOutput.ReadToEnd(), @"\s", "");   // the PDF's text may split words
-                text.WaitForExit();
+                string receipt = Screens.PrintedText(pdfs);
                 Assert.Contains("89.10x1=89.10", receipt);
                 Assert.Contains("储值卡:50.00储值卡余额:" + (balance - 50).ToString("0.00"), receipt);
             }

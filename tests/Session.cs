@@ -45,6 +45,29 @@ namespace Tests
             Application.DoEvents();
         }
 
+        static readonly string Pdfs = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pdf");
+
+        /// <summary>How many pages the printer (cups-pdf) has written into out/pdf.</summary>
+        public static int PdfCount() => System.IO.Directory.GetFiles(Pdfs, "*.pdf").Length;
+
+        /// <summary>
+        /// The text of the newest PDF, once there are more than before and it is written, in the
+        /// order it was drawn and without white space (the PDF's text may split words).
+        /// </summary>
+        public static string PrintedText(int before)
+        {
+            string shown = "";
+            for (int i = 0; i < 100 && shown == ""; i++, System.Threading.Thread.Sleep(200))
+            {
+                if (PdfCount() == before) continue;
+                string pdf = System.IO.Directory.GetFiles(Pdfs, "*.pdf").OrderBy(System.IO.File.GetLastWriteTime).Last();
+                System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-raw \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                shown = System.Text.RegularExpressions.Regex.Replace(text.StandardOutput.ReadToEnd(), @"\s", "");
+                text.WaitForExit();
+            }
+            return shown;
+        }
+
         /// <summary>Opens a grid cell's editor with F2, types the text into it and presses Enter.</summary>
         public static void TypeInCell(DevExpress.XtraGrid.Views.Grid.GridView gv, int row, string column, string text)
         {

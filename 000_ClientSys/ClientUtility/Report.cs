@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -101,19 +102,39 @@ namespace HX.Report
             Text = "打印预览 - " + Report.RptName;
             List<string> lines = Report.Lines(Report.FilePath, Report.RptDataSet);
             int next = 0;
+            List<string> printed = null;
             PrintDocument document = new PrintDocument { DocumentName = Report.RptName };
-            document.BeginPrint += (s, e) => next = 0;
+            document.BeginPrint += (s, e) => { next = 0; printed = null; };
             document.PrintPage += (s, e) =>
             {
+                // Mono's printer (not the preview) takes the page's hundredths of an inch for points: scaled back, the lines fit the paper.
+                if (!(document.PrintController is PreviewPrintController)) e.Graphics.ScaleTransform(0.72F, 0.72F);
                 using (Font font = new Font(FontFamily.GenericMonospace, 9F))
                 {
+                    // A line wider than the page goes on over the lines below it, so every column is printed.
+                    if (printed == null) printed = lines.SelectMany(l => Wrap(e.Graphics, font, l, e.MarginBounds.Width)).ToList();
                     float y = e.MarginBounds.Top;
-                    for (; next < lines.Count && y + font.Height <= e.MarginBounds.Bottom; next++, y += font.Height)
-                        e.Graphics.DrawString(lines[next], font, Brushes.Black, e.MarginBounds.Left, y);
+                    for (; next < printed.Count && y + font.Height <= e.MarginBounds.Bottom; next++, y += font.Height)
+                        e.Graphics.DrawString(printed[next], font, Brushes.Black, e.MarginBounds.Left, y);
                 }
-                e.HasMorePages = next < lines.Count;
+                e.HasMorePages = next < printed.Count;
             };
             preview.Document = document;
+        }
+
+        /// <summary>A line in pieces that each fit the width, broken between its columns.</summary>
+        static List<string> Wrap(Graphics g, Font font, string line, float width)
+        {
+            List<string> pieces = new List<string>();
+            string piece = null;
+            foreach (string cell in line.Split(new[] { "  " }, StringSplitOptions.None))
+            {
+                string longer = piece == null ? cell : piece + "  " + cell;
+                if (piece != null && g.MeasureString(longer, font).Width > width) { pieces.Add(piece); piece = cell; }
+                else piece = longer;
+            }
+            pieces.Add(piece);
+            return pieces;
         }
     }
 
