@@ -42,17 +42,16 @@ namespace Tests
         [Fact]
         public void ReceiptsAndDrawerCommandsReachThePrinter()
         {
-            string pdfs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pdf");
             string raw = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "rawprint", "PDF.bin");
-            int before = Directory.GetFiles(pdfs, "*.pdf").Length;
+            int before = Screens.PdfCount();
             long rawBefore = File.Exists(raw) ? new FileInfo(raw).Length : 0;
 
             new PrintBill().StartPrint("零售小票 XS0001000001\n合计 89.10", "");
             Assert.True(PrintBill.SendStringToPrinter("", "\x1b\x70\x00\x3c"));
 
             Assert.Equal(rawBefore + 4, new FileInfo(raw).Length);
-            for (int i = 0; i < 100 && Directory.GetFiles(pdfs, "*.pdf").Length == before; i++) Thread.Sleep(200);
-            Assert.Equal(before + 1, Directory.GetFiles(pdfs, "*.pdf").Length);
+            for (int i = 0; i < 100 && Screens.PdfCount() == before; i++) Thread.Sleep(200);
+            Assert.Equal(before + 1, Screens.PdfCount());
         }
     }
 }

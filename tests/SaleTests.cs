@@ -86,7 +86,7 @@ namespace Tests
         public void ASaleIsPaidInCashAndPosted()
         {
             Session.LoginCashier();
-            int pdfs = System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length;
+            int pdfs = Screens.PdfCount();
             string drawer = Out("rawprint/PDF.bin");
             long drawerBytes = System.IO.File.Exists(drawer) ? new System.IO.FileInfo(drawer).Length : 0;
             object last = Db("select max(SheetID) from BRT_PosSheet");
@@ -118,8 +118,8 @@ namespace Tests
                 Assert.Equal("2.0000 90.0000 160.20 P001,1.0000 80.0000 143.20 ", Db("select group_concat(concat_ws(' ', Quantity, Discount, Amount, ifnull(PSheetCode, '')) order by DetailID) from BRT_PosSheetDetail where SheetID = " + sheet));
                 Assert.Equal("1 400.00", Db("select concat_ws(' ', PaymentID, PayAmount) from BRT_PosSheetPay where SheetID = " + sheet));
                 Assert.True(new System.IO.FileInfo(drawer).Length > drawerBytes);
-                for (int i = 0; i < 100 && System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length == pdfs; i++) System.Threading.Thread.Sleep(200);
-                Assert.Equal(pdfs + 1, System.IO.Directory.GetFiles(Out("pdf"), "*.pdf").Length);
+                for (int i = 0; i < 100 && Screens.PdfCount() == pdfs; i++) System.Threading.Thread.Sleep(200);
+                Assert.Equal(pdfs + 1, Screens.PdfCount());
             }
             finally
             {
