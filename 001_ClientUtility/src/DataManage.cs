@@ -119,7 +119,7 @@ namespace ClientUtility
                             continue;
                         DBUtil.IDbAccess DNbAccess = DBHelper.GetIDb(dnName);
                         DNbAccess.IsKeepConnect = true;
-                        sql = parValue[0].ToString().Replace("select top 100000 * from (select", "select top 100000 * from (select '" + dt.Rows[i]["RelName"] + "' 加盟商,");
+                        sql = parValue[0].ToString().Replace("select top 100000 * from (select", "select top 100000 * from (select '" + dt.Rows[i]["RelName"].ToString().Replace("'", "''") + "' 加盟商,");
                         DataTable src = DNbAccess.GetDataTable(sql);
                         ds.Merge(src);
                         DBHelper.CloseIDbs(DNbAccess);
@@ -373,7 +373,10 @@ namespace ClientUtility
 
             }
 
-            catch { }
+            catch (Exception EErr)
+            {
+                MessageBox.Show(EErr.Message);
+            }
             return ds;
         }
 
