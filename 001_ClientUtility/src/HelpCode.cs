@@ -23,7 +23,7 @@ namespace ClientUtility
         {
             String strFileName = Application.StartupPath + "\\HelpCode.txt";
             //读取字库文件
-            StreamReader objTxtRead = new StreamReader(strFileName, System.Text.Encoding.ASCII);
+            StreamReader objTxtRead = new StreamReader(strFileName, System.Text.Encoding.Default);
             int i;
             for (i = 0; i < INTMAX; ++i)
             {
