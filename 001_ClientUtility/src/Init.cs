@@ -128,7 +128,7 @@ namespace ClientUtility
                 System.IO.FileInfo fi = new System.IO.FileInfo(DownFilePath);
                 ZipHelper.UnZipFile(DownFilePath, FilePath, out ReturnStr);
                 fi.Delete();//删除压缩包
-                if (ReturnStr != "") UpdaterLog(FilePath + "UpdaterLog.txt", "错误：" + ReturnStr);
+                if (ReturnStr != "") { UpdaterLog(FilePath + "UpdaterLog.txt", "错误：" + ReturnStr); return; }
 
                 DateTime dt = DateTime.Now;
                 string[] files = Directory.GetFiles(FilePath + o["FileName"].ToString().Substring(0, 10), "*.*", SearchOption.AllDirectories);
