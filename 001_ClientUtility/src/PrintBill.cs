@@ -96,9 +96,9 @@ namespace ClientUtility
         public static bool SendFileToPrinter(string szPrinterName, string szFileName)
         {
 
-            FileStream fs = new FileStream(szFileName, FileMode.Open);
-
-            BinaryReader br = new BinaryReader(fs);
+            using (FileStream fs = new FileStream(szFileName, FileMode.Open))
+            using (BinaryReader br = new BinaryReader(fs))
+            {
             Byte[] rgBytes = new Byte[fs.Length];
             bool bSuccess = false;
 
@@ -110,14 +110,21 @@ namespace ClientUtility
 
             rgBytes = br.ReadBytes(nLength);
             pUnmanagedBytes = Marshal.AllocCoTaskMem(nLength);
+            try
+            {
             Marshal.Copy(rgBytes, 0, pUnmanagedBytes, nLength);
 
             bSuccess = SendBytesToPrinter(szPrinterName, pUnmanagedBytes, nLength);
+            }
+            finally
+            {
             // The unmanaged copy is only needed for the duration of the synchronous write, so it
             // is freed straight after.
             Marshal.FreeCoTaskMem(pUnmanagedBytes);
+            }
 
             return bSuccess;
+            }
         }
         public static bool SendStringToPrinter(string szPrinterName,string szString)
         {
@@ -137,9 +144,9 @@ namespace ClientUtility
             pBytes = Marshal.AllocCoTaskMem( bts.Length);
             Marshal.Copy(bts, 0, pBytes, bts.Length);
 
-            SendBytesToPrinter(szPrinterName,pBytes, bts.Length);
+            bool bSent = SendBytesToPrinter(szPrinterName,pBytes, bts.Length);
             Marshal.FreeCoTaskMem(pBytes);
-            return true;
+            return bSent;
 
         }
 
