@@ -158,7 +158,9 @@ namespace ClientUtility
         public static void CloseAllForm()
         {
             string strKey = "";
-            foreach (Form frm in User.Sheets.GetKeyList())
+            Array frms = Array.CreateInstance(typeof(Form), User.Sheets.Count);
+            User.Sheets.Values.CopyTo(frms, 0);
+            foreach (Form frm in frms)
             {
                 strKey = frm.GetType().FullName;
                 frm.Close();
