@@ -264,7 +264,7 @@ namespace ClientUtility
 				}
 				else if(position==0)
 				{
-					str=str+GetSpace(j/2);
+					str=str+GetSpace(j-j/2);
 					str=GetSpace(j/2)+str;
 				}
 				else
