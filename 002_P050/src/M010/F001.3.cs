@@ -343,7 +343,7 @@ namespace P050.M010
                                 drv["PSheetCode"] = "";
                                 drv["PSheetPromPlan"] = "";
                                 drv["PModeID"] = -1;
-                                drv["Discount"] = 100;
+                                drv["Discount"] = 0;
                             }
                         }
                         // Any quantity or type change voids attached coupons and any sheet-level
@@ -759,7 +759,7 @@ namespace P050.M010
             {
                 newCondition += " and Discount<>100";
             }
-            DataRow[] rowd = ds.Tables["BRT_PosSheetDetail"].Select("SheetID=" + drvheader["SheetID"] + newCondition);
+            DataRow[] rowd = ds.Tables["BRT_PosSheetDetail"].Select("SheetID=" + drvheader["SheetID"] + " and (BusiTypeId < 3)" + newCondition);
             // Returns false when no line qualifies, and the caller then stops without resetting
             // the input mode.
             if (rowd.Length == 0)
