@@ -633,8 +633,9 @@ namespace P050.M010
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -662,7 +663,7 @@ namespace P050.M010
             BindingSource bsGoods = new BindingSource();
             bsGoods.DataSource = ds.Tables["Goods"];
             // The first row of the result is used. An empty result throws, and CouponDel's catch
-            // swallows the exception.
+            // shows the exception message.
             DataRowView drvGoods = (DataRowView)bsGoods.Current;
             //库存提示
             DataTable dtTemp = this.ds.Tables["BRT_PosSheetDetail"];
