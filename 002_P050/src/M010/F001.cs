@@ -292,8 +292,9 @@ namespace P050.M010
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BRT_PosSheet", sqlSheet));
                 ReadDetail(sheeetID);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         private void ReadDetail(string sheetID)
@@ -314,7 +315,7 @@ namespace P050.M010
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, new string[] { "BRT_PosSheetDetail", "BRT_PosSheetPay" }, new string[] { sqlDetail, sqlPay }));
                 ds.AcceptChanges();
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         #endregion
         #endregion
