@@ -400,8 +400,9 @@ namespace P050.M010
                 ds.Merge(da.LoadDS(User.HostName, "Search_50011_2", al, arl));
                 ds.Merge(da.LoadDS(User.HostName, "Search_50011_3", al, arl));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
