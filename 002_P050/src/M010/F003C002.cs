@@ -40,9 +40,9 @@ namespace P050.M010
         {
             bool bl = System.Convert.ToBoolean(ceALL.EditValue);
 
-            // Clears the flag on every row in the table, including rows hidden by the current
-            // filter, so toggling the box can select warehouses the user cannot see.
-            foreach (DataRow row in ds.Tables["FOT_Storage"].Rows)
+            // Sets the flag only on rows that match the current filter, so toggling the box
+            // affects just the warehouses the user can see.
+            foreach (DataRow row in ds.Tables["FOT_Storage"].Select(bsMain.Filter))
             {
                 row["IsSelect"] = bl;
             }
