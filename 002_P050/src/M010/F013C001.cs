@@ -151,8 +151,9 @@ namespace P050.M010
                 // grid shows no rows.
                 this.gc.DataSource = this.ds.Tables["SaleOrder"];
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
