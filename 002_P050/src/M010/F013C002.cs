@@ -121,8 +121,9 @@ namespace P050.M010
                gc.DataSource = ds.Tables["TerminalReport"];
              
            }
-           catch
+           catch (Exception ex)
            {
+               MessageBox.Show(ex.Message);
            }
        }
        private void 导出ExcelToolStripMenuItem_Click(object sender, EventArgs e)
