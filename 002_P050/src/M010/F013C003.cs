@@ -237,8 +237,9 @@ namespace P050.M010
                 ds.Merge(ClientUtility.DataManage.DataExport("[Report_StockReport_1]", names, values, null));
                 gc.DataSource = ds.Tables["StockReport_1"];
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
