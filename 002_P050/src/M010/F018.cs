@@ -95,6 +95,7 @@ namespace P050.M010
         private System.ComponentModel.IContainer components = null;
         DateTime nowdate;
         DataSet dsCommon;
+        bool searchOK = true;
 
         /// <summary>
         /// 构造函数
@@ -313,7 +314,7 @@ namespace P050.M010
 
             // dsCommon is set only by the POS constructor. That path opens with a sheet for the
             // current team, created if the loaded rows hold none.
-            if (dsCommon != null) NewSheet();
+            if (dsCommon != null && searchOK) NewSheet();
 
             // 控制按钮状态
             SetControl();
@@ -692,9 +693,14 @@ namespace P050.M010
                            where " + wherestr};
 
                 this.ds.Merge(da.DataSetLoad(ClientSys.User.HostName,new string[] { "BRT_CashAccSheet", "BRT_CashAccDetail" },strSQL));
+                searchOK = true;
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                searchOK = false;
+                MessageBox.Show(ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
  
         /// <summary>
