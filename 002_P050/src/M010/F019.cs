@@ -250,11 +250,14 @@ namespace P050.M010
         {
             if (bsHeader == null) return;
             DataRowView drvHeader = (DataRowView)bsHeader.Current;
-            DataRow[] drs = ds.Tables["BRT_PosSheetDetail"].Select("SheetID = '" + drvHeader["SheetID"].ToString() + "'");
+            DataRow[] drs = ds.Tables["BRT_PosSheetDetail"].Select("SheetID = '" + drvHeader["SheetID"].ToString() + "' and BusiTypeId = 1" + (bDisc ? "" : " and Discount >= 100"));
             dtTemp.Clear();
-            DataSet tempds = new DataSet();
-            tempds.Merge(drs);
-            dtTemp.Merge(tempds.Tables[0]);
+            if (drs.Length > 0)
+            {
+                DataSet tempds = new DataSet();
+                tempds.Merge(drs);
+                dtTemp.Merge(tempds.Tables[0]);
+            }
             for (int i = 0; i < dtTemp.Rows.Count; i++)
             {
                 dtTemp.Rows[i]["PromQuantity"] = dtTemp.Rows[i]["Quantity"];
@@ -775,9 +778,9 @@ namespace P050.M010
                                 drs[i]["Discount"] = dis;
                                 pr = Convert.ToDecimal(drs[i]["Price"]) * dis / 100;
                                 drs[i]["DiscountPrice"] = ClientUtility.SysOptionManage.GetPosFormatValue(pr, paraPriceTag, paraPriceValue);
-                                amt = Convert.ToDecimal(drs[i]["Quantity"]) * Convert.ToDecimal(drs[i]["DiscountPrice"]);
+                                amt = Convert.ToDecimal(drs[i]["PromQuantity"]) * Convert.ToDecimal(drs[i]["DiscountPrice"]);
                                 drs[i]["Amount"] = ClientUtility.SysOptionManage.GetPosFormatValue(amt, paraPriceTag, paraPriceValue);
-                                drs[i]["DiscountAmount"] = Convert.ToDecimal(drs[i]["Quantity"]) * Convert.ToDecimal(drs[i]["Price"]) - Convert.ToDecimal(drs[i]["Amount"]);
+                                drs[i]["DiscountAmount"] = Convert.ToDecimal(drs[i]["PromQuantity"]) * Convert.ToDecimal(drs[i]["Price"]) - Convert.ToDecimal(drs[i]["Amount"]);
                             }
                             else if (disctypeid == 2)
                             {
@@ -785,9 +788,9 @@ namespace P050.M010
                                 dz = Convert.ToDecimal(drs[i]["DiscountPrice"]) - totben;
                                 drs[i]["Discount"] = dz / Convert.ToDecimal(drs[i]["Price"]) * 100;
                                 drs[i]["DiscountPrice"] = ClientUtility.SysOptionManage.GetPosFormatValue(dz, paraPriceTag, paraPriceValue);
-                                amt = Convert.ToDecimal(drs[i]["Quantity"]) * Convert.ToDecimal(drs[i]["DiscountPrice"]);
+                                amt = Convert.ToDecimal(drs[i]["PromQuantity"]) * Convert.ToDecimal(drs[i]["DiscountPrice"]);
                                 drs[i]["Amount"] = ClientUtility.SysOptionManage.GetPosFormatValue(amt, paraPriceTag, paraPriceValue);
-                                drs[i]["DiscountAmount"] = Convert.ToDecimal(drs[i]["Quantity"]) * Convert.ToDecimal(drs[i]["Price"]) - Convert.ToDecimal(drs[i]["Amount"]);
+                                drs[i]["DiscountAmount"] = Convert.ToDecimal(drs[i]["PromQuantity"]) * Convert.ToDecimal(drs[i]["Price"]) - Convert.ToDecimal(drs[i]["Amount"]);
                             }
                             else if (disctypeid == 3)
                             {
@@ -796,9 +799,9 @@ namespace P050.M010
                                 drs[i]["Discount"] = dis * 100;
                                 pr = dis * Convert.ToDecimal(drs[i]["Price"]);
                                 drs[i]["DiscountPrice"] = ClientUtility.SysOptionManage.GetPosFormatValue(pr, paraPriceTag, paraPriceValue);
-                                amt = Convert.ToDecimal(drs[i]["Quantity"]) * Convert.ToDecimal(drs[i]["DiscountPrice"]);
+                                amt = Convert.ToDecimal(drs[i]["PromQuantity"]) * Convert.ToDecimal(drs[i]["DiscountPrice"]);
                                 drs[i]["Amount"] = ClientUtility.SysOptionManage.GetPosFormatValue(amt, paraPriceTag, paraPriceValue);
-                                drs[i]["DiscountAmount"] = Convert.ToDecimal(drs[i]["Quantity"]) * Convert.ToDecimal(drs[i]["Price"]) - Convert.ToDecimal(drs[i]["Amount"]);
+                                drs[i]["DiscountAmount"] = Convert.ToDecimal(drs[i]["PromQuantity"]) * Convert.ToDecimal(drs[i]["Price"]) - Convert.ToDecimal(drs[i]["Amount"]);
                             }
                             totsingledisamt = totsingledisamt + Convert.ToDecimal(drs[i]["DiscountAmount"]);
                             totsingleconditionamt = totsingleconditionamt + Convert.ToDecimal(drs[i]["Amount"]);
@@ -1248,6 +1251,7 @@ namespace P050.M010
                                         object nGuideUserID = drSelect[0]["GuideUserID"];
                                         object nGuideUserCode = drSelect[0]["GuideUserCode"];
                                         object nGuideUserName = drSelect[0]["GuideUserName"];
+                                        NewRowPosSheetDetail_Gifts(dtShow, newF.GS[i], nGuideUserID, nGuideUserCode, nGuideUserName);
                                     }
 
 
@@ -1741,7 +1745,7 @@ namespace P050.M010
 
                 decimal conditiontotamt = 0;
                 decimal conditiontotdiscamt = 0;
-                int conditiontotconutamt = 0;
+                decimal conditiontotconutamt = 0;
 
                 for (int i = 0; i < drs.Length; i++)
                 {
@@ -1799,7 +1803,7 @@ namespace P050.M010
                     }
                     if (bCanSelected)
                     {
-                        conditiontotconutamt = conditiontotconutamt + Convert.ToInt32(drs[i]["Quantity"]);
+                        conditiontotconutamt = conditiontotconutamt + Convert.ToDecimal(drs[i]["PromQuantity"]);
                         conditiontotamt = conditiontotamt + Convert.ToDecimal(drs[i]["Amount"]);
                         conditiontotdiscamt = conditiontotdiscamt + Convert.ToDecimal(drs[i]["DiscountAmount"]);
                         drs[i]["IsSelected"] = true;
