@@ -207,6 +207,7 @@ namespace P050.M010
 			// The handlers are attached only after the Quantity columns exist and both bindings
 			// are set, since they read those columns and the current target row.
 			bsMain.PositionChanged +=new EventHandler(bsMain_PositionChanged);
+			bsMain_PositionChanged(bsMain, EventArgs.Empty);
 			ds.Tables["View_GoodsCode"].ColumnChanged +=new DataColumnChangeEventHandler(GridColumnChanged);
 		}
 
