@@ -289,9 +289,10 @@ namespace P050.M010
                 {
                     drSelect[i]["TypeCode"] = drSelect[i]["GoodsCode"];
                     drSelect[i]["TypeName"] = drSelect[i]["GoodsName"];
-                    // Every call resets PromotQuantity on the matched rows, so quantities entered
-                    // before paging are cleared for those rows.
-                    drSelect[i]["PromotQuantity"] = 0;
+                    // PromotQuantity is only set to 0 where it is empty, so quantities entered
+                    // before paging are kept for those rows.
+                    if (drSelect[i]["PromotQuantity"] == DBNull.Value)
+                        drSelect[i]["PromotQuantity"] = 0;
                     drSelect[i]["Quantity"] = ds.Tables["Gifts"].Rows[iLoop]["Quantity"];
                     drSelect[i]["SalePrice"] = ds.Tables["Gifts"].Rows[iLoop]["Price"];
                     drSelect[i]["NetPrice"] = ds.Tables["Gifts"].Rows[iLoop]["NetPrice"];
