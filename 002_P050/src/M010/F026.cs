@@ -101,6 +101,7 @@ namespace P050.M010
             icbeStatus.EditValue = -1;            
             string sql = "select vc.*,vct.Name TypeName,l.LocName LocName,p.PosName PosName from VC_ValueCard  vc left join BD_ValueCardType vct on vct.ID=vc.TypeID left join FOT_Location l on l.LocID=vc.SheetLocID left join FOT_Pos p on p.PosID=vc.PosID ";
             string sqlWhere = "";
+            Param1 = "";
             string cardID = ClientSys.Driver.CardReader.ReadCardID(false);
             if (cardID != "" && cardID != "0")
             {
