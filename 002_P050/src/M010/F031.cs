@@ -68,8 +68,9 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("1=1");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            amount = 0;
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                     }
                     if (dtRange.Rows[0]["RangeID"].ToString() == "2")//商品范围为品牌
@@ -78,8 +79,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("BrandID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -94,8 +95,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("BBTypeID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -110,8 +111,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("BMTypeID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -126,8 +127,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("BSTypeID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -142,8 +143,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("PostSeasonID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -158,8 +159,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("DecadeID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -174,8 +175,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("GenderID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -190,8 +191,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("GoodsID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -206,8 +207,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("RelID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -222,8 +223,8 @@ namespace P050.M010
                         foreach (DataRow drRange in dtRange.Rows)
                         {
                             DataRow[] drDetail = ds.Tables["BRT_PosSheetDetail"].Select("GoodsGroupID='" + drRange["TypeID"] + "'");
-                            if (drDetail.Length > 0)
-                                amount += Convert.ToDecimal(drDetail[0]["Amount"]);
+                            foreach (DataRow drD in drDetail)
+                                amount += Convert.ToDecimal(drD["Amount"]);
                         }
                         if (c == amount)
                         {
@@ -421,6 +422,7 @@ namespace P050.M010
                 if ((dtCoupon == null || dtCoupon.Rows.Count == 0 || dtCoupon.Compute("sum(ReducePrice)", "1=1").ToString() == "")
                     && txtCode.Text.Trim().ToString() == "")
                 {
+                    ds.Tables["VC_VipCoupon"].Clear();
                     DialogResult = DialogResult.OK;
                     return;
                 }
@@ -433,6 +435,8 @@ namespace P050.M010
                 CouponsValue = couponsPaid == DBNull.Value ? 0 : Convert.ToInt32(couponsPaid);
                 foreach (DataRow drCoupon in dtCoupon.Rows)
                 {
+                    if (drCoupon.RowState == DataRowState.Deleted)
+                        continue;
                     DataRow dtC = ds.Tables["VC_VipCoupon"].NewRow();
                     dtC["CouponID"] = drCoupon["CouponID"];
                     dtC["CouponCode"] = drCoupon["CouponCode"];
@@ -453,8 +457,9 @@ namespace P050.M010
                     DialogResult = DialogResult.OK;
                 }
             }
-            catch 
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "系统提示");
             }
         }
 
