@@ -162,7 +162,10 @@ namespace P050.M020
 
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, MainTableName, sqlFilter));
 			}
-			catch{;}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 		
 		private void btn_Ok2_Click(object sender, System.EventArgs e)
@@ -204,6 +207,7 @@ namespace P050.M020
 		{
 			if( disposing )
 			{
+				F002.RefreshFormEvent -= new F002.RefreshForm(RefreshDataSet);
 				if(components != null)
 				{
 					components.Dispose();
