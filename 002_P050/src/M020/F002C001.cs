@@ -394,6 +394,7 @@ namespace P050.M020
         private void importEvent(DataTable dt)
         {
             int index = 0;
+            importedRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -494,6 +495,7 @@ namespace P050.M020
 
 
                         this.ds.Tables["BRT_PromotionRang1"].Rows.Add(drh);
+                        importedRows.Add(drh);
                         index += 1;
                     }
 
@@ -509,13 +511,22 @@ namespace P050.M020
             catch { RollBack(index == 0 ? index + 1 : index); };
         }
 
+        private System.Collections.Generic.List<DataRow> importedRows = new System.Collections.Generic.List<DataRow>();
+
         /// <summary>
         /// rows is the 1-based row number shown to the user. A failure before the first row was
         /// added is reported as row 1.
         /// </summary>
         private void RollBack(int rows)
         {
-            this.ds.Tables["BRT_PromotionRang1"].RejectChanges();
+            foreach (DataRow row in importedRows)
+            {
+                if (row.RowState == DataRowState.Added)
+                {
+                    this.ds.Tables["BRT_PromotionRang1"].Rows.Remove(row);
+                }
+            }
+            importedRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 
