@@ -25,6 +25,7 @@ namespace P050.M020
         private string rangName = "";
         P001.M070.F001 frm = null;
         System.Collections.Hashtable htRang = new System.Collections.Hashtable();
+        private System.Collections.ArrayList importedRows = new System.Collections.ArrayList();
 
         #region 构造函数
         public F002C002()
@@ -536,6 +537,7 @@ namespace P050.M020
         private void importEvent(System.Data.DataTable dt)
         {
             int index = 0;
+            importedRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -615,6 +617,7 @@ namespace P050.M020
                         }
                         dr["ShowOrder"] = GetMaxID(rangName, "ShowOrder");                         
                         ds.Tables[rangName].Rows.Add(dr);
+                        importedRows.Add(dr);
                         index++;
                     }
                     // The dialog is closed and the data saved only after every row has been added.
@@ -631,12 +634,16 @@ namespace P050.M020
             }
         }
         /// <summary>
-        /// RejectChanges undoes every unsaved change in the whole table, not only the imported
-        /// rows, including edits made earlier in the grid.
+        /// Undoes only the rows added by this import. Other unsaved edits in the grid are kept.
         /// </summary>
         private void RollBack(int rows)
         {
-            ds.Tables[rangName].RejectChanges();
+            foreach (System.Data.DataRow row in importedRows)
+            {
+                if (row.RowState == System.Data.DataRowState.Added)
+                    ds.Tables[rangName].Rows.Remove(row);
+            }
+            importedRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
         /// <summary>
