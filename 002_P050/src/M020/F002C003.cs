@@ -18,6 +18,7 @@ namespace P050.M020
         DevReport.MessageBoxForm msgForm = null;
         P001.M070.F001 frm = null;
         Hashtable htRang = new Hashtable();
+        ArrayList importedRows = new ArrayList();
 
         #region public F002C003()
         /// <summary>
@@ -463,6 +464,7 @@ namespace P050.M020
         private void importEvent(DataTable dt)
         {
             int rowIndex = 0;
+            importedRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -554,6 +556,7 @@ namespace P050.M020
                         // rows get 5, 6 and 7.
                         r["ShowOrder"] = GetMaxID("ShowOrder");
                         ds.Tables["BRT_PromotionRang1"].Rows.Add(r);
+                        importedRows.Add(r);
                         rowIndex++;
                     }
 
@@ -580,9 +583,14 @@ namespace P050.M020
         /// </summary>        
         private void RollBack(int rows)
         {
-            // RejectChanges undoes every unaccepted change in the whole detail table, including
-            // edits made before the import, not only the imported rows.
-            ds.Tables["BRT_PromotionRang1"].RejectChanges();
+            // Removes only the rows added by this import that are still unsaved; edits made
+            // before the import are kept.
+            foreach (DataRow row in importedRows)
+            {
+                if (row.RowState == DataRowState.Added)
+                    ds.Tables["BRT_PromotionRang1"].Rows.Remove(row);
+            }
+            importedRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 
