@@ -571,8 +571,8 @@ namespace P050.M020
             }
 
             ds.Tables["BRT_PromotionGifts"].DefaultView.RowFilter = "SheetID = " + drvHeader["SheetID"].ToString();
-            // Duplicates are judged on the pair ShowOrder and TypeID together.
-            dt = ds.Tables["BRT_PromotionGifts"].DefaultView.ToTable(true, new string[] { "ShowOrder", "TypeID" });
+            // Duplicates are judged on the pair RangeID and TypeID.
+            dt = ds.Tables["BRT_PromotionGifts"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
             ds.Tables["BRT_PromotionGifts"].DefaultView.RowFilter = "";
             if (dt.Rows.Count < bsGifts.Count)
             {
