@@ -74,6 +74,7 @@ namespace P050.M020
         private System.ComponentModel.IContainer components = null;
 
         Hashtable htRang = new Hashtable();
+        ArrayList importRows = new ArrayList();
 
 		public F002C005()
 		{
@@ -712,7 +713,7 @@ namespace P050.M020
                 F00705 frms = new F00705();
                 DialogResult dr = frms.ShowDialog();
                 // The chosen table name is stored in rangName. importEvent and RollBack later add
-                // rows to, and reject changes on, that same table.
+                // rows to, and remove rows from, that same table.
                 rangName = frms.tableName;
                 reportID = frms.reportID;
                 //表示事件
@@ -759,6 +760,7 @@ namespace P050.M020
         private void importEvent(System.Data.DataTable dt)
         {
             int rows = 0;
+            importRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -859,6 +861,7 @@ namespace P050.M020
 
                         RowAdd["ShowOrder"] = GetMaxID(rangName, "ShowOrder");
                         ds.Tables[rangName].Rows.Add(RowAdd);
+                        importRows.Add(RowAdd);
                         // rows counts the rows already added. The catch block uses it in the
                         // failure message and shows at least 1.
                         rows++;
@@ -878,9 +881,14 @@ namespace P050.M020
         }
         private void RollBack(int rows)
         {
-            // RejectChanges reverts every change on that table that has not been accepted, not
-            // only the rows from this import.
-            ds.Tables[rangName].RejectChanges();
+            // Only the unsaved rows added by this import are removed. Other changes on that
+            // table are kept.
+            foreach (DataRow r in importRows)
+            {
+                if (r.RowState == DataRowState.Added)
+                    ds.Tables[rangName].Rows.Remove(r);
+            }
+            importRows.Clear();
             System.Windows.Forms.MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
         #endregion
