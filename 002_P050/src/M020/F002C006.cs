@@ -21,6 +21,7 @@ namespace P050.M020
         private DevReport.MessageBoxForm msgForm = null;
         private P001.M070.F001 frm = null;
         private Hashtable htRang = new Hashtable();
+        private ArrayList importRows = new ArrayList();
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.ImageComboBoxEdit icbeDiscType;
         private DevExpress.XtraEditors.LabelControl labelControl6;
@@ -428,6 +429,7 @@ namespace P050.M020
         private void importEvent(DataTable dt)
         {
             int num = 0;
+            this.importRows.Clear();
             try
             {
                 // An empty file, or one with no columns, adds nothing. The import form stays open
@@ -531,6 +533,7 @@ namespace P050.M020
                         // follows the rows already added.
                         row1["ShowOrder"] = this.GetMaxID("BRT_PromotionBind", "ShowOrder");
                         this.ds.Tables["BRT_PromotionBind"].Rows.Add(row1);
+                        this.importRows.Add(row1);
                         num++;
 
                     }
@@ -551,9 +554,13 @@ namespace P050.M020
 
         private void RollBack(int rows)
         {
-            // RejectChanges undoes every unsaved change in the table, including edits made before
-            // the import, not only the imported rows.
-            this.ds.Tables["BRT_PromotionBind"].RejectChanges();
+            // Only the rows added by this import are removed. Edits made before the import stay.
+            foreach (DataRow added in this.importRows)
+            {
+                if (added.RowState == DataRowState.Added)
+                    this.ds.Tables["BRT_PromotionBind"].Rows.Remove(added);
+            }
+            this.importRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 
