@@ -49,6 +49,7 @@ namespace P050.M020
         private string rangName = "";
         private string reportID = "";
         private System.Collections.Hashtable htRang = new Hashtable();
+        private System.Collections.ArrayList importedRows = new ArrayList();
 
         private System.ComponentModel.IContainer components = null;
 
@@ -589,6 +590,7 @@ namespace P050.M020
         private void importEvent(DataTable dt)
         {
             int rows = 0;
+            importedRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -667,6 +669,7 @@ namespace P050.M020
                         }
                         dr["ShowOrder"] = GetMaxID(rangName, "ShowOrder");
                         ds.Tables[rangName].Rows.Add(dr);
+                        importedRows.Add(dr);
                         rows++;
                     }
                     frm.Close();
@@ -682,7 +685,11 @@ namespace P050.M020
 
         private void RollBack(int rows)
         {
-            ds.Tables[rangName].RejectChanges();
+            foreach (DataRow r in importedRows)
+            {
+                if (r.RowState == DataRowState.Added) ds.Tables[rangName].Rows.Remove(r);
+            }
+            importedRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 
