@@ -202,9 +202,10 @@ namespace P050.M020
                     }
                     this.gv_Range.KeyDown += new KeyEventHandler(FormKeyDown);
                 }
-                // This check runs on every key, not only Enter, and relies on the catch below when
+                // This check runs only on Enter, and relies on the catch below when
                 // no column is focused.
-                if (this.gv_Range.FocusedColumn.FieldName == "Value"
+                if (e.KeyCode == Keys.Return
+                    && this.gv_Range.FocusedColumn.FieldName == "Value"
                     && this.gv_Range.IsLastRow)
                 {
                     Add();
