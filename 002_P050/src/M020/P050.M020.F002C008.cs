@@ -430,7 +430,7 @@ namespace P050.M020
 				return false;
 			}
 			DataTable discountTable = this.ds.Tables["BRT_PromotionDiscount"];
-			DataRow[] invalid = discountTable.Select("Value1 <=0 or Value2 <=0");
+			DataRow[] invalid = discountTable.Select("SheetID = '" + header["SheetID"].ToString() + "' and (Value1 <=0 or Value2 <=0)");
 			if (invalid.Length > 0)
 			{
 				MessageBox.Show("满与减都要大于零");
