@@ -213,6 +213,10 @@ namespace P050.M030
             // fails the whole order.
             foreach (DataRow drDetail in ds.Tables["BRT_AfterSaleOrderDetail"].Rows)
             {
+                if (drDetail.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 if (drDetail["Describe"].ToString() == "" )
                 {
                     flag = false;
@@ -287,6 +291,10 @@ namespace P050.M030
             // through ToString, so a missing value fails the same way as an empty one.
             foreach (DataRow drDetail in ds.Tables["BRT_AfterSaleOrderDetail"].Rows)
             {
+                if (drDetail.RowState == DataRowState.Deleted)
+                {
+                    continue;
+                }
                 if(drDetail["Result"].ToString() =="")
                 {
                     flag = false;
