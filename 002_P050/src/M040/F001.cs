@@ -80,6 +80,10 @@ namespace P050.M040
 
             InitData();
 
+            // InitData may already have added a blank sheet through NewSheet, and it must not stay
+            // beside the loaded sheet.
+            this.ds.Clear();
+
             ReadHeader(SheetID);
         }
 
@@ -94,7 +98,9 @@ namespace P050.M040
                 " left join FOT_User AS Maker on BRT_ShopRatioSheet.MakerID = Maker.UserID" +
                 " left join FOT_User AS Auditor on BRT_ShopRatioSheet.AuditorID = Auditor.UserID" +
                 " left join FOT_Pos on FOT_Pos.PosID=BRT_ShopRatioSheet.PosID where SheetID = '" + (SheetID ?? "").Replace("'", "''") + "'";
-            this.ds.Merge(da.DataSetLoad(ClientSys.User.HostName, MainTableName, sql));
+            DataSet dsHeader = da.DataSetLoad(ClientSys.User.HostName, MainTableName, sql);
+            dsHeader.AcceptChanges();
+            this.ds.Merge(dsHeader);
 
             ReadDetail(SheetID);
         }
@@ -130,11 +136,11 @@ namespace P050.M040
                 string sql = "SELECT BRT_ShopRatioDetail.*,FCD_CardType.Code as CardTypeCode,FCD_CardType.Name as CardTypeName FROM BRT_ShopRatioDetail " +
                        "   left join FCD_CardType on FCD_CardType.ID=BRT_ShopRatioDetail.CardTypeID " +
                        " where BRT_ShopRatioDetail.SheetID ='" + (SheetID ?? "").Replace("'", "''") + "'";
-                this.ds.Merge(da.DataSetLoad(ClientSys.User.HostName, DetailTableName, sql));
-                // AcceptChanges runs on the whole ds. It clears pending changes in every table,
-                // not only in the rows just loaded, so the fetched rows are not sent back as
-                // edits.
-                this.ds.AcceptChanges();
+                DataSet dsLoad = da.DataSetLoad(ClientSys.User.HostName, DetailTableName, sql);
+                // AcceptChanges runs on the loaded rows only, before the merge, so the fetched
+                // rows are not sent back as edits and other pending changes in ds are kept.
+                dsLoad.AcceptChanges();
+                this.ds.Merge(dsLoad);
             }
             catch
             {
