@@ -214,8 +214,8 @@ namespace P050.M050
                         else
                         {
                             // With no item-specific rate, the store's SpentPoint is used.
-                            // Convert.ToDecimal on DBNull throws, and the empty catch below then
-                            // stops the loop, leaving the remaining rows without ActAmount.
+                            // Convert.ToDecimal on DBNull throws, and the catch below then
+                            // stops the loop, clears the result and reports the error.
                             ds.Tables["PosSheet"].Rows[i]["ActAmount"] = 
                                 Convert.ToDecimal(ds.Tables["PosSheet"].Rows[i]["Amount"])
                                 * Convert.ToDecimal(posCode) / 100;
@@ -235,8 +235,10 @@ namespace P050.M050
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.ds.Clear();
+                MessageBox.Show(ex.Message);
             }
             #endregion
         }
