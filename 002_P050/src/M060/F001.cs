@@ -1132,6 +1132,7 @@ namespace P050.M060
 			// store id.
 			if (ResultOK)
 			{
+				ResultOK = false;
 				DataRowView drMain = (DataRowView) bsMain.Current;
 				string SheetID = drMain["SheetID"].ToString();
 				//先删除，后插入
