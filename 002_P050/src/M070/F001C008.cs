@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
@@ -18,6 +19,7 @@ namespace P050.M070
         private int posid = -1;
         private string posname = "";
         private string poscode = "";
+        private List<DataRow> importedRows = new List<DataRow>();
 
         private P001.M070.F001 frm = null;
 
@@ -78,9 +80,8 @@ namespace P050.M070
         {
             try
             {
-                // Guide rows are fetched only while the table is empty. After the first load,
-                // other stores' rows are not loaded and are only filtered out.
-                if (ds.Tables["FOT_PosGuide"].Rows.Count == 0)
+                // Guide rows are fetched while the table holds no rows for the current store.
+                if (ds.Tables["FOT_PosGuide"].Select("PosID = '" + posid + "'").Length == 0)
                 {
                     ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "FOT_PosGuide",
                              "select * from FOT_PosGuide where IsDeleted = 0 and PosID ='" + posid + "'"));
@@ -144,6 +145,7 @@ namespace P050.M070
         private void importEvent(DataTable dt)
         {
             int rowindex = 0;
+            importedRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -172,6 +174,7 @@ namespace P050.M070
                         nrow["PosID"] = posid;
                         nrow["IsDeleted"] = false;
                         ds.Tables["FOT_PosGuide"].Rows.Add(nrow);
+                        importedRows.Add(nrow);
                         rowindex++;
                     }
                     // The import window closes before the save, so a save failure is reported
@@ -193,9 +196,13 @@ namespace P050.M070
 
         private void RollBack(int rows)
         {
-            // RejectChanges undoes every pending change in FOT_PosGuide, including unsaved edits
-            // made before the import.
-            ds.Tables["FOT_PosGuide"].RejectChanges();
+            // Only the unsaved rows added by the import are removed; earlier unsaved edits stay.
+            foreach (DataRow r in importedRows)
+            {
+                if (r.RowState == DataRowState.Added)
+                    ds.Tables["FOT_PosGuide"].Rows.Remove(r);
+            }
+            importedRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 
