@@ -131,8 +131,8 @@ namespace P050.M080
 
         public override void Search()
         {
-            // Any failure while building the parameters or loading the data is swallowed, and the
-            // grid keeps whatever it showed before.
+            // Any failure while building the parameters or loading the data is shown to the user
+            // in a message box.
             try
             {
                 String pos_list = "";
@@ -280,8 +280,10 @@ namespace P050.M080
                 ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_50080_2", alParamName, alParamValue));
                 this.gcTotal.DataSource = this.ds.Tables["PosSto"];
             }
-            catch
-            {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void 导出CsvToolStripMenuItem_Click(object sender, EventArgs e)
