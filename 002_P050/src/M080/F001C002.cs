@@ -236,9 +236,9 @@ namespace P050.M080
 			// back over the bulk change.
 			gvSto.CloseEditor();
 			bool IsSelect=Convert.ToBoolean(ceALL.EditValue);
-			foreach(DataRow dr in ds.Tables["FOT_Pos"].Rows)
+			foreach(DataRowView drv in bsMain)
 			{
-				dr["IsSelect"]=IsSelect;
+				drv.Row["IsSelect"]=IsSelect;
 			}
 		}
 		public override void Search()
@@ -281,8 +281,12 @@ namespace P050.M080
 			{
 				// The typed text is escaped before going into the DataView filter expression, so a
 				// quote or a wildcard in the code cannot break the expression or widen the match.
-				// An empty box leaves the previous filter in place.
+				// An empty box removes the filter so every store is shown.
 				bsMain.Filter=" PosCode like '%"+EscapeLikeValue(txtPosCode.Text.Trim())+"%'";
+			}
+			else
+			{
+				bsMain.RemoveFilter();
 			}
 		}
 		private static string EscapeLikeValue(string value)
