@@ -218,7 +218,7 @@ namespace P050.M090
                 System.Data.DataRowView dv = (System.Data.DataRowView)bsMain.Current;
                 status = System.Convert.ToInt32(dv["StatusID"]);
 			}
-            bool flag = GetEdit(status, "50020999");
+            bool flag = GetEdit(status, "50090999");
 			SetToolButton(flag);
 		}
 
@@ -367,6 +367,7 @@ namespace P050.M090
             // leaves the stored warehouses unchanged.
             if (ResultOK)
             {
+                ResultOK = false;
                 System.Data.DataRowView drv = (System.Data.DataRowView)bsMain.Current;
                 // Only sheets with status 0 can have their warehouses replaced. Other statuses
                 // ignore the selection.
@@ -411,9 +412,13 @@ namespace P050.M090
                     if (IDList == "")
                     {
                         IDList = ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
-                        // The first ticked warehouse is also written straight to the first header
-                        // row.
-                        ds.Tables["BRT_PromotionRetailSheet"].Rows[0]["StoID"] = ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
+                        // The first ticked warehouse is also written straight to the current
+                        // sheet's header row while that sheet has status 0.
+                        System.Data.DataRowView drvCur = (System.Data.DataRowView)bsMain.Current;
+                        if (drvCur != null && System.Convert.ToInt32(drvCur["StatusID"]) == 0)
+                        {
+                            drvCur["StoID"] = ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
+                        }
                     }
                     else
                     {
