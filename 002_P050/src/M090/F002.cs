@@ -327,10 +327,10 @@ from View_ArchiveGoods V  left join View_GoodsColorInfo VG on V.GoodsID=VG.Goods
 
             //判断促销范围(对象)是否重复
             ds.Tables["BRT_PromotionRetailSheet_Range"].DefaultView.RowFilter = "SheetID = " + drHead["SheetID"].ToString();
-            // Counts distinct TypeID values among this sheet's ranges; fewer distinct values than
-            // rows means a repeat. E.g. three rows with TypeIDs 5, 5 and 9 give 2 distinct, which
+            // Counts distinct RangeID and TypeID pairs among this sheet's ranges; fewer distinct pairs than
+            // rows means a repeat. E.g. three rows of one range with TypeIDs 5, 5 and 9 give 2 distinct, which
             // is less than 3.
-            DataTable dt2 = ds.Tables["BRT_PromotionRetailSheet_Range"].DefaultView.ToTable(true, new string[] { "TypeID" });
+            DataTable dt2 = ds.Tables["BRT_PromotionRetailSheet_Range"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
             // The default view is shared with the grid binding, so the filter is cleared straight
             // after the copy.
             ds.Tables["BRT_PromotionRetailSheet_Range"].DefaultView.RowFilter = "";
