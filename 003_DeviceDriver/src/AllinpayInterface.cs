@@ -76,8 +76,7 @@ namespace DeviceDriver
                 PosTraceNumber = tResponseData.InvokeMember("GetValue", System.Reflection.BindingFlags.InvokeMethod, null, objRes, new object[] { "PosTraceNumber" }).ToString();
                 TransId = tResponseData.InvokeMember("GetValue", System.Reflection.BindingFlags.InvokeMethod, null, objRes, new object[] { "TransId" }).ToString();
                 TerminalNumber = tResponseData.InvokeMember("GetValue", System.Reflection.BindingFlags.InvokeMethod, null, objRes, new object[] { "TerminalNumber" }).ToString();
-                // The key here carries a trailing space, unlike the other keys.
-                BatchNumber = tResponseData.InvokeMember("GetValue", System.Reflection.BindingFlags.InvokeMethod, null, objRes, new object[] { "BatchNumber "}).ToString();
+                BatchNumber = tResponseData.InvokeMember("GetValue", System.Reflection.BindingFlags.InvokeMethod, null, objRes, new object[] { "BatchNumber"}).ToString();
                 HostSerialNumber = tResponseData.InvokeMember("GetValue", System.Reflection.BindingFlags.InvokeMethod, null, objRes, new object[] { "HostSerialNumber"}).ToString();
                 
                 Log.WriteLog("通联支付接口", string.Format("RejCode:{0}, RejCodeExplain:{1}, TransId:{2}, PosTraceNumber:{3}", RejCode, RejCodeExplain,TransId,PosTraceNumber));
