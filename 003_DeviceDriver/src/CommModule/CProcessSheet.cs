@@ -371,7 +371,7 @@ namespace DeviceDriver.CommModule
                     // Saving happens twice: first the lines and totals, then the status 4 and
                     // auditor. If the second save fails, only the master table's changes are
                     // rolled back.
-                    Save(false);
+                    if (Save(false) == 2) return;
                     mrow["StatusID"] = 4;
                     mrow["AuditorID"] = ClientSys.User.UserID;
                     mrow["AuditorName"] = ClientSys.User.UserName;
@@ -596,7 +596,7 @@ namespace DeviceDriver.CommModule
                         {
                             case (int)OperateType.过账:
                                 SheetOK();
-                                ledPack.DataContent = "过账成功|";
+                                ledPack.DataContent = Convert.ToInt32(ds.Tables[SheetName].Rows[0]["StatusID"]) == 4 ? "过账成功|" : "过账失败|";
                                 break;
                             default:
                                 ledPack.DataContent = "确认完成|";
@@ -621,9 +621,8 @@ namespace DeviceDriver.CommModule
             DataRow[] rows = dsOperateSheet.Tables["DefaultConfig"].Select(string.Format("TableName='{0}'", TableName));
             foreach (DataRow row in rows)
             {
-                // Fields are checked against the master table's columns, even when the row belongs
-                // to the detail table.
-                if (!ds.Tables[SheetName].Columns.Contains(row["Field"].ToString())) continue;
+                // Fields are checked against the columns of the table the row belongs to.
+                if (!ds.Tables[TableName].Columns.Contains(row["Field"].ToString())) continue;
                 string aaa = row["DataType"].ToString().ToLower();
                 switch (row["DataType"].ToString().ToLower())
                 {
