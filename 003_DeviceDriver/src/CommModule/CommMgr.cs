@@ -92,7 +92,7 @@ namespace DeviceDriver.CommModule
 
         /// <summary>
         /// Reads whatever is pending and tries to cut one frame from it. It returns null when
-        /// nothing has arrived, and a read exception makes it loop again.
+        /// no complete frame is available; a read exception ends this poll.
         /// </summary>
         public Package ReadData()
         {
@@ -114,9 +114,10 @@ namespace DeviceDriver.CommModule
                 }
                 catch (Exception)
                 {
+                    break;
                 }
             }
-            return null;
+            return FindFrame();
         }
 
         private Package Server_RecvDataEvent(byte[] buffer, int len)
@@ -140,7 +141,7 @@ namespace DeviceDriver.CommModule
 
         /// <summary>
         /// Takes the last head byte seen before the first tail byte. With no complete frame the
-        /// buffer is cleared, so a frame split across two reads is lost.
+        /// buffer is kept for the next read unless it holds no head byte.
         /// </summary>
         protected Package FindFrame()
         {
@@ -162,7 +163,7 @@ namespace DeviceDriver.CommModule
             }
             if (num == -1 || num2 == -1)
             {
-                startBufPos = (endBufPos = 0);
+                if (num == -1 && (endBufPos == 0 || Buffer[endBufPos - 1] != 125)) startBufPos = (endBufPos = 0);
                 return null;
             }
             Console.WriteLine("find frame start:{0}, end:{1}", num, num2);
