@@ -152,7 +152,7 @@ namespace DeviceDriver
 
         /// <summary>
         /// Serializes the model to JSON, URL-encodes it, sends it to Url and deserializes the reply
-        /// into type. Any exception along the way yields null instead of throwing.
+        /// into type. Any exception along the way is passed on to the caller.
         /// </summary>
         protected static object RequestData(RequestModel model, Type type)
         {
@@ -166,7 +166,7 @@ namespace DeviceDriver
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
     }

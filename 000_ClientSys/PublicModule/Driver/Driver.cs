@@ -27,7 +27,7 @@ namespace ClientSys
             }
             catch (Exception ex)
             {
-                // No answer from the member service (RequestData gives null).
+                // No answer from the member service (RequestData passes its exception on).
                 Log.WriteLog("GetCardByPayCode", ex.Message);
                 msg = "会员接口无应答";
                 return "";
