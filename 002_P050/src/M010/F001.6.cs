@@ -487,7 +487,7 @@ namespace P050.M010
                 }
                 else if (position == 0)
                 {
-                    str = str + GetSpace(j / 2);
+                    str = str + GetSpace(j - j / 2);
                     str = GetSpace(j / 2) + str;
                 }
                 else

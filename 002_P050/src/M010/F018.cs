@@ -886,9 +886,7 @@ namespace P050.M010
                 }
                 else if (position == 0)
                 {
-                    // Centring splits the gap with integer division. A gap of 3 adds one space on
-                    // each side, so the result is one column short.
-                    str = str + GetSpace(gap / 2);
+                    str = str + GetSpace(gap - gap / 2);
                     str = GetSpace(gap / 2) + str;
                 }
                 else
