@@ -290,15 +290,15 @@ namespace P050.M020
                 return false;
             }
 
-            // The filter is applied only long enough to take the distinct TypeIDs and is then
+            // The filter is applied only long enough to take the distinct RangeID and TypeID pairs and is then
             // cleared, so the shared DefaultView is left unfiltered for other users of the table.
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = " + dv["SheetID"].ToString();
 
-            DataTable dt = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "TypeID" });
+            DataTable dt = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
 
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
 
-            // Fewer distinct TypeIDs than rows means at least two rows name the same target. For
+            // Fewer distinct RangeID and TypeID pairs than rows means at least two rows name the same target. For
             // example, 3 rows with TypeIDs 7, 7 and 9 give 2 distinct values.
             if (dt.Rows.Count < bsRange1.Count)
             {

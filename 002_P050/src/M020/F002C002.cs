@@ -361,7 +361,7 @@ namespace P050.M020
             //存在促销对象相同的判断提示
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = '" + drv["SheetID"].ToString() + "'";
             System.Data.DataTable di = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(
-                                                                                                                                  true, new string[] { "TypeID" });
+                                                                                                                                  true, new string[] { "RangeID", "TypeID" });
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
             // This compares against bsRange1.Count, the rows the grid shows, while the distinct
             // set comes from every row of the table with this SheetID.
@@ -415,7 +415,7 @@ namespace P050.M020
             //存在促销对象相同的判断提示
             ds.Tables["BRT_PromotionRang2"].DefaultView.RowFilter = "SheetID = '" + drv["SheetID"].ToString() + "'";
             System.Data.DataTable di2 = ds.Tables["BRT_PromotionRang2"].DefaultView.ToTable(
-                                                                                                                                  true, new string[] { "TypeID" });
+                                                                                                                                  true, new string[] { "RangeID", "TypeID" });
             ds.Tables["BRT_PromotionRang2"].DefaultView.RowFilter = "";
             if (di2.Rows.Count < this.bsRange2.Count)
             {

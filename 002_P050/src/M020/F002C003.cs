@@ -323,9 +323,9 @@ namespace P050.M020
             // again right after the copy so the table's default view is left unfiltered.
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = " + drow["SheetID"].ToString() + "";
             DataView DV = ds.Tables["BRT_PromotionRang1"].DefaultView;
-            // Distinct TypeIDs fewer than rows means at least two rows share a target; -1
+            // Distinct RangeID and TypeID pairs fewer than rows means at least two rows share a target; -1
             // placeholders also count as equal, so two rows without a target fail here.
-            DataTable dt = DV.ToTable(true, new string[] { "TypeID" });
+            DataTable dt = DV.ToTable(true, new string[] { "RangeID", "TypeID" });
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
             if (dt.Rows.Count < this.bsRange1.Count)
             {

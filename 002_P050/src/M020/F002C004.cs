@@ -548,9 +548,9 @@ namespace P050.M020
 
 
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = " + drvHeader["SheetID"].ToString();
-            // Counting distinct TypeIDs against the row count finds duplicates: 3 rows with
+            // Counting distinct RangeID and TypeID pairs against the row count finds duplicates: 3 rows with
             // TypeIDs 7, 7 and 9 give 2 distinct values and fail.
-            DataTable dt = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "TypeID" });
+            DataTable dt = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
             if (dt.Rows.Count < bsRange1.Count)
             {

@@ -549,12 +549,12 @@ namespace P050.M020
                 }
 
                 // The default view is filtered to this sheet so that ToTable can collect its
-                // distinct TypeIDs. The filter is then cleared so that other users of the default
+                // distinct RangeID and TypeID pairs. The filter is then cleared so that other users of the default
                 // view see every row again.
                 ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = " + drCurrent["SheetID"].ToString();
-                DataTable dt = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "TypeID" });
+                DataTable dt = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
                 ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
-                // Fewer distinct TypeIDs than rows means at least two rows share an object. For
+                // Fewer distinct RangeID and TypeID pairs than rows means at least two rows share an object. For
                 // example, TypeIDs 7, 7 and 9 give 2 distinct values for 3 rows.
                 if (dt.Rows.Count < bsRange1.Count)
                 {
@@ -607,7 +607,7 @@ namespace P050.M020
                 // The same distinct-TypeID count is used for gifts. A gift object may appear at
                 // most once.
                 ds.Tables["BRT_PromotionGifts"].DefaultView.RowFilter = "SheetID = " + drCurrent["SheetID"].ToString();
-                DataTable dt2 = ds.Tables["BRT_PromotionGifts"].DefaultView.ToTable(true, new string[] { "TypeID" });
+                DataTable dt2 = ds.Tables["BRT_PromotionGifts"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
                 ds.Tables["BRT_PromotionGifts"].DefaultView.RowFilter = "";
                 if (dt2.Rows.Count < bsGifts.Count)
                 {

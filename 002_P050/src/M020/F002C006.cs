@@ -305,10 +305,10 @@ namespace P050.M020
             // rows.
             this.ds.Tables["BRT_PromotionBind"].DefaultView.RowFilter = "SheetID = " + rowCurrent["SheetID"].ToString() + " and IsMain = true";
             DataView dvmain= this.ds.Tables["BRT_PromotionBind"].DefaultView;
-            // ToTable(true, ...) keeps distinct TypeIDs. Fewer distinct values than rows means two
+            // ToTable(true, ...) keeps distinct RangeID and TypeID pairs. Fewer distinct values than rows means two
             // main rows target the same type. For TypeIDs 7,7,9 there are 2 distinct values for 3
             // rows, so the check fails.
-            DataTable DtMain = dvmain.ToTable(true, new string[] { "TypeID" });
+            DataTable DtMain = dvmain.ToTable(true, new string[] { "RangeID", "TypeID" });
             this.ds.Tables["BRT_PromotionBind"].DefaultView.RowFilter = "";
             if (DtMain.Rows.Count < rowMain.Length)
             {
@@ -317,7 +317,7 @@ namespace P050.M020
             }
             this.ds.Tables["BRT_PromotionBind"].DefaultView.RowFilter = "SheetID = " + rowCurrent["SheetID"].ToString() + " and IsMain = false";
             DataView dvdef = this.ds.Tables["BRT_PromotionBind"].DefaultView;
-            DataTable DtDef = dvdef.ToTable(true,new string[] { "TypeID" });
+            DataTable DtDef = dvdef.ToTable(true,new string[] { "RangeID", "TypeID" });
             this.ds.Tables["BRT_PromotionBind"].DefaultView.RowFilter = "";
             if (DtDef.Rows.Count < rowDef.Length)
             {

@@ -425,7 +425,7 @@ namespace P050.M020
 
             this.ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = " + drv["SheetID"].ToString();
 
-            DataTable dt = this.ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "TypeID" });
+            DataTable dt = this.ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
 
             this.ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
 

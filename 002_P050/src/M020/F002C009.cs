@@ -442,11 +442,11 @@ namespace P050.M020
                 MessageBox.Show("在促销范围存在‘所有’的时候，不能存在其他范围，且只能存在一个为‘所有’的促销范围");
                 return false;
             }
-            // The filter is set only long enough to copy the distinct TypeIDs of this sheet and is
+            // The filter is set only long enough to copy the distinct RangeID and TypeID pairs of this sheet and is
             // cleared straight away so grids bound to the default view are not left filtered. With
             // TypeIDs 5, 5, 7 the distinct table has 2 rows against 3, which flags a duplicate.
             this.ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = " + drv["SheetID"].ToString();
-            DataTable dt = this.ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "TypeID" });
+            DataTable dt = this.ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
             this.ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
             if (dt.Rows.Count < this.bsRange1.Count)
             {

@@ -563,10 +563,10 @@ namespace P050.M020
 
             //存在相同的【促销范围】和【促销对象】的明细条目 
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "SheetID = " + rowHeader["SheetID"].ToString();
-            // Distinct TypeID values are counted against the bound row count; for example three
+            // Distinct RangeID and TypeID pairs are counted against the bound row count; for example three
             // rows with TypeIDs 7, 7 and 9 give two distinct values, fewer than three, so the
             // sheet is rejected.
-            DataTable dst = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "TypeID" });
+            DataTable dst = ds.Tables["BRT_PromotionRang1"].DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
             ds.Tables["BRT_PromotionRang1"].DefaultView.RowFilter = "";
             if (dst.Rows.Count < this.bsRange1.Count)
             {

@@ -411,11 +411,11 @@ namespace P050.M020
 				MessageBox.Show("在促销范围存在‘所有’的时候，不能存在其他范围，且只能存在一个为‘所有’的促销范围");
 				return false;
 			}
-			// Counts the distinct TypeIDs among this sheet's rows. Fewer distinct values than rows
+			// Counts the distinct RangeID and TypeID pairs among this sheet's rows. Fewer distinct values than rows
 			// means an object repeats: rows with TypeIDs 5, 5 and 7 give 2 distinct values for 3
 			// rows and are rejected.
 			rangeTable.DefaultView.RowFilter = "SheetID = " + header["SheetID"].ToString();
-			DataTable distinctTypes = rangeTable.DefaultView.ToTable(true, new string[] { "TypeID" });
+			DataTable distinctTypes = rangeTable.DefaultView.ToTable(true, new string[] { "RangeID", "TypeID" });
 			// The filter is cleared right away so the shared default view is left unfiltered for
 			// other users of the table.
 			rangeTable.DefaultView.RowFilter = "";
