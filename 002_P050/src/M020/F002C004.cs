@@ -65,6 +65,7 @@ namespace P050.M020
         private DevExpress.XtraEditors.LabelControl labelControl1;
 
         System.Collections.Hashtable htRang = new Hashtable();
+        ArrayList importedRows = new ArrayList();
         System.Collections.Hashtable htNoGoods = new Hashtable();
 
 
@@ -730,6 +731,7 @@ namespace P050.M020
         private void importEvent(DataTable dt)
         {
             int rows = 0;
+            importedRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -858,6 +860,7 @@ namespace P050.M020
                         // get 3 and 4.
                         newRow["ShowOrder"] = GetMaxID(rangName, "ShowOrder");
                         ds.Tables[rangName].Rows.Add(newRow);
+                        importedRows.Add(newRow);
 
                         rows++;
                     }
@@ -885,10 +888,14 @@ namespace P050.M020
         /// <param name="rows"></param>
         private void RollBack(int rows)
         {
-            // RejectChanges reverts every pending change in the target table, so rows added by
-            // this import before the failure are removed together with any other unsaved edits in
-            // that table.
-            ds.Tables[rangName].RejectChanges();
+            // Only the unsaved rows added by this import are removed; other edits in that table
+            // stay.
+            foreach (DataRow r in importedRows)
+            {
+                if (r.RowState == DataRowState.Added)
+                    ds.Tables[rangName].Rows.Remove(r);
+            }
+            importedRows.Clear();
 
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }

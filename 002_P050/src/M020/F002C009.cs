@@ -43,6 +43,7 @@ namespace P050.M020
         private string rangName = "";
         private string reportID = "";
         private System.Collections.Hashtable htRang = new System.Collections.Hashtable();
+        private System.Collections.ArrayList importedRows = new System.Collections.ArrayList();
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.ImageComboBoxEdit icbe_GiftsType;
         private DevExpress.XtraEditors.CheckEdit ce_IsEffect;
@@ -616,6 +617,7 @@ namespace P050.M020
         private void importEvent(System.Data.DataTable dt)
         {
             int rows = 0;
+            this.importedRows.Clear();
             try
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -698,6 +700,7 @@ namespace P050.M020
                         }
                         dr["ShowOrder"] = this.GetMaxID(this.rangName, "ShowOrder");
                         this.ds.Tables[this.rangName].Rows.Add(dr);
+                        this.importedRows.Add(dr);
                         rows++;
                     }
                     // The import form is closed and the data saved only after every row was added;
@@ -717,9 +720,14 @@ namespace P050.M020
 
         private void RollBack(int rows)
         {
-            // RejectChanges reverts all unsaved edits in this table, including those made before
-            // the import.
-            this.ds.Tables[this.rangName].RejectChanges();
+            // Only the unsaved rows added by this import are removed; edits made before the
+            // import stay.
+            foreach (System.Data.DataRow r in this.importedRows)
+            {
+                if (r.RowState == System.Data.DataRowState.Added)
+                    this.ds.Tables[this.rangName].Rows.Remove(r);
+            }
+            this.importedRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
 
         }

@@ -63,6 +63,7 @@ namespace P050.M020
         /// 促销范围
         /// </summary>
         Hashtable htRang = new Hashtable();
+        ArrayList importedRows = new ArrayList();
         /// <summary>
         /// 数据缓存冲
         /// 促销对象
@@ -738,6 +739,7 @@ namespace P050.M020
         private void importEvent(DataTable dt)
         {
             int i = 0;
+            importedRows.Clear();
 
             try
             {
@@ -866,6 +868,7 @@ namespace P050.M020
                         // existing ones in spreadsheet order.
                         dr["ShowOrder"] = GetMaxID(rangName, "ShowOrder");
                         ds.Tables[rangName].Rows.Add(dr);
+                        importedRows.Add(dr);
 
                         i++;
                     }
@@ -888,9 +891,14 @@ namespace P050.M020
 
         private void RollBack(int rows)
         {
-            // RejectChanges undoes every unsaved change in the table, not only the rows added by
-            // this import.
-            ds.Tables[rangName].RejectChanges();
+            // Only the unsaved rows added by this import are removed; other edits in the table
+            // stay.
+            foreach (DataRow r in importedRows)
+            {
+                if (r.RowState == DataRowState.Added)
+                    ds.Tables[rangName].Rows.Remove(r);
+            }
+            importedRows.Clear();
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 

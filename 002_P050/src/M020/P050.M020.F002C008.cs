@@ -51,6 +51,7 @@ namespace P050.M020
 		private string rangName = "";
 		private string reportID = "";
 		private Hashtable htRang = new Hashtable();
+		private ArrayList importedRows = new ArrayList();
 		private System.ComponentModel.IContainer components = null;
 		public F002C008()
 		{
@@ -561,6 +562,7 @@ namespace P050.M020
 		private void importEvent(DataTable dt)
 		{
 			int imported = 0;
+			this.importedRows.Clear();
 			try
 			{
 				if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
@@ -624,6 +626,7 @@ namespace P050.M020
 						}
 						row["ShowOrder"] = this.GetMaxID(this.rangName, "ShowOrder");
 						this.ds.Tables[this.rangName].Rows.Add(row);
+						this.importedRows.Add(row);
 						imported++;
 					}
 					this.frm.Close();
@@ -642,12 +645,16 @@ namespace P050.M020
 			}
 		}
 		/// <summary>
-		/// RejectChanges undoes every unsaved change in the table, not just the rows added by this
-		/// import.
+		/// Removes only the unsaved rows added by this import; other edits in the table stay.
 		/// </summary>
 		private void RollBack(int rows)
 		{
-			this.ds.Tables[this.rangName].RejectChanges();
+			foreach (DataRow r in this.importedRows)
+			{
+				if (r.RowState == DataRowState.Added)
+					this.ds.Tables[this.rangName].Rows.Remove(r);
+			}
+			this.importedRows.Clear();
 			MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
 		}
 		/// <summary>
