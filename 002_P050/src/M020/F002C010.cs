@@ -590,11 +590,10 @@ namespace P050.M020
                 return false;
             }
 
-            //存在相同的【优惠券】和序号的明细条目 
+            //存在相同的【优惠券】的明细条目 
             ds.Tables["BRT_PromotionCoupons"].DefaultView.RowFilter = "SheetID = " + rowHeader["SheetID"].ToString();
-            // Uniqueness is by the pair ShowOrder and CouponsID, so the count drops below
-            // bsPC.Count only when two rows share both values.
-            DataTable dtsPC = ds.Tables["BRT_PromotionCoupons"].DefaultView.ToTable(true, new string[] { "ShowOrder", "CouponsID" });
+            // Duplicates are judged on CouponsID alone (ShowOrder differs on every row).
+            DataTable dtsPC = ds.Tables["BRT_PromotionCoupons"].DefaultView.ToTable(true, new string[] { "CouponsID" });
             ds.Tables["BRT_PromotionCoupons"].DefaultView.RowFilter = "";
             if (dtsPC.Rows.Count < this.bsPC.Count)
             {
