@@ -441,7 +441,7 @@ namespace P050.M020
                 return false;
             }
 
-            DataRow[] drs3 = ds.Tables["BRT_PromotionDiscount"].Select("Value1 <=0 or Value2 <=0");
+            DataRow[] drs3 = ds.Tables["BRT_PromotionDiscount"].Select("SheetID = '" + drv["SheetID"].ToString() + "' and (Value1 <=0 or Value2 <=0)");
 
             if (drs3.Length > 0)
             {

@@ -461,7 +461,7 @@ namespace P050.M020
                 return false;
             }
             // Both the threshold and the credit of every tier must be above zero.
-            DataRow[] drArray3 = this.ds.Tables["BRT_PromotionDiscount"].Select("Value1 <=0 or Value2 <=0");
+            DataRow[] drArray3 = this.ds.Tables["BRT_PromotionDiscount"].Select("SheetID = '" + drv["SheetID"].ToString() + "' and (Value1 <=0 or Value2 <=0)");
             if (drArray3.Length > 0)
             {
                 MessageBox.Show("满与反充都要大于零");
