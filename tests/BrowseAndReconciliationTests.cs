@@ -224,19 +224,22 @@ namespace Tests
         }
         /// <summary>
         /// 50110 in its window as it opens: a new sheet of two lines, saved with the grid scrolled to
-        /// its last column, keeps its grid (the lines reload with the size band as it was).
+        /// its last column, keeps its grid (the lines reload with the size band as it was); its saved
+        /// line deleted for a new one, it posts.
         /// </summary>
         [Fact]
         public void AfterSaleSheetKeepsItsGridOnSave()
         {
             Session.LoginCashier();
             Assert.True(SheetManage.LoadSheetsDef());
-            using (new DialogDriver())
+            using (DialogDriver driver = new DialogDriver())
             using (Client.MainForm main = new Client.MainForm())
             {
                 main.Show();
                 FormBase form = (FormBase)SheetManage.Open("50110", null, main);
-                ((DataRowView)Field<BindingSource>(form, "bsMain").Current)["PosID"] = 1;
+                DataRowView sheet = (DataRowView)Field<BindingSource>(form, "bsMain").Current;
+                sheet["PosID"] = 1;
+                sheet["Remark"] = "顾客返修";
                 foreach (string size in new[] { "F1", "F3" })
                 {
                     form.Add();
@@ -244,6 +247,7 @@ namespace Tests
                     line["HelpCode"] = "YLTX";
                     line["ColorHelpCode"] = "HS";
                     line[size] = 1m;
+                    line["Describe"] = "开线";
                     line.EndEdit();
                 }
                 DevExpress.XtraGrid.Views.Grid.GridView gv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gv_Detail");
@@ -261,6 +265,18 @@ namespace Tests
                 Assert.Null(painting);
                 DataGridView grid = Field<Control>(form, "gc_Detail").Controls.OfType<DataGridView>().Single();
                 Assert.Equal(new[] { "S", "M", "L" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.DataPropertyName.StartsWith("F")).Select(c => c.HeaderText));
+
+                form.Delete();                                                     // the saved line, for a new one
+                form.Add();
+                DataRowView other = (DataRowView)Field<BindingSource>(form, "bsDetail").Current;
+                other["HelpCode"] = "YLTX";
+                other["ColorHelpCode"] = "HS";
+                other["F2"] = 1m;
+                other["Describe"] = "开线";
+                other.EndEdit();
+                driver.Answer = DialogResult.OK;
+                Click(form, "btn_OK");                                             // 过账 passes over the deleted line
+                Assert.Equal(1, Convert.ToInt32(sheet["StatusID"]));
                 form.Dispose();
             }
             User.ParentForm = null;

@@ -59,6 +59,10 @@ namespace Tests
             Assert.IsType<YingDaExPack>(pack);
             Assert.Equal(0x7D, pack.bSource);
             Assert.Equal(EPackageType.操作应答, pack.PackType);
+
+            // A frame split across two reads is kept until its tail arrives.
+            Assert.Null(reader.Receive(new byte[] { 0x11, 0x7D, 0x21 }));
+            Assert.IsType<CommitExPack>(reader.Receive(new byte[] { 5, 2, 0x7E }));
         }
 
         [Fact]

@@ -69,7 +69,12 @@ namespace Tests
                 Assert.Equal("普通会员卡", gv.GetRowCellValue(0, "CardTypeName"));
                 gv.SetRowCellValue(0, gv.Columns["Points"], 12m);
                 gv.SetRowCellValue(0, gv.Columns["Ratios"], 30m);
-                Command(f, "Save");
+                using (DialogDriver driver = new DialogDriver())
+                {
+                    Command(f, "Refresh");                                                 // the new sheet stays one to save
+                    Command(f, "Save");
+                    Assert.Empty(driver.Messages);
+                }
                 DataRowView sheet = (DataRowView)Field<BindingSource>(f, "bsMain").Current;
                 string where = " from BRT_ShopRatioSheet where SheetID = " + Convert.ToInt32(sheet["SheetID"]);
                 Assert.Equal("1", Scalar("select PosID" + where).ToString());

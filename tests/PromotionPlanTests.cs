@@ -198,6 +198,53 @@ namespace Tests
         }
 
         /// <summary>
+        /// 50090: OK with no storage ticked on a new sheet, then Cancel on the storage pop-up of a
+        /// saved sheet, leaves the saved sheet its storage.
+        /// </summary>
+        [Fact]
+        public void CancelledStoragePickKeepsTheSheetsStorage()
+        {
+            LoginAdmin();
+            using (new DialogDriver())
+            using (Form f = NewAdjustment(88))
+            {
+                var screen = (HX.PublicModule.FormBase)f;
+                Assert.True(screen.Save());
+                BindingSource heads = Field<BindingSource>(f, "bsMain");
+                object saved = ((DataRowView)heads.Current)["SheetID"];
+                screen.NewSheet();
+                Pick(f, "popup_Sto", screen.ds.Tables["FOT_Storage"], "StoCode", "", "btnOK");
+                heads.Position = heads.Find("SheetID", saved);
+                Field<PopupContainerEdit>(f, "popup_Sto").ShowPopup();
+                Field<SimpleButton>(f, "btnCancel").PerformClick();
+                Assert.Single(screen.ds.Tables["BRT_PromotionRetailSheet_Sto"].Select("SheetID = " + saved));
+            }
+        }
+
+        /// <summary>
+        /// A failed import into a plan's ranges (its second row's value is not a number) takes back
+        /// only the rows it added: the range row the user filled stays.
+        /// </summary>
+        [Fact]
+        public void FailedRangeImportKeepsTheUsersRow()
+        {
+            LoginAdmin();
+            using (var driver = new DialogDriver())
+            using (Form f = SheetManage.Open("50021", new object[] { 1 }, null))
+            {
+                BindingSource ranges = Field<BindingSource>(f, "bsRange1");
+                Range((DataRowView)ranges.Current, 9, "商品", 1, "T00101", 80);
+                DataTable file = new DataTable();
+                foreach (string c in new[] { "RangeCode", "TypeCode", "Value" }) file.Columns.Add(c);
+                file.Rows.Add("A", "", "5");
+                file.Rows.Add("A", "", "x");
+                Call(Field<P050.M020.F002C000>(f, "CurrentModule"), "importEvent", file);
+                Assert.Equal("T00101", ((DataRowView)ranges.Cast<object>().Single())["TypeCode"]);
+                Assert.Equal(new[] { "系统导入第1行的时候,导入失败！" }, driver.Messages);
+            }
+        }
+
+        /// <summary>
         /// The "…" of 50090's sheet code opens the sheet list 50091, which finds today's saved sheet;
         /// 确定 loads it into the screen with its row.
         /// </summary>

@@ -484,6 +484,35 @@ namespace Tests
                 }
                 Assert.Equal("W00102 1.0000", gift["GoodsCode"] + " " + gift["Quantity"]);
                 Assert.Equal("8 29.00 4.4 P004", Db("select concat_ws(' ', GCodeID, Amount, PSheetID, PSheetCode) from BRT_PosSheetDetail where SheetID = (select max(SheetID) from BRT_PosSheet)"));
+                Assert.Equal("1.0000 0.00 3", Db("select concat_ws(' ', Quantity, Amount, BusiTypeId) from BRT_PosSheetDetail where GCodeID <> 8 and SheetID = (select max(SheetID) from BRT_PosSheet)"));
+            }
+            finally
+            {
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
+        /// A T-shirt under the forced promotion P001 given as a gift (数量 z1) is free and out of the
+        /// promotion; the whole-sheet price (a50) on a sheet of gifts alone leaves it so.
+        /// </summary>
+        [Fact]
+        public void ALineGivenAsAGiftIsFree()
+        {
+            Client.MainForm main = null;
+            try
+            {
+                using (new DialogDriver())
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "");
+                    Type(sale, "6900000000011");
+                    Key(sale, "3"); Type(sale, "z1");
+                    DataRow line = Data(sale).Tables["BRT_PosSheetDetail"].Rows.Cast<DataRow>().Single();
+                    Assert.Equal("3 0 0", string.Join(" ", line["BusiTypeId"], Convert.ToInt32(line["Discount"]), Convert.ToInt32(line["Amount"])));
+                    Key(sale, "6"); Type(sale, "a50");
+                    Assert.Equal(0m, Convert.ToDecimal(line["Amount"]));
+                }
             }
             finally
             {
