@@ -11,7 +11,7 @@ namespace DeviceDriver.CommModule
     {
         public const int MaxBuffer = 1024*100;
         public const byte FrameHead = 0x7D;   //125=‘}’
-        public const byte FrameTail2 = 0x7E;
+        public const byte FrameTail = 0x7E;
         public const byte FrameTran = 0x7F;
         private RecvPackageEventHandler c;
         private CommDataEventHandler d;
