@@ -13,8 +13,8 @@ namespace DeviceDriver.CommModule
         /// The frame layout is: head byte, type byte, source address, CZType, type-specific body,
         /// tail byte.
         /// </summary>
-        public byte wHead=0x7d;
-        public byte wTail=0x7e;
+        public byte wHead=CommMgr.FrameHead;
+        public byte wTail=CommMgr.FrameTail;
 
         public byte bDataType;
         public byte bSource;

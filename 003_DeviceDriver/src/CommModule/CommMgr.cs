@@ -151,8 +151,8 @@ namespace DeviceDriver.CommModule
             {
                 // Head bytes inside a payload are escaped, so a raw 0x7D always marks a frame
                 // start.
-                if (Buffer[i] == 125) num = i;
-                if (Buffer[i + 1] == 126)
+                if (Buffer[i] == FrameHead) num = i;
+                if (Buffer[i + 1] == FrameTail)
                 {
                     if (num != -1)
                     {
@@ -163,7 +163,7 @@ namespace DeviceDriver.CommModule
             }
             if (num == -1 || num2 == -1)
             {
-                if (num == -1 && (endBufPos == 0 || Buffer[endBufPos - 1] != 125)) startBufPos = (endBufPos = 0);
+                if (num == -1 && (endBufPos == 0 || Buffer[endBufPos - 1] != FrameHead)) startBufPos = (endBufPos = 0);
                 return null;
             }
             Console.WriteLine("find frame start:{0}, end:{1}", num, num2);
@@ -198,7 +198,7 @@ namespace DeviceDriver.CommModule
             int num = 0;
             for (int i = 0; i < buf.Length - 1; i++)
             {
-                if (buf[i] == 127 && (buf[i + 1] == Tran[0] || buf[i + 1] == Tran[1] || buf[i + 1] == Tran[2])) num++;
+                if (buf[i] == FrameTran && (buf[i + 1] == Tran[0] || buf[i + 1] == Tran[1] || buf[i + 1] == Tran[2])) num++;
             }
             byte[] array = new byte[buf.Length - num];
             int num2 = 0;
@@ -207,20 +207,20 @@ namespace DeviceDriver.CommModule
             {
                 b = buf[i];
                 bool hasNext = i + 1 < buf.Length;
-                if (b == 127 && hasNext && buf[i + 1] == Tran[0])
+                if (b == FrameTran && hasNext && buf[i + 1] == Tran[0])
                 {
                     i++;
-                    array[num2++] = 125;
+                    array[num2++] = FrameHead;
                 }
-                else if (b == 127 && hasNext && buf[i + 1] == Tran[1])
+                else if (b == FrameTran && hasNext && buf[i + 1] == Tran[1])
                 {
                     i++;
-                    array[num2++] = 126;
+                    array[num2++] = FrameTail;
                 }
-                else if (b == 127 && hasNext && buf[i + 1] == Tran[2])
+                else if (b == FrameTran && hasNext && buf[i + 1] == Tran[2])
                 {
                     i++;
-                    array[num2++] = 127;
+                    array[num2++] = FrameTran;
                 }
                 else array[num2++] = buf[i];
             }
@@ -236,7 +236,7 @@ namespace DeviceDriver.CommModule
             int num = 0;
             for (int i = 1; i < buf.Length - 1; i++)
             {
-                if (buf[i] == 125 || buf[i] == 126 || buf[i] == 127)
+                if (buf[i] == FrameHead || buf[i] == FrameTail || buf[i] == FrameTran)
                 {
                     num++;
                 }
@@ -247,19 +247,19 @@ namespace DeviceDriver.CommModule
             array[i2++] = buf[num2++];
             for (; num2 < buf.Length - 1; num2++)
             {
-                if (buf[num2] == 125)
+                if (buf[num2] == FrameHead)
                 {
-                    array[i2++] = 127;
+                    array[i2++] = FrameTran;
                     array[i2++] = Tran[0];
                 }
-                else if (buf[num2] == 126)
+                else if (buf[num2] == FrameTail)
                 {
-                    array[i2++] = 127;
+                    array[i2++] = FrameTran;
                     array[i2++] = Tran[1];
                 }
-                else if (buf[num2] == 127)
+                else if (buf[num2] == FrameTran)
                 {
-                    array[i2++] = 127;
+                    array[i2++] = FrameTran;
                     array[i2++] = Tran[2];
                 }
                 else array[i2++] = buf[num2];
@@ -281,7 +281,7 @@ namespace DeviceDriver.CommModule
         /// </summary>
         public byte[] Tran = new byte[]{0xFD, 0xFE, byte.MaxValue};
         protected SerialPort serialPort;
-        protected byte[] Buffer = new byte[102400];
+        protected byte[] Buffer = new byte[MaxBuffer];
         protected int startBufPos = 0;
 
         protected int endBufPos = 0;
