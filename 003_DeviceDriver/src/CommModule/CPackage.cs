@@ -99,19 +99,19 @@ namespace DeviceDriver.CommModule
             // Index 1 is the type byte; the head byte is at index 0.
             switch (buf[1])
             {
-                case 0x20:
+                case (byte)EPackageType.扫码指令:
                     pack = new SaoMaPack();
                     Console.WriteLine("recv SaoMaPack");
                     break;
-                case 0x21:
+                case (byte)EPackageType.提交操作指令:
                     pack = new CommitExPack();
                     Console.WriteLine("recv CommitExPack");
                     break;
-                case 0x22:
+                case (byte)EPackageType.操作确认指令:
                     pack = new ConfirmPack();
                     Console.WriteLine("recv ConfirmPack");
                     break;
-                case 0x30:
+                case (byte)EPackageType.操作应答:
                     pack = new YingDaExPack();
                     break;
                 default:

@@ -48,7 +48,7 @@ namespace DeviceDriver.CommModule
                         yingDaExPack = new YingDaExPack
                         {
                             bSource = pack.bSource,
-                            bDataType = 0x30,
+                            bDataType = (byte)EPackageType.操作应答,
                             CZType = 1,
                             YDResult = 1,
                             DataContent = "产品名称:" + dsBarCode.Tables[0].Rows[0]["GoodsGroupName"] + "|单位:" + dsBarCode.Tables[0].Rows[0]["Unit"] + "|库存数量:" + dsBarCode.Tables[0].Rows[0]["BalQuantity"] + "|采购价:" + dsBarCode.Tables[0].Rows[0]["BuyPrice"] + "|零售价:" + dsBarCode.Tables[0].Rows[0]["Price"] + "|"

@@ -541,7 +541,7 @@ namespace DeviceDriver.CommModule
                         AddBarCode(oPack.sBarCode);
                         YingDaExPack ledPack = new YingDaExPack();
                         ledPack.bSource = oPack.bSource;
-                        ledPack.bDataType = 0x30;
+                        ledPack.bDataType = (byte)EPackageType.操作应答;
                         ledPack.CZType = 1;
                         ledPack.YDResult = 1;
                         ledPack.DataContent = "";
@@ -574,7 +574,7 @@ namespace DeviceDriver.CommModule
                         CommitExPack oPack1 = pack as CommitExPack;
                         ledPack = new YingDaExPack();
                         ledPack.bSource = oPack1.bSource;
-                        ledPack.bDataType = 0x30;
+                        ledPack.bDataType = (byte)EPackageType.操作应答;
                         ledPack.CZType = 1;
                         ledPack.YDResult = 1;
                         // The reply text is "label:value" pairs, each ended by "|".
@@ -589,7 +589,7 @@ namespace DeviceDriver.CommModule
                         ConfirmPack cPack = pack as ConfirmPack;
                         ledPack = new YingDaExPack();
                         ledPack.bSource = cPack.bSource;
-                        ledPack.bDataType = 0x30;
+                        ledPack.bDataType = (byte)EPackageType.操作应答;
                         ledPack.CZType = 1;
                         ledPack.YDResult = 1;
                         switch (ConfirmAction)
