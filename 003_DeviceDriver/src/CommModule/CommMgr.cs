@@ -13,8 +13,8 @@ namespace DeviceDriver.CommModule
         public const byte FrameHead = 0x7D;   //125=‘}’
         public const byte FrameTail = 0x7E;
         public const byte FrameTran = 0x7F;
-        private RecvPackageEventHandler c;
-        private CommDataEventHandler d;
+        private RecvPackageEventHandler recvPackageEvent;
+        private CommDataEventHandler commDataEvent;
 
         /// <summary>
         /// Lock-free add and remove: the compare-exchange loop retries until no other thread has
@@ -24,25 +24,25 @@ namespace DeviceDriver.CommModule
         {
             add
             {
-                RecvPackageEventHandler recvPackageEventHandler = c;
+                RecvPackageEventHandler recvPackageEventHandler = recvPackageEvent;
                 RecvPackageEventHandler recvPackageEventHandler2;
                 do
                 {
                     recvPackageEventHandler2 = recvPackageEventHandler;
                     RecvPackageEventHandler value2 = (RecvPackageEventHandler)Delegate.Combine(recvPackageEventHandler2, value);
-                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref c, value2, recvPackageEventHandler2);
+                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref recvPackageEvent, value2, recvPackageEventHandler2);
                 }
                 while ((object)recvPackageEventHandler != (object)recvPackageEventHandler2);
             }
             remove
             {
-                RecvPackageEventHandler recvPackageEventHandler = c;
+                RecvPackageEventHandler recvPackageEventHandler = recvPackageEvent;
                 RecvPackageEventHandler recvPackageEventHandler2;
                 do
                 {
                     recvPackageEventHandler2 = recvPackageEventHandler;
                     RecvPackageEventHandler value2 = (RecvPackageEventHandler)Delegate.Remove(recvPackageEventHandler2, value);
-                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref c, value2, recvPackageEventHandler2);
+                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref recvPackageEvent, value2, recvPackageEventHandler2);
                 }
                 while ((object)recvPackageEventHandler != (object)recvPackageEventHandler2);
             }
@@ -52,25 +52,25 @@ namespace DeviceDriver.CommModule
         {
             add
             {
-                CommDataEventHandler commDataEventHandler = d;
+                CommDataEventHandler commDataEventHandler = commDataEvent;
                 CommDataEventHandler commDataEventHandler2;
                 do
                 {
                     commDataEventHandler2 = commDataEventHandler;
                     CommDataEventHandler value2 = (CommDataEventHandler)Delegate.Combine(commDataEventHandler2, value);
-                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref d, value2, commDataEventHandler2);
+                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref commDataEvent, value2, commDataEventHandler2);
                 }
                 while ((object)commDataEventHandler != (object)commDataEventHandler2);
             }
             remove
             {
-                CommDataEventHandler commDataEventHandler = d;
+                CommDataEventHandler commDataEventHandler = commDataEvent;
                 CommDataEventHandler commDataEventHandler2;
                 do
                 {
                     commDataEventHandler2 = commDataEventHandler;
                     CommDataEventHandler value2 = (CommDataEventHandler)Delegate.Remove(commDataEventHandler2, value);
-                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref d, value2, commDataEventHandler2);
+                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref commDataEvent, value2, commDataEventHandler2);
                 }
                 while ((object)commDataEventHandler != (object)commDataEventHandler2);
             }
@@ -96,21 +96,21 @@ namespace DeviceDriver.CommModule
         /// </summary>
         public Package ReadData()
         {
-            int num = 0;
+            int totalRead = 0;
             while (true)
             {
                 try
                 {
                     var tempBuffer = new byte[serialPort.BytesToRead];
                     // Mono's Read waits for data even when asked for none; nothing pending reads as 0.
-                    int num2 = tempBuffer.Length == 0 ? 0 : serialPort.Read(tempBuffer, 0, tempBuffer.Length);
-                    if (num2 == 0)
+                    int bytesRead = tempBuffer.Length == 0 ? 0 : serialPort.Read(tempBuffer, 0, tempBuffer.Length);
+                    if (bytesRead == 0)
                     {
                         break;
                     }
-                    if (num2 > 0)
-                        return Server_RecvDataEvent(tempBuffer, num2);
-                    num += num2;
+                    if (bytesRead > 0)
+                        return Server_RecvDataEvent(tempBuffer, bytesRead);
+                    totalRead += bytesRead;
                 }
                 catch (Exception)
                 {
@@ -145,45 +145,45 @@ namespace DeviceDriver.CommModule
         /// </summary>
         protected Package FindFrame()
         {
-            int num = -1;
-            int num2 = -1;
+            int headPos = -1;
+            int beforeTailPos = -1;
             for (int i = startBufPos; i + 1 < endBufPos; i++)
             {
                 // Head bytes inside a payload are escaped, so a raw 0x7D always marks a frame
                 // start.
-                if (Buffer[i] == FrameHead) num = i;
+                if (Buffer[i] == FrameHead) headPos = i;
                 if (Buffer[i + 1] == FrameTail)
                 {
-                    if (num != -1)
+                    if (headPos != -1)
                     {
-                        num2 = i;
+                        beforeTailPos = i;
                         break;
                     }
                 }
             }
-            if (num == -1 || num2 == -1)
+            if (headPos == -1 || beforeTailPos == -1)
             {
-                if (num == -1 && (endBufPos == 0 || Buffer[endBufPos - 1] != FrameHead)) startBufPos = (endBufPos = 0);
+                if (headPos == -1 && (endBufPos == 0 || Buffer[endBufPos - 1] != FrameHead)) startBufPos = (endBufPos = 0);
                 return null;
             }
-            Console.WriteLine("find frame start:{0}, end:{1}", num, num2);
+            Console.WriteLine("find frame start:{0}, end:{1}", headPos, beforeTailPos);
             // The copy includes both the head and the tail. For example, head at 3 and tail at 9
             // gives 9-3+2 = 8 bytes.
-            byte[] array = new byte[num2 - num + 2];
-            Array.Copy(Buffer, num, array, 0, num2 - num + 2);
-            startBufPos = num2 + 2;
+            byte[] frame = new byte[beforeTailPos - headPos + 2];
+            Array.Copy(Buffer, headPos, frame, 0, beforeTailPos - headPos + 2);
+            startBufPos = beforeTailPos + 2;
             // Moves the unread remainder to the front so that startBufPos becomes 0 again.
             Array.Copy(Buffer, startBufPos, Buffer, 0, endBufPos - startBufPos);
             endBufPos -= startBufPos;
             startBufPos = 0;
-            byte[] data = ReTransfer(array);
+            byte[] data = ReTransfer(frame);
             Console.WriteLine("recv data");
             return DealData(data);
         }
 
         protected virtual Package DealData(byte[] data)
         {
-            CommDataEventHandler commDataEventHandler = d;
+            CommDataEventHandler commDataEventHandler = commDataEvent;
             if (commDataEventHandler != null)
                 commDataEventHandler(false, data);
             return Package.GetPackageByBuffer(data);
@@ -195,13 +195,13 @@ namespace DeviceDriver.CommModule
         /// </summary>
         protected byte[] ReTransfer(byte[] buf)
         {
-            int num = 0;
+            int escapeCount = 0;
             for (int i = 0; i < buf.Length - 1; i++)
             {
-                if (buf[i] == FrameTran && (buf[i + 1] == Tran[0] || buf[i + 1] == Tran[1] || buf[i + 1] == Tran[2])) num++;
+                if (buf[i] == FrameTran && (buf[i + 1] == Tran[0] || buf[i + 1] == Tran[1] || buf[i + 1] == Tran[2])) escapeCount++;
             }
-            byte[] array = new byte[buf.Length - num];
-            int num2 = 0;
+            byte[] result = new byte[buf.Length - escapeCount];
+            int outPos = 0;
             byte b = 0;
             for (int i = 0; i < buf.Length; i++)
             {
@@ -210,21 +210,21 @@ namespace DeviceDriver.CommModule
                 if (b == FrameTran && hasNext && buf[i + 1] == Tran[0])
                 {
                     i++;
-                    array[num2++] = FrameHead;
+                    result[outPos++] = FrameHead;
                 }
                 else if (b == FrameTran && hasNext && buf[i + 1] == Tran[1])
                 {
                     i++;
-                    array[num2++] = FrameTail;
+                    result[outPos++] = FrameTail;
                 }
                 else if (b == FrameTran && hasNext && buf[i + 1] == Tran[2])
                 {
                     i++;
-                    array[num2++] = FrameTran;
+                    result[outPos++] = FrameTran;
                 }
-                else array[num2++] = buf[i];
+                else result[outPos++] = buf[i];
             }
-            return array;
+            return result;
         }
 
         /// <summary>
@@ -233,46 +233,46 @@ namespace DeviceDriver.CommModule
         /// </summary>
         protected byte[] Transfer(byte[] buf)
         {
-            int num = 0;
+            int escapeCount = 0;
             for (int i = 1; i < buf.Length - 1; i++)
             {
                 if (buf[i] == FrameHead || buf[i] == FrameTail || buf[i] == FrameTran)
                 {
-                    num++;
+                    escapeCount++;
                 }
             }
-            byte[] array = new byte[buf.Length + num];
-            int i2 = 0;
-            int num2 = 0;
-            array[i2++] = buf[num2++];
-            for (; num2 < buf.Length - 1; num2++)
+            byte[] result = new byte[buf.Length + escapeCount];
+            int outPos = 0;
+            int inPos = 0;
+            result[outPos++] = buf[inPos++];
+            for (; inPos < buf.Length - 1; inPos++)
             {
-                if (buf[num2] == FrameHead)
+                if (buf[inPos] == FrameHead)
                 {
-                    array[i2++] = FrameTran;
-                    array[i2++] = Tran[0];
+                    result[outPos++] = FrameTran;
+                    result[outPos++] = Tran[0];
                 }
-                else if (buf[num2] == FrameTail)
+                else if (buf[inPos] == FrameTail)
                 {
-                    array[i2++] = FrameTran;
-                    array[i2++] = Tran[1];
+                    result[outPos++] = FrameTran;
+                    result[outPos++] = Tran[1];
                 }
-                else if (buf[num2] == FrameTran)
+                else if (buf[inPos] == FrameTran)
                 {
-                    array[i2++] = FrameTran;
-                    array[i2++] = Tran[2];
+                    result[outPos++] = FrameTran;
+                    result[outPos++] = Tran[2];
                 }
-                else array[i2++] = buf[num2];
+                else result[outPos++] = buf[inPos];
             }
-            array[i2++] = buf[num2++];
-            return array;
+            result[outPos++] = buf[inPos++];
+            return result;
         }
 
         public void SendData(Package pack)
         {
-            byte[] array = pack.Combin();
-            if (array == null || array.Length == 0) return;
-            byte[] buffer = Transfer(array);
+            byte[] frame = pack.Combin();
+            if (frame == null || frame.Length == 0) return;
+            byte[] buffer = Transfer(frame);
             serialPort.Write(buffer, 0, buffer.Length);
         }
 
