@@ -55,28 +55,28 @@ namespace DeviceDriver.CommModule
             CProcessBase cProcessBase = null;
             Package package = Mgr.ReadData();
             Package packSend = null;
-            bool flag = false;
+            bool claimed = false;
             if (package == null) return false;
             foreach (CProcessBase processor in lstProcess)
             {
                 if (processor.IsProcess(package))
                 {
-                    bool flag2 = processor.Process(package, out packSend);
+                    bool finished = processor.Process(package, out packSend);
                     // The loop breaks straight after the removal, so changing the list does not
                     // break the enumeration.
-                    if (flag2) lstProcess.Remove(processor);
-                    flag = true;
+                    if (finished) lstProcess.Remove(processor);
+                    claimed = true;
                     break;
                 }
             }
 
-            if (!flag)
+            if (!claimed)
             {
                 cProcessBase = CProcessBase.CreateProcess(package);
                 if (cProcessBase != null)
                 {
-                    bool flag2 = cProcessBase.Process(package, out packSend);
-                    if (!flag2) lstProcess.Add(cProcessBase);
+                    bool finished = cProcessBase.Process(package, out packSend);
+                    if (!finished) lstProcess.Add(cProcessBase);
                 }
             }
             if (packSend != null) Mgr.SendData(packSend);
