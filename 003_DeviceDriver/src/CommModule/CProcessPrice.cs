@@ -35,15 +35,15 @@ namespace DeviceDriver.CommModule
         {
             if (pack != null)
             {
-                SaoMaPack pack2;
+                SaoMaPack saoMaPack;
                 YingDaExPack yingDaExPack;
                 EPackageType packType = pack.PackType;
                 if (packType == EPackageType.扫码指令)
                 {
-                    pack2 = pack as SaoMaPack;
+                    saoMaPack = pack as SaoMaPack;
                     // The cast yields null when a package of this type is not a SaoMaPack, and the
                     // barcode access would then throw.
-                    if (AddBarCode(pack2.sBarCode))
+                    if (AddBarCode(saoMaPack.sBarCode))
                     {
                         yingDaExPack = new YingDaExPack
                         {

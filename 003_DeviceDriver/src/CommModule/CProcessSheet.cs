@@ -405,12 +405,12 @@ namespace DeviceDriver.CommModule
                 {
                     string[] FNs = FN.Split(',');
                     if (FNs.Length != 2) continue;
-                    string ziFN = FNs[0].Trim();
-                    string mcp = FNs[1].Trim();
-                    string[] mcx = mcp.Split('.');
-                    if (mcx.Length != 2) continue;
-                    string sFieldName = mcx[1];
-                    string childTableName = mcx[0];
+                    string masterField = FNs[0].Trim();
+                    string childColumn = FNs[1].Trim();
+                    string[] childParts = childColumn.Split('.');
+                    if (childParts.Length != 2) continue;
+                    string sFieldName = childParts[1];
+                    string childTableName = childParts[0];
                     DataRow[] childRows = null;
                     try
                     {
@@ -428,7 +428,7 @@ namespace DeviceDriver.CommModule
                             tsum += Convert.ToDecimal(sValue);
                     }
                     dr.BeginEdit();
-                    dr[ziFN] = tsum;
+                    dr[masterField] = tsum;
                     dr.EndEdit();
                 }
             }
@@ -475,7 +475,7 @@ namespace DeviceDriver.CommModule
             return m;
         }
 
-        public int GetMaxID(string filedname)
+        public int GetMaxID(string fieldName)
         {
             int id = 0;
             DataRow mrow = ds.Tables[SheetName].Rows[0];
@@ -483,7 +483,7 @@ namespace DeviceDriver.CommModule
             {
                 // The max is taken only over the current sheet's details; with no rows the result
                 // is DBNull, its text is empty, and the first ID is 1.
-                object o = ds.Tables[DetailName].Compute("max(" + filedname + ")", "SheetID = '" + mrow["SheetID"] + "'");
+                object o = ds.Tables[DetailName].Compute("max(" + fieldName + ")", "SheetID = '" + mrow["SheetID"] + "'");
                 if (o.ToString() != "")
                 {
                     id = Convert.ToInt32(o);
