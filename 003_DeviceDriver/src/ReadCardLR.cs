@@ -150,7 +150,7 @@ namespace DeviceDriver
         {
             // Loads the key for mode 0, sector 0, then authenticates that sector. Only the
             // authentication result decides the return value.
-            Int16 st = dc_load_key(IcDev, 0, 0, password);
+            dc_load_key(IcDev, 0, 0, password);
             return dc_authentication(IcDev, 0, 0) == 0;
         }
     }

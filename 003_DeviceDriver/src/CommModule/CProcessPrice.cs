@@ -36,7 +36,6 @@ namespace DeviceDriver.CommModule
             if (pack != null)
             {
                 SaoMaPack saoMaPack;
-                YingDaExPack yingDaExPack;
                 EPackageType packType = pack.PackType;
                 if (packType == EPackageType.扫码指令)
                 {
@@ -45,7 +44,7 @@ namespace DeviceDriver.CommModule
                     // barcode access would then throw.
                     if (AddBarCode(saoMaPack.sBarCode))
                     {
-                        yingDaExPack = new YingDaExPack
+                        packSend = new YingDaExPack
                         {
                             bSource = pack.bSource,
                             bDataType = (byte)EPackageType.操作应答,
@@ -53,7 +52,6 @@ namespace DeviceDriver.CommModule
                             YDResult = 1,
                             DataContent = "产品名称:" + dsBarCode.Tables[0].Rows[0]["GoodsGroupName"] + "|单位:" + dsBarCode.Tables[0].Rows[0]["Unit"] + "|库存数量:" + dsBarCode.Tables[0].Rows[0]["BalQuantity"] + "|采购价:" + dsBarCode.Tables[0].Rows[0]["BuyPrice"] + "|零售价:" + dsBarCode.Tables[0].Rows[0]["Price"] + "|"
                         };
-                        packSend = yingDaExPack;
                         return true;
                     }
                 }

@@ -151,8 +151,6 @@ namespace DeviceDriver.CommModule
                 // Only columns still null are filled, so values already set are kept; datetime
                 // columns default to the current time.
                 if (!row.IsNull(dc)) continue;
-                string dctype;
-                dctype = dc.DataType.ToString().ToLower();
                 switch (dc.DataType.ToString().ToLower())
                 {
                     case "system.int":
@@ -375,8 +373,7 @@ namespace DeviceDriver.CommModule
                     mrow["StatusID"] = 4;
                     mrow["AuditorID"] = ClientSys.User.UserID;
                     mrow["AuditorName"] = ClientSys.User.UserName;
-                    int re = Save(false);
-                    if (re == 2)
+                    if (Save(false) == 2)
                     {
                         ds.Tables[SheetName].RejectChanges();
                     }
@@ -394,8 +391,7 @@ namespace DeviceDriver.CommModule
             try
             {
                 if (FieldNames == null || dr.Table.Rows.Count == 0) return;
-                string FieldNameForMat = FieldNames;
-                string[] FNS = FieldNameForMat.Split('|');
+                string[] FNS = FieldNames.Split('|');
                 DataColumn[] mk = ds.Tables[MainTableName].PrimaryKey;
                 string mkid = mk[0].ColumnName;
                 // Child rows are matched on the master's first primary key column and its value in
@@ -471,8 +467,7 @@ namespace DeviceDriver.CommModule
         public string[] CreateSheetCode()
         {
             string ss = da.GetSerialNumber(ClientSys.User.HostName, Convert.ToInt32(ClientSys.User.LocationID), SheetName).ToString();
-            string[] m = ss.Split(',');
-            return m;
+            return ss.Split(',');
         }
 
         public int GetMaxID(string fieldName)
@@ -623,7 +618,6 @@ namespace DeviceDriver.CommModule
             {
                 // Fields are checked against the columns of the table the row belongs to.
                 if (!ds.Tables[TableName].Columns.Contains(row["Field"].ToString())) continue;
-                string aaa = row["DataType"].ToString().ToLower();
                 switch (row["DataType"].ToString().ToLower())
                 {
                     case "int":

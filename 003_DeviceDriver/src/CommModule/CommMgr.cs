@@ -96,7 +96,6 @@ namespace DeviceDriver.CommModule
         /// </summary>
         public Package ReadData()
         {
-            int totalRead = 0;
             while (true)
             {
                 try
@@ -110,7 +109,6 @@ namespace DeviceDriver.CommModule
                     }
                     if (bytesRead > 0)
                         return Server_RecvDataEvent(tempBuffer, bytesRead);
-                    totalRead += bytesRead;
                 }
                 catch (Exception)
                 {
