@@ -33,14 +33,14 @@ namespace DeviceDriver
             reqHandler.setParameter("orderNo", orderno.ToString());
             reqHandler.setParameter("merchantNo", cfg["merchantNo"].ToString());
             reqHandler.setParameter("storeNo", cfg["storeNo"].ToString());
-            reqHandler.setParameter("authCode", barCode.ToString());
+            reqHandler.setParameter("authCode", barCode);
             reqHandler.setParameter("agentNo", "0");
             reqHandler.setParameter("operator", Operator.ToString());//操作员
             reqHandler1 = new RequestHandler(null);
             reqHandler1.setParameter("orderNo", orderno.ToString());
             reqHandler1.setParameter("goods_des", PosName.ToString());
             reqHandler1.setParameter("order_amt", amount.ToString());
-            reqHandler1.setParameter("auth_code", barCode.ToString());
+            reqHandler1.setParameter("auth_code", barCode);
 
             string reqContent = Utils.ToJosn(reqHandler.getAllParameters(), reqHandler1.getAllParameters(), "fuiouPayData");
             Dictionary<string, string> reqP = new Dictionary<string, string>();
@@ -157,7 +157,7 @@ namespace DeviceDriver
             reqHandler.setParameter("type", "4");
             reqHandler.setParameter("merchantNo", cfg["merchantNo"].ToString());
             reqHandler.setParameter("storeNo", cfg["storeNo"].ToString());
-            reqHandler.setParameter("authCode", barCode.ToString());
+            reqHandler.setParameter("authCode", barCode);
             reqHandler1 = new RequestHandler(null);
             reqHandler1.setParameter("orderNo", orderno.ToString());
             string reqContent2 = Utils.ToJosn(reqHandler.getAllParameters(), reqHandler1.getAllParameters(), "fuiouQueryData");
@@ -192,7 +192,7 @@ namespace DeviceDriver
             reqHandler.setParameter("type", "4");
             reqHandler.setParameter("merchantNo", cfg["merchantNo"].ToString());
             reqHandler.setParameter("storeNo", cfg["storeNo"].ToString());
-            reqHandler.setParameter("authCode", barCode.ToString());
+            reqHandler.setParameter("authCode", barCode);
             reqHandler1 = new RequestHandler(null);
             reqHandler1.setParameter("orderNo", orderno.ToString());
             string reqContent2 = Utils.ToJosn(reqHandler.getAllParameters(), reqHandler1.getAllParameters(), "fuiouReverseData");

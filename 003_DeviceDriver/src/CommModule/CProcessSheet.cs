@@ -416,7 +416,7 @@ namespace DeviceDriver.CommModule
                     {
                         MessageBox.Show(er.Message, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    decimal tsum = (decimal)0;
+                    decimal tsum = 0;
                     foreach (DataRow cdRow in childRows)
                     {
                         object sValue = cdRow[sFieldName];
@@ -502,7 +502,7 @@ namespace DeviceDriver.CommModule
 
                 // The config is reloaded for every packet, chosen by the packet's CZType. The
                 // defaults are then chosen by the terminal address in bSource.
-                string sqlstr = string.Format("select * from IBS_OperateSheetConfig where OperateCode={0}", (int)pack.CZType);
+                string sqlstr = string.Format("select * from IBS_OperateSheetConfig where OperateCode={0}", pack.CZType);
                 dsOperateSheet = da.DataSetLoad(ClientSys.User.HostName, "OperateSheet", sqlstr);
                 if (dsOperateSheet.Tables[0].Rows.Count != 0)
                 {
@@ -516,7 +516,7 @@ namespace DeviceDriver.CommModule
                     SheetDataSet = dsOperateSheet.Tables["OperateSheet"].Rows[0]["SheetDataSet"].ToString();
                     StoIDFieldName = dsOperateSheet.Tables["OperateSheet"].Rows[0]["StoIDFieldName"].ToString();
                     SheetSumFieldFormat = dsOperateSheet.Tables["OperateSheet"].Rows[0]["SheetSumFieldFormat"].ToString();
-                    sqlstr = string.Format("select * from IBS_OperateSheetDefaultConfig where OperateSheetID={0} and Address={1}", OperateSheetConfigID, (int)pack.bSource);
+                    sqlstr = string.Format("select * from IBS_OperateSheetDefaultConfig where OperateSheetID={0} and Address={1}", OperateSheetConfigID, pack.bSource);
                     dsOperateSheet.Merge(da.DataSetLoad(ClientSys.User.HostName, "DefaultConfig", sqlstr));
                 }
                 switch (pack.PackType)
