@@ -101,12 +101,12 @@ namespace DeviceDriver
                 {
                     /////////////////////// 查询间隔,限制查询时间为30秒 ///////////////
                     DateTime date = DateTime.Now;
-                    DateTime twoDate = date.AddSeconds(5);
-                    DateTime threeDate = date.AddSeconds(10);
-                    DateTime fourDate = date.AddSeconds(15);
-                    DateTime fiveDate = date.AddSeconds(20);
-                    DateTime sixDate = date.AddSeconds(25);
-                    DateTime sevenDate = date.AddSeconds(30);
+                    DateTime after5s = date.AddSeconds(5);
+                    DateTime after10s = date.AddSeconds(10);
+                    DateTime after15s = date.AddSeconds(15);
+                    DateTime after20s = date.AddSeconds(20);
+                    DateTime after25s = date.AddSeconds(25);
+                    DateTime after30s = date.AddSeconds(30);
                     // endtag bounds the polling loop. Each pass adds 1, so the loop keeps
                     // spinning. Subtracting 2 (after a SUCCESS query or a reversal) drops it below
                     // p and ends the loop. E.g. with p=3 and endtag=4, subtracting 2 gives 2, the
@@ -120,27 +120,27 @@ namespace DeviceDriver
                             // 以下用来判断支付状态，在用户开始扫码30秒后还没支付成功，则会撤销交易
                             for (int p = 0; p < endtag; p++)
                             {
-                                if (twoDate == DateTime.Now)
+                                if (after5s == DateTime.Now)
                                 {
                                     endtag=SelectPayStatus(endtag, orderno);
                                 }
-                                else if (threeDate == DateTime.Now)
+                                else if (after10s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (fourDate == DateTime.Now)
+                                else if (after15s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (fiveDate == DateTime.Now)
+                                else if (after20s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (sixDate == DateTime.Now)
+                                else if (after25s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (sevenDate == DateTime.Now)
+                                else if (after30s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                     // At the 30-second check, endtag > p means the query did not
@@ -168,27 +168,27 @@ namespace DeviceDriver
                             // 以下用来判断支付状态，在用户开始扫码30秒后还没支付成功，则会撤销交易
                             for (int p = 0; p < endtag; p++)
                             {
-                                if (twoDate == DateTime.Now)
+                                if (after5s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (threeDate == DateTime.Now)
+                                else if (after10s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (fourDate == DateTime.Now)
+                                else if (after15s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (fiveDate == DateTime.Now)
+                                else if (after20s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (sixDate == DateTime.Now)
+                                else if (after25s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (sevenDate == DateTime.Now)
+                                else if (after30s == DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                     if (endtag > p)
