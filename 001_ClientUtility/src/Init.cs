@@ -119,7 +119,7 @@ namespace ClientUtility
             {
                 string FilePath = AppDomain.CurrentDomain.BaseDirectory + "Uplader\\";
                 if (!Directory.Exists(FilePath)) Directory.CreateDirectory(FilePath);
-                qxzd(new DirectoryInfo(@FilePath));//取消文件只读属性
+                ClearReadOnly(new DirectoryInfo(@FilePath));//取消文件只读属性
                 string DownFilePath = FilePath + o["FileName"].ToString();//下载后本地压缩文件位置
                 Url = ConfigurationManager.AppSettings["APPuser"] + "?action=DownUpdater&FileName=" + o["FileName"].ToString();
                 DownloadFile(Url, DownFilePath);//下载升级程序文件
@@ -142,7 +142,7 @@ namespace ClientUtility
                 UpdaterLog(FilePath + "UpdaterLog.txt", string.Format("升级程序日志：【升级时间：{1:G}，升级前版本：{2}，升级后版本：{0}】", o["FileName"].ToString().Substring(0, 10), dt, NowUpdater));
             }
         }
-        private static void qxzd(DirectoryInfo folder)
+        private static void ClearReadOnly(DirectoryInfo folder)
         {
             FileSystemInfo[] fsinfos = folder.GetFileSystemInfos();
             foreach (FileSystemInfo fsinfo in fsinfos)
@@ -156,7 +156,7 @@ namespace ClientUtility
                 {
                     if (fsinfo.Name == "Uplader") return;
                     DirectoryInfo subdir = new DirectoryInfo(fsinfo.FullName);
-                    qxzd(subdir);
+                    ClearReadOnly(subdir);
 
                 }
             }
