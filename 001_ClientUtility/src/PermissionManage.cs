@@ -113,9 +113,9 @@ namespace ClientUtility
         /// 验证权限
         /// </summary>
         /// <param name="func">权限编码或权限名</param>
-        /// <param name="flag">是否需要显示相应信息</param>
+        /// <param name="showMessage">是否需要显示相应信息</param>
         /// <returns></returns>
-        public static bool Permission(string func,bool flag)
+        public static bool Permission(string func,bool showMessage)
         {
             if (func == null) return false;
             string permVal = func.Trim();
@@ -135,7 +135,7 @@ namespace ClientUtility
                     return true;
                 }
             }
-            if (flag)
+            if (showMessage)
             {
                 MessageBox.Show("无权限");
             }

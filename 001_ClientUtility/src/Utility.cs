@@ -55,12 +55,12 @@ namespace ClientUtility
         /// </summary>
         /// <param name="da"></param>
         /// <param name="ds"></param>
-        public static bool Save(IRDataAccess da, DataSet ds, string[] Tables, bool flag)
+        public static bool Save(IRDataAccess da, DataSet ds, string[] Tables, bool askFirst)
         {
             if (ds.HasChanges())
             {
                 DialogResult dr;
-                if (flag)
+                if (askFirst)
                 {
                     dr = MessageBox.Show("数据已更改，是否保存?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 }
@@ -126,12 +126,12 @@ namespace ClientUtility
         }
 
 
-        public static bool SaveByte(IRDataAccess da, DataSet ds, string[] Tables, bool flag)
+        public static bool SaveByte(IRDataAccess da, DataSet ds, string[] Tables, bool askFirst)
         {
             if (ds.HasChanges())
             {
                 DialogResult dr;
-                if (flag)
+                if (askFirst)
                 {
                     dr = MessageBox.Show("数据已更改，是否保存?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 }
