@@ -245,27 +245,27 @@ namespace ClientUtility
         //一直查询，直到查询到xml文件
         public static void ReturnXml(DataSet ds, string filepath)
         {
-            string[] filename=Directory.GetFiles(filepath);
-            foreach (var files in filename)
+            string[] files=Directory.GetFiles(filepath);
+            foreach (var file in files)
             {
-                string extension = Path.GetExtension(files).ToLower();
+                string extension = Path.GetExtension(file).ToLower();
                 if (extension == ".xml")
                 {
-                    ds.ReadXml(files);
+                    ds.ReadXml(file);
                 }
             }
         }
         //一直查询，直到查询到xml文件,返回文件名
         public static string ReturnXml(string filepath)
         {
-            string[] filename = Directory.GetFiles(filepath);
+            string[] files = Directory.GetFiles(filepath);
             string fileNames="";
-            foreach (var files in filename)
+            foreach (var file in files)
             {
-                string extension = Path.GetExtension(files).ToLower();
+                string extension = Path.GetExtension(file).ToLower();
                 if (extension == ".xml")
                 {
-                    fileNames = files;
+                    fileNames = file;
                     break;
                 }
             }
@@ -384,14 +384,14 @@ namespace ClientUtility
         public static DataSet ReadXml(string filepath)
         {
             DataSet ds = new DataSet();
-            string[] filename = Directory.GetFiles(filepath);
-            foreach (var files in filename)
+            string[] files = Directory.GetFiles(filepath);
+            foreach (var file in files)
             {
-                string extension = Path.GetExtension(files).ToLower();
+                string extension = Path.GetExtension(file).ToLower();
                 if (extension == ".xml")
                 {
                     DataSet page = new DataSet();
-                    page.ReadXml(files);
+                    page.ReadXml(file);
                     ds.Merge(page);
                 }
             }
@@ -403,13 +403,13 @@ namespace ClientUtility
             DataSet ds = new DataSet();
             try
             {
-                string[] filename = Directory.GetFiles(filepath);
-                foreach (var files in filename)
+                string[] files = Directory.GetFiles(filepath);
+                foreach (var file in files)
                 {
-                    string extension = Path.GetExtension(files).ToLower();
+                    string extension = Path.GetExtension(file).ToLower();
                     if (extension == ".xml")
                     {
-                        using (var fileStream = new FileStream(files, FileMode.Open))
+                        using (var fileStream = new FileStream(file, FileMode.Open))
                         {
                             using (var streamReader = new StreamReader(fileStream))
                             {

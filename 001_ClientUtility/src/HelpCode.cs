@@ -39,13 +39,13 @@ namespace ClientUtility
                 {
                     continue;
                 }
-                int chASCII = (int)ch[0];
-                if (chASCII <= 0 || chASCII >= INTMAX)
+                int charCode = (int)ch[0];
+                if (charCode <= 0 || charCode >= INTMAX)
                 {
                     continue;
                 }
-                stWord[chASCII].strWord = ch[0];
-                stWord[chASCII].strSpell1 = ch[2].ToString();
+                stWord[charCode].strWord = ch[0];
+                stWord[charCode].strSpell1 = ch[2].ToString();
             }
             objTxtRead.Close();
             // Printable ASCII 32–126 maps to itself and overrides the file, so "ab 1" yields "ab
@@ -70,12 +70,12 @@ namespace ClientUtility
             int i;
             for (i = 0; i < ch.Length; i++)
             {
-                int chASCII = (int)ch[i];//汉字内码
-                if (chASCII <= 0 || chASCII >= INTMAX)
+                int charCode = (int)ch[i];//汉字内码
+                if (charCode <= 0 || charCode >= INTMAX)
                     continue;
 
                 // Characters without an entry add "", so the result can be shorter than the input.
-                strRet += stWord[chASCII].strSpell1.ToString();
+                strRet += stWord[charCode].strSpell1.ToString();
             }
             return strRet;
         }

@@ -211,12 +211,12 @@ namespace ClientUtility
                     if (nextindex > index + 3)
                     {
                         string pic = str.Substring(index+4, nextindex - index-4);
-                        string va = str.Substring(0, index);
+                        string textBefore = str.Substring(0, index);
                         // Measuring against the page width wraps the text before a picture, and
                         // its height moves yPos down past that text.
-                        SizeF szValue = e.Graphics.MeasureString(va, printFont, e.PageBounds.Width);
+                        SizeF szValue = e.Graphics.MeasureString(textBefore, printFont, e.PageBounds.Width);
                         RectangleF txtValue = new RectangleF(e.PageBounds.X, yPos, szValue.Width, szValue.Height);
-                        e.Graphics.DrawString(va, printFont, Brushes.Black, txtValue);
+                        e.Graphics.DrawString(textBefore, printFont, Brushes.Black, txtValue);
                         yPos += szValue.Height;
                         Image image = Image.FromFile(pic);
                         RectangleF imgValue = new RectangleF(e.PageBounds.X,yPos, image.Width, image.Height);

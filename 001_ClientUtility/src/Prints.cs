@@ -69,14 +69,14 @@ namespace ClientUtility
             {
                 return "";
             }
-            string[] rptName;
-            rptName = fileName.Split('\\');
-            fileName = rptName[rptName.Length - 1];
+            string[] pathParts;
+            pathParts = fileName.Split('\\');
+            fileName = pathParts[pathParts.Length - 1];
             // Everything from the first dot onward is dropped, so "Bill.A.repx" becomes "Bill".
             if (fileName.EndsWith(".repx"))
             {
-                string[] str = fileName.Split('.');
-                fileName = str[0];
+                string[] nameParts = fileName.Split('.');
+                fileName = nameParts[0];
             }
             return fileName;
         }
@@ -102,11 +102,11 @@ namespace ClientUtility
             {
                 // With no variants, a base layout is generated from the dataset the first time it
                 // is needed, and "" selects it.
-                string fileNameNoNue = folder + fileName + ".repx";
+                string baseLayoutPath = folder + fileName + ".repx";
 
-                if (!File.Exists(fileNameNoNue))
+                if (!File.Exists(baseLayoutPath))
                 {
-                    Report.CreatReport(fileNameNoNue, ds);
+                    Report.CreatReport(baseLayoutPath, ds);
                 }
             }
             return result;
