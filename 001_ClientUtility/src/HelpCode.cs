@@ -39,7 +39,7 @@ namespace ClientUtility
                 {
                     continue;
                 }
-                int charCode = (int)ch[0];
+                int charCode = ch[0];
                 if (charCode <= 0 || charCode >= INTMAX)
                 {
                     continue;
@@ -70,7 +70,7 @@ namespace ClientUtility
             int i;
             for (i = 0; i < ch.Length; i++)
             {
-                int charCode = (int)ch[i];//汉字内码
+                int charCode = ch[i];//汉字内码
                 if (charCode <= 0 || charCode >= INTMAX)
                     continue;
 

@@ -202,9 +202,9 @@ namespace ClientUtility
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Accept = "text/html,application/xhtml+xml,*/*";
                 request.ContentType = "application/json";
-                request.Method = type.ToUpper().ToString();
+                request.Method = type.ToUpper();
                 //POST请求
-                if (type.ToUpper().ToString() == "POST")
+                if (type.ToUpper() == "POST")
                 {
                     byte[] buffer = encoding.GetBytes(jsonstr);
                     request.ContentLength = buffer.Length;
@@ -237,13 +237,13 @@ namespace ClientUtility
                 System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create);
                 long totalDownloadedByte = 0;
                 byte[] by = new byte[1024];
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
                 while (osize > 0)
                 {
                     totalDownloadedByte = osize + totalDownloadedByte;
                     System.Windows.Forms.Application.DoEvents();
                     so.Write(by, 0, osize);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
                 }
                 so.Close();
                 st.Close();

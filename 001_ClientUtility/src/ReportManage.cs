@@ -69,12 +69,12 @@ namespace ClientUtility
                     {                     
                         if (xac[i].Name == "SheetName")
                         {
-                            sheetName=(string)xac[i].Value;
+                            sheetName=xac[i].Value;
                             sheetName = sheetName.Trim();
                         }
                         if (xac[i].Name == "RptName")
                         {
-                            rptName=(string)xac[i].Value;
+                            rptName=xac[i].Value;
                             rptName = rptName.Trim();
                         }
                     }  
