@@ -38,7 +38,6 @@ namespace ClientUtility
                             // "server=S;Database=X".
                             connStr = _connstr =
                             _connstr.Split(';')[0].ToLower().Replace("localhost", hostName) + _connstr.Substring(_connstr.IndexOf(';'));
-                            connStr = _connstr;
                         }
                     }
                 }

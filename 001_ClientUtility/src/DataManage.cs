@@ -22,8 +22,7 @@ namespace ClientUtility
 
                 if (DOWN != null)
                 {
-                    byte[] bt1 = { };
-                    bt1 = DOWN.DataExportSyncData(ClientSys.User.HostName);
+                    byte[] bt1 = DOWN.DataExportSyncData(ClientSys.User.HostName);
                     if (bt1 == null)
                     {
                         MessageBox.Show("文件不存在！");

@@ -329,7 +329,6 @@ namespace ClientUtility
         /// <returns></returns>
         public bool SetInit(string DatabaseName)
         {
-            bool sucess = true;
             IRDataAccess da = ClientSys.User.RemotingFactory.CreatePDataAccess();
 
             #region SetVersion
@@ -374,7 +373,7 @@ namespace ClientUtility
             if (!this.SetDateTime(da))
                 return false;
 
-            return sucess;
+            return true;
         }
 
         //设置系统日期变量

@@ -121,13 +121,12 @@ namespace ClientUtility
             string permVal = func.Trim();
             if (func == "") return false;
             
-            ArrayList al = alPerm;
             // A system user passes every check without searching the list.
             if (User.IsSys)
             {
                 return true;
             }
-            foreach (PermissionStruct ps in al)
+            foreach (PermissionStruct ps in alPerm)
             {
                 // The trimmed value can match either a function code or a function name.
                 if (ps.FuncCode == permVal || ps.FuncName == permVal )

@@ -234,8 +234,7 @@ namespace ClientUtility
 					// Decimal F formatting rounds half away from zero: 3.145 with dot 2 gives
 					// 3.15.
 					string formatStr = GetSumFormat(i,"F");
-					string temp = string.Format(formatStr,Convert.ToDecimal(strInFo));
-					strInFo = temp;
+					strInFo = string.Format(formatStr,Convert.ToDecimal(strInFo));
 				}
 			}
 			return Convert.ToDecimal(strInFo);
