@@ -24,27 +24,27 @@ namespace DeviceDriver.CommModule
         {
             add
             {
-                RecvPackageEventHandler recvPackageEventHandler = recvPackageEvent;
-                RecvPackageEventHandler recvPackageEventHandler2;
+                RecvPackageEventHandler current = recvPackageEvent;
+                RecvPackageEventHandler expected;
                 do
                 {
-                    recvPackageEventHandler2 = recvPackageEventHandler;
-                    RecvPackageEventHandler value2 = (RecvPackageEventHandler)Delegate.Combine(recvPackageEventHandler2, value);
-                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref recvPackageEvent, value2, recvPackageEventHandler2);
+                    expected = current;
+                    RecvPackageEventHandler updated = (RecvPackageEventHandler)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<RecvPackageEventHandler>(ref recvPackageEvent, updated, expected);
                 }
-                while ((object)recvPackageEventHandler != (object)recvPackageEventHandler2);
+                while ((object)current != (object)expected);
             }
             remove
             {
-                RecvPackageEventHandler recvPackageEventHandler = recvPackageEvent;
-                RecvPackageEventHandler recvPackageEventHandler2;
+                RecvPackageEventHandler current = recvPackageEvent;
+                RecvPackageEventHandler expected;
                 do
                 {
-                    recvPackageEventHandler2 = recvPackageEventHandler;
-                    RecvPackageEventHandler value2 = (RecvPackageEventHandler)Delegate.Remove(recvPackageEventHandler2, value);
-                    recvPackageEventHandler = Interlocked.CompareExchange<RecvPackageEventHandler>(ref recvPackageEvent, value2, recvPackageEventHandler2);
+                    expected = current;
+                    RecvPackageEventHandler updated = (RecvPackageEventHandler)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<RecvPackageEventHandler>(ref recvPackageEvent, updated, expected);
                 }
-                while ((object)recvPackageEventHandler != (object)recvPackageEventHandler2);
+                while ((object)current != (object)expected);
             }
         }
 
@@ -52,27 +52,27 @@ namespace DeviceDriver.CommModule
         {
             add
             {
-                CommDataEventHandler commDataEventHandler = commDataEvent;
-                CommDataEventHandler commDataEventHandler2;
+                CommDataEventHandler current = commDataEvent;
+                CommDataEventHandler expected;
                 do
                 {
-                    commDataEventHandler2 = commDataEventHandler;
-                    CommDataEventHandler value2 = (CommDataEventHandler)Delegate.Combine(commDataEventHandler2, value);
-                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref commDataEvent, value2, commDataEventHandler2);
+                    expected = current;
+                    CommDataEventHandler updated = (CommDataEventHandler)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<CommDataEventHandler>(ref commDataEvent, updated, expected);
                 }
-                while ((object)commDataEventHandler != (object)commDataEventHandler2);
+                while ((object)current != (object)expected);
             }
             remove
             {
-                CommDataEventHandler commDataEventHandler = commDataEvent;
-                CommDataEventHandler commDataEventHandler2;
+                CommDataEventHandler current = commDataEvent;
+                CommDataEventHandler expected;
                 do
                 {
-                    commDataEventHandler2 = commDataEventHandler;
-                    CommDataEventHandler value2 = (CommDataEventHandler)Delegate.Remove(commDataEventHandler2, value);
-                    commDataEventHandler = Interlocked.CompareExchange<CommDataEventHandler>(ref commDataEvent, value2, commDataEventHandler2);
+                    expected = current;
+                    CommDataEventHandler updated = (CommDataEventHandler)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<CommDataEventHandler>(ref commDataEvent, updated, expected);
                 }
-                while ((object)commDataEventHandler != (object)commDataEventHandler2);
+                while ((object)current != (object)expected);
             }
         }
 
