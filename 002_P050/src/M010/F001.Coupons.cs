@@ -229,7 +229,7 @@ namespace P050.M010
                     LowReducePrice += Convert.ToDecimal(coponditem["ReducePrice"]);
                 }
                 //已有的和将要添加的减免满足添加条件
-                if (totalAmount + LowReducePrice >= Convert.ToDecimal(LowSaleNum))//满足优惠条件
+                if (totalAmount + LowReducePrice >= LowSaleNum)//满足优惠条件
                 {
                     if (dr["CouponsType"].ToString() == "1")//满减
                     {
@@ -656,7 +656,7 @@ namespace P050.M010
 
                 // Unlike the whole-sale branch, reductions already given are not added back. The
                 // matched line amounts alone must reach the combined threshold.
-                if (totalAmount >= Convert.ToDecimal(LowSaleNum))//满足优惠条件
+                if (totalAmount >= LowSaleNum)//满足优惠条件
                 {
                     for (int k = 0; k < ndrArr.Length; k++)
                     {

@@ -185,12 +185,12 @@ namespace P050.M010
             if (posid == "")
             {
                 sql = @"select UserID,UserCode,UserName from FOT_User  
-              where UserID in (select UserID from FOR_PosUser where Cashier=1 and LocID='" + Convert.ToString(User.LocationID).Replace("'", "''") + "')";
+              where UserID in (select UserID from FOR_PosUser where Cashier=1 and LocID='" + User.LocationID.Replace("'", "''") + "')";
             }
             else
             {
                 sql = @"select UserID, UserCode,UserName from FOT_User  
-              where UserID in (select UserID from FOR_PosUser where Cashier=1 and PosID='" + Convert.ToString(posid).Replace("'", "''") + "')";
+              where UserID in (select UserID from FOR_PosUser where Cashier=1 and PosID='" + posid.Replace("'", "''") + "')";
             }
             DataSet dsT = da.DataSetLoad(User.HostName, "FOT_User", sql);
             lue_MarkName.Properties.DataSource = dsT.Tables["FOT_User"];

@@ -74,7 +74,7 @@ namespace P050.M010
             if (index >= 0)
             {
                 index++;
-                e.Info.DisplayText = ((int)index).ToString();
+                e.Info.DisplayText = index.ToString();
             }
             e.Info.ImageIndex = -1;
         }

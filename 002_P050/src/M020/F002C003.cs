@@ -373,7 +373,7 @@ namespace P050.M020
                 // The owner's handler may save or ask about unsaved changes first; Cancel or
                 // Preview from it stops printing.
                 if (this.DataSetChangeEvent != null)
-                    op = (int)this.DataSetChangeEvent();
+                    op = this.DataSetChangeEvent();
 
                 if (op != (int)MyDialogResult.Cancel && op != (int)MyDialogResult.Preview)
                 {
