@@ -30,7 +30,7 @@ namespace P050.M010
                         // An empty code is treated as a request to remove the coupons. If coupons
                         // are attached, CouponDel clears them; either way input returns to goods
                         // entry.
-                        if (txt_Code.Text.Trim().ToString() == "")
+                        if (txt_Code.Text.Trim() == "")
                         {
                             if (dsCommon.Tables["VC_VipCoupon"].Rows.Count > 0)
                                 CouponDel("已清空优惠券");

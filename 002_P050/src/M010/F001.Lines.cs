@@ -409,7 +409,7 @@ namespace P050.M010
                         where FCT_VIP.Status=1 and FCT_Card.CardStatusID=1 and (FCT_VIP.LocID={1} or FCD_CardType.IsShare=1) and 
                         (FCT_Card.CardCode = '{0}' or FCT_VIP.Mobile='{0}' or FCT_VIP.Tel='{0}' or FCT_VIP.HelpCode like '%{0}%') ", code.Replace("'", "''"), ClientSys.User.LocationID);
 
-                        dsCard.Merge(da.DataSetLoad(ClientSys.User.HostName, "Card", strCardSql.ToString()));
+                        dsCard.Merge(da.DataSetLoad(ClientSys.User.HostName, "Card", strCardSql));
                         if (dsCard.Tables[0].Rows.Count > 0)
                         {
                             // If any matched card has type -1, the lookup is refused entirely.

@@ -692,8 +692,8 @@ namespace P050.M010
                 {
                     // PSheetID is stored as "sheet.detail"; the parts are split into PSheetID and
                     // PDetailID. A value without a dot throws here.
-                    dt.Rows[0]["PSheetID"] = dtposdetailtemp.Rows[0]["PSheetID"].ToString().Split('.')[0].ToString();
-                    dt.Rows[0]["PDetailID"] = dtposdetailtemp.Rows[0]["PSheetID"].ToString().Split('.')[1].ToString();//单据明细号
+                    dt.Rows[0]["PSheetID"] = dtposdetailtemp.Rows[0]["PSheetID"].ToString().Split('.')[0];
+                    dt.Rows[0]["PDetailID"] = dtposdetailtemp.Rows[0]["PSheetID"].ToString().Split('.')[1];//单据明细号
                     dt.Rows[0]["VCID"] = vcid.ToString();
                     dsPromot.Tables["VC_ValueCardOfPromotion"].Rows.Add(dt.Rows[0].ItemArray);
                     flag = true;

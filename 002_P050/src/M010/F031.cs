@@ -278,7 +278,7 @@ namespace P050.M010
 
         private bool SelectCoupons()
         {
-            string CouponsNum = txtCode.Text.Trim().ToString();//优惠券编码
+            string CouponsNum = txtCode.Text.Trim();//优惠券编码
             txtCode.Text = "";
 
             if (CouponsNum == "")
@@ -420,14 +420,14 @@ namespace P050.M010
             try
             {
                 if ((dtCoupon == null || dtCoupon.Rows.Count == 0 || dtCoupon.Compute("sum(ReducePrice)", "1=1").ToString() == "")
-                    && txtCode.Text.Trim().ToString() == "")
+                    && txtCode.Text.Trim() == "")
                 {
                     ds.Tables["VC_VipCoupon"].Clear();
                     DialogResult = DialogResult.OK;
                     return;
                 }
                 //如果录入框还有券号
-                if (txtCode.Text.Trim().ToString() != "")
+                if (txtCode.Text.Trim() != "")
                     SelectCoupons();
                 ds.Tables["VC_VipCoupon"].Clear();
                 // 核销券 (CouponRemark 1) already took its value off the lines: it stays listed but is not paid with again.
