@@ -386,12 +386,10 @@ namespace P050.M010
                     else if (dt.Rows[0]["RangeID"].ToString() == "2")
                     {
 
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 // Each range row can add the same line only if two range rows
                                 // share a TypeID. Otherwise a line is counted at most once per
                                 // matching row.
@@ -419,12 +417,10 @@ namespace P050.M010
                     else if (dt.Rows[0]["RangeID"].ToString() == "3")
                     {
 
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["BBTypeID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -444,12 +440,10 @@ namespace P050.M010
                     else if (dt.Rows[0]["RangeID"].ToString() == "4")
                     {
 
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["BMTypeID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -468,12 +462,10 @@ namespace P050.M010
                     }
                     else if (dt.Rows[0]["RangeID"].ToString() == "5")
                     {
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["BSTypeID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -492,12 +484,10 @@ namespace P050.M010
                     }
                     else if (dt.Rows[0]["RangeID"].ToString() == "6")
                     {
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["PostSeasonID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -516,12 +506,10 @@ namespace P050.M010
                     }
                     else if (dt.Rows[0]["RangeID"].ToString() == "7")
                     {
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["DecadeID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -540,12 +528,10 @@ namespace P050.M010
                     }
                     else if (dt.Rows[0]["RangeID"].ToString() == "8")
                     {
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["GenderID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -564,12 +550,10 @@ namespace P050.M010
                     }
                     else if (dt.Rows[0]["RangeID"].ToString() == "9")
                     {
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["GoodsID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -588,12 +572,10 @@ namespace P050.M010
                     }
                     else if (dt.Rows[0]["RangeID"].ToString() == "10")
                     {
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["RelID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -612,12 +594,10 @@ namespace P050.M010
                     }
                     else if (dt.Rows[0]["RangeID"].ToString() == "11")
                     {
-                        foreach (DataRow drItem1 in dt.Rows)
+                        foreach (DataRow dr1 in dt.Rows)
                         {
-                            DataRow dr1 = (DataRow)drItem1;
-                            foreach (DataRow drItem in dArr)
+                            foreach (DataRow dr2 in dArr)
                             {
-                                DataRow dr2 = (DataRow)drItem;
                                 if (Convert.ToInt32(dr1["TypeID"]) == Convert.ToInt32(dr2["GoodsGroupID"]))
                                 {
                                     totalAmount += Convert.ToDecimal(dr2["Amount"]);
@@ -649,9 +629,8 @@ namespace P050.M010
                 // cannot be present anyway, because the mixing rules reject them.
                 foreach (DataRow coponditem in coponArr)
                 {
-                    DataRow coponditem1 = (DataRow)coponditem;
-                    if (coponditem1["CheckGoods"].ToString() == "1")
-                        LowSaleNum += Convert.ToDecimal(coponditem1["LowSaleNum"]);
+                    if (coponditem["CheckGoods"].ToString() == "1")
+                        LowSaleNum += Convert.ToDecimal(coponditem["LowSaleNum"]);
                 }
 
                 // Unlike the whole-sale branch, reductions already given are not added back. The
