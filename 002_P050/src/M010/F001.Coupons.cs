@@ -235,11 +235,10 @@ namespace P050.M010
                     {
                         for (int i = 0; i < drArr.Length; i++)
                         {
-                            decimal Discount = 100;
                             // Type 1 scales each line's Discount by ReducePrice read as tenths. A
                             // line at Discount 100 with ReducePrice 8 becomes 100 * 8 * 10 / 100 =
                             // 80, which is 80 percent of Price.
-                            Discount = Convert.ToDecimal(drArr[i]["Discount"]) * ReducePrice * 10 / 100;
+                            decimal Discount = Convert.ToDecimal(drArr[i]["Discount"]) * ReducePrice * 10 / 100;
                             drArr[i]["Discount"] = Discount;
                             decimal discountPrice = Convert.ToDecimal(drArr[i]["Price"]) * Discount / 100;
                             drArr[i]["DiscountPrice"] = SysOptionManage.GetPosFormatValue(discountPrice, paraPriceTag, paraPriceValue);//单价
@@ -262,8 +261,7 @@ namespace P050.M010
                             // With total 200 and ReducePrice 20, (200 - 20) / 200 * 10 = 9. A line
                             // at Discount 100 then becomes 100 * 9 * 10 / 100 = 90.
                             decimal discoPersent = (totalAmount - ReducePrice) / totalAmount * 10;//开折券大类后的折扣
-                            decimal Discount = 100;
-                            Discount = Convert.ToDecimal(drArr[i]["Discount"]) * discoPersent * 10 / 100;
+                            decimal Discount = Convert.ToDecimal(drArr[i]["Discount"]) * discoPersent * 10 / 100;
                             drArr[i]["Discount"] = Discount;
                             decimal discountPrice = Convert.ToDecimal(drArr[i]["Price"]) * Discount / 100;
                             drArr[i]["DiscountPrice"] = SysOptionManage.GetPosFormatValue(discountPrice, paraPriceTag, paraPriceValue);//单价
@@ -641,10 +639,9 @@ namespace P050.M010
                     {
                         if (dr["CouponsType"].ToString() == "1")//满减
                         {
-                            decimal Discount = 100;
                             // Same tenths scaling as the whole-sale type 1 branch, applied only to
                             // the matched lines.
-                            Discount = Convert.ToDecimal(ndrArr[k]["Discount"]) * ReducePrice * 10 / 100;
+                            decimal Discount = Convert.ToDecimal(ndrArr[k]["Discount"]) * ReducePrice * 10 / 100;
                             ndrArr[k]["Discount"] = Discount;
                             decimal discountPrice = Convert.ToDecimal(ndrArr[k]["Price"]) * Discount / 100;
                             ndrArr[k]["DiscountPrice"] = SysOptionManage.GetPosFormatValue(discountPrice, paraPriceTag, paraPriceValue);//单价
@@ -654,13 +651,12 @@ namespace P050.M010
                         }
                         else //打折
                         {
-                            decimal Discount = 100;
                             // The new Discount is set directly, replacing the old one, from the
                             // matched original value, with amount plus discount as the base.
                             // Example: matched amount 90 with discount 10 and ReducePrice 20 gives
                             // (90 - 20) / 100 * 100 = 70. A zero base is replaced by 1 to avoid
                             // division by zero.
-                            Discount = (totalAmount - ReducePrice) / (totalAmount + discountAmount == 0 ? 1 : totalAmount + discountAmount) * 100;
+                            decimal Discount = (totalAmount - ReducePrice) / (totalAmount + discountAmount == 0 ? 1 : totalAmount + discountAmount) * 100;
                             ndrArr[k]["Discount"] = Discount;
                             decimal discountPrice = Convert.ToDecimal(ndrArr[k]["Price"]) * Discount / 100;
                             ndrArr[k]["DiscountPrice"] = SysOptionManage.GetPosFormatValue(discountPrice, paraPriceTag, paraPriceValue);//单价

@@ -290,10 +290,8 @@ namespace P050.M010
                             decimal Num = Convert.ToDecimal(value) - Convert.ToDecimal(drv["Quantity"]) + Qty;
                             string s = "SELECT Quantity FROM View_JXCALL where GCodeID = '" + drv["GCodeID"].ToString().Replace("'", "''") + "' and StoID = '" + (storageid ?? "").Replace("'", "''") + "' and LocID=" + ClientSys.User.LocationID;
                             decimal invqty = Convert.ToDecimal(da.GetFieldValue(ClientSys.User.HostName,s));
-                            decimal Invert = 0;
-                            decimal InvDefault = 0;
-                            Invert = invqty;
-                            InvDefault = invqty;
+                            decimal Invert = invqty;
+                            decimal InvDefault = invqty;
                             // Short stock only shows a warning; the quantity is still applied.
                             if (Invert < Num || InvDefault < Num)
                             {

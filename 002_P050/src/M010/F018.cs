@@ -755,25 +755,15 @@ namespace P050.M010
                 // code page, by whose byte counts the columns are padded), then read back.
                 StreamWriter sw = new StreamWriter(startPath + @"\PrintBill.txt", false, Encoding.GetEncoding("GB2312"));
 
-                string strBill = "";
-                string strBillBottom = "";
+                string poscode = this.poscode;
+                string posName = this.poscode + "-" + this.posname;
+                string operatorName = dr["MakerName"].ToString();
+                string sheetDate = Convert.ToDateTime(dr["SheetDate"]).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
+                string teamName = dr["TeamName"].ToString();
+                string printCount1 = dr["PrintCount"].ToString(); //打印次数
 
-                string poscode = "";
-                string posName = "";
-                string operatorName = "";
-                string sheetDate = "";
-                string teamName = "";
-                string printCount1 = ""; //打印次数 
-
-                poscode = this.poscode;
-                posName = this.poscode + "-" + this.posname;
-                operatorName = dr["MakerName"].ToString();
-                sheetDate = Convert.ToDateTime(dr["SheetDate"]).ToString("yyyy/MM/dd", DateTimeFormatInfo.InvariantInfo);
-                teamName = dr["TeamName"].ToString();
-                printCount1 = dr["PrintCount"].ToString();
-
-                strBill = this.posBillHeader;
-                strBillBottom = this.posBillBottom;
+                string strBill = this.posBillHeader;
+                string strBillBottom = this.posBillBottom;
 
                 string[] strBills = strBill.Split('\n');
                 string[] strBillBottoms = strBillBottom.Split('\n');

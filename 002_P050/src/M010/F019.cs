@@ -378,8 +378,7 @@ namespace P050.M010
             
             foreach (int item in dtSeletctStr)
             {
-                bool bnSelectMode = false;
-                bnSelectMode = SelectMode(item);
+                bool bnSelectMode = SelectMode(item);
                 if (bnSelectMode)
                 {
                     n = n + 1;
@@ -784,8 +783,7 @@ namespace P050.M010
                             }
                             else if (disctypeid == 2)
                             {
-                                decimal dz = 0;
-                                dz = Convert.ToDecimal(drs[i]["DiscountPrice"]) - totben;
+                                decimal dz = Convert.ToDecimal(drs[i]["DiscountPrice"]) - totben;
                                 drs[i]["Discount"] = dz / Convert.ToDecimal(drs[i]["Price"]) * 100;
                                 drs[i]["DiscountPrice"] = ClientUtility.SysOptionManage.GetPosFormatValue(dz, paraPriceTag, paraPriceValue);
                                 amt = Convert.ToDecimal(drs[i]["PromQuantity"]) * Convert.ToDecimal(drs[i]["DiscountPrice"]);
@@ -1657,8 +1655,7 @@ namespace P050.M010
                             }
                             else if (disctypeid == "2")
                             {
-                                decimal dz = 100;
-                                dz = (conditiontotamt - val2) / (conditiontotamt + conditiontotdiscamt);
+                                decimal dz = (conditiontotamt - val2) / (conditiontotamt + conditiontotdiscamt);
                                 
                                 drs[i]["Discount"] = dz * 100;
                                 pr = Convert.ToDecimal(drs[i]["Price"]) * dz;
@@ -1670,8 +1667,7 @@ namespace P050.M010
                             }
                             else if (disctypeid == "3")
                             {
-                                decimal dz = 100;
-                                dz = val2 / (conditiontotamt + conditiontotdiscamt);
+                                decimal dz = val2 / (conditiontotamt + conditiontotdiscamt);
                                 drs[i]["Discount"] = dz * 100;
                                 pr = Convert.ToDecimal(drs[i]["Price"]) * dz;
                                 drs[i]["DiscountPrice"] = ClientUtility.SysOptionManage.GetPosFormatValue(pr, paraPriceTag, paraPriceValue);
@@ -1900,9 +1896,8 @@ namespace P050.M010
                     {
                         if (Convert.ToBoolean(drs[i]["IsSelected"]))
                         {
-                            decimal dz = 100;
                             decimal pr = Convert.ToDecimal(drs[i]["Price"]);
-                            dz = (conditiontotamt - val2) / (conditiontotamt + conditiontotdiscamt);
+                            decimal dz = (conditiontotamt - val2) / (conditiontotamt + conditiontotdiscamt);
                             drs[i]["Discount"] = dz * 100;
                             pr = Convert.ToDecimal(drs[i]["Price"]) * dz;
                             drs[i]["DiscountPrice"] = ClientUtility.SysOptionManage.GetPosFormatValue(pr, paraPriceTag, paraPriceValue);

@@ -408,11 +408,9 @@ namespace P050.M020
                         drh["SheetID"] = dv["SheetID"];
                         drh["DetailID"] = this.GetMaxID("DetailID");
 
-                        object[] rang = null;
-
                         GetRang(r["RangeCode"].ToString());
 
-                        rang = htRang[r["RangeCode"].ToString()] as object[];
+                        object[] rang = htRang[r["RangeCode"].ToString()] as object[];
 
 
 

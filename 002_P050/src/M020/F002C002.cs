@@ -550,11 +550,10 @@ namespace P050.M020
                         dr["SheetID"] = drv["SheetID"];
                         dr["DetailID"] = GetMaxID(rangName, "DetailID");
                         //赋默认值
-                        object[] obj = null;
                         // Reads RangeCode before the column check below, so a sheet without a
                         // RangeCode column throws here and goes to RollBack.
                         GetRang(dtRow["RangeCode"].ToString());
-                        obj = htRang[dtRow["RangeCode"].ToString()] as System.Object[];
+                        object[] obj = htRang[dtRow["RangeCode"].ToString()] as System.Object[];
                         if (dt.Columns.Contains("RangeCode"))
                         {
                             if (obj != null)

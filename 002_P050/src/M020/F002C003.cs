@@ -476,13 +476,11 @@ namespace P050.M020
                         r["SheetID"] = drow["SheetID"];
                         r["DetailID"] = GetMaxID("DetailID");
 
-                        object[] obj = null;
-
                         // Fills the scope cache for this code before the lookup; an unknown code
                         // leaves obj null and the row gets RangeID -1, which CheckOK later reports
                         // as an unselected scope.
                         this.GetRang(dr["RangeCode"].ToString());
-                        obj = htRang[dr["RangeCode"].ToString()] as object[];
+                        object[] obj = htRang[dr["RangeCode"].ToString()] as object[];
                         
                         if (dt.Columns.Contains("RangeCode"))
                         {
