@@ -473,11 +473,11 @@ namespace P050.M010
                     // Permissions are reloaded so that rights changed during the session take
                     // effect.
                     PermissionManage.LoadPermission();
-                    bool b1 = PermissionManage.Permission("50010001", false);  //修改折扣价允许访问
-                    bool b2 = PermissionManage.Permission("50010003", false);  //正价商品也能打折
+                    bool mayOverridePromotion = PermissionManage.Permission("50010001", false);  //修改折扣价允许访问
+                    bool mayDiscountFullPrice = PermissionManage.Permission("50010003", false);  //正价商品也能打折
                     DataRowView drvheader = bsHeader.Current as DataRowView;
                     string code = txt_Code.Text.Trim().ToLower();
-                    decimal dec1;
+                    decimal discount;
                     DataRow dr;
                     if (!Regex.IsMatch(code, @"^(-?\d+)(\.\d+)?$"))
                     {
@@ -487,10 +487,10 @@ namespace P050.M010
                         {
                             if (Regex.IsMatch(code.Substring(1), @"^(-?\d+)(\.\d+)?$"))
                             {
-                                dec1 = decimal.Parse(code.Replace("a",""));
-                                if (dec1 >= 0 && dec1 <= 100)
+                                discount = decimal.Parse(code.Replace("a",""));
+                                if (discount >= 0 && discount <= 100)
                                 {
-                                    if (DiscountPermission(dec1))
+                                    if (DiscountPermission(discount))
                                     {
                                         DataRow[] drs = ds.Tables[Tables[1]].Select("SheetID =" + drvheader["SheetID"].ToString());
                                         for (int i = 0; i < drs.Length; i++)
@@ -504,7 +504,7 @@ namespace P050.M010
                                             // go back to 100.
                                             if (dr["PModeID"].ToString() == "1")
                                             {
-                                                if (b1)
+                                                if (mayOverridePromotion)
                                                 {
                                                     dr["PSheetID"] = "";
                                                     dr["PSheetCode"] = "";
@@ -519,9 +519,9 @@ namespace P050.M010
                                             }
                                             else if (dr["Discount"].ToString() == "100")
                                             {
-                                                if (b2)
+                                                if (mayDiscountFullPrice)
                                                 {
-                                                    dr["Discount"] = dec1;
+                                                    dr["Discount"] = discount;
                                                 }
                                                 else
                                                 {
@@ -530,7 +530,7 @@ namespace P050.M010
                                             }
                                             else
                                             {
-                                                dr["Discount"] = dec1;
+                                                dr["Discount"] = discount;
                                             }                                             
                                         }
                                     }
@@ -561,7 +561,7 @@ namespace P050.M010
                             {
                                 if (drv["PModeID"].ToString() == "1")
                                 {
-                                    if (b1)
+                                    if (mayOverridePromotion)
                                     {
                                         drv["PSheetID"] = "";
                                         drv["PSheetCode"] = "";
@@ -579,7 +579,7 @@ namespace P050.M010
                                 }
                                 else if (drv["Discount"].ToString() == "100")
                                 {
-                                    if (b2)
+                                    if (mayDiscountFullPrice)
                                     {
                                         drv["Discount"] = code;
                                     }
@@ -607,8 +607,8 @@ namespace P050.M010
             if (!IsEdit())
                 return;
             PermissionManage.LoadPermission();
-            bool b1 = PermissionManage.Permission("50010001", false);  //修改折扣价允许访问
-            bool b2 = PermissionManage.Permission("50010003", false);  //正价商品也能打折
+            bool mayOverridePromotion = PermissionManage.Permission("50010001", false);  //修改折扣价允许访问
+            bool mayDiscountFullPrice = PermissionManage.Permission("50010003", false);  //正价商品也能打折
             string code = txt_Code.Text.Trim();
             if (code == "") return;
             // A leading "a" sets a target total for the whole sheet rather than a price for the
@@ -617,7 +617,7 @@ namespace P050.M010
             {
                 if (Regex.IsMatch(code.Substring(1), @"^(-?\d+)(\.\d+)?$"))
                 {
-                    if (!SetPrice_A(code, b1, b2)) return;
+                    if (!SetPrice_A(code, mayOverridePromotion, mayDiscountFullPrice)) return;
                 }              
                 else
                 {
@@ -635,12 +635,12 @@ namespace P050.M010
                     // Gift lines (types 3 and 4) are never repriced.
                     if (Convert.ToInt32(drv["BusiTypeId"]) != 3 && Convert.ToInt32(drv["BusiTypeId"]) != 4)
                     {
-                        decimal dot = 0;
-                        decimal dec = decimal.Parse(txt_Code.Text.Trim());
-                        decimal dec2 = 100;
+                        decimal discountPrice = 0;
+                        decimal typedPrice = decimal.Parse(txt_Code.Text.Trim());
+                        decimal discount = 100;
                         // A price per unit above the list price, by absolute value, is a premium
                         // sale. It needs right 50010007 and confirmation.
-                        if (Math.Abs(dec) > Math.Abs(Convert.ToDecimal(drv["Price"])))
+                        if (Math.Abs(typedPrice) > Math.Abs(Convert.ToDecimal(drv["Price"])))
                         {
                             if (!PermissionManage.Permission("50010007", false))
                             {
@@ -656,28 +656,28 @@ namespace P050.M010
                                 return;
                             }
                         }
-                        if (dec >= 0)
+                        if (typedPrice >= 0)
                         {
                             // A zero list price is replaced by the typed price, so the derived
                             // percent becomes 100.
                             if (Convert.ToDecimal(drv["Price"].ToString()) == 0)
-                                drv["Price"] = dec;
+                                drv["Price"] = typedPrice;
                             if (Convert.ToDecimal(drv["Price"].ToString()) != 0)
-                                dec2 = (dec * 100) / (Convert.ToDecimal(drv["Price"]) == 0 ? 1 : Convert.ToDecimal(drv["Price"]));
-                            dot = dec;
+                                discount = (typedPrice * 100) / (Convert.ToDecimal(drv["Price"]) == 0 ? 1 : Convert.ToDecimal(drv["Price"]));
+                            discountPrice = typedPrice;
                         }
-                        else if (dec < 0)
+                        else if (typedPrice < 0)
                         {
-                            dot = dec;
+                            discountPrice = typedPrice;
                             // For a negative price, the percent is taken from its absolute value;
                             // the negative value itself is still stored as DiscountPrice.
-                            dec2 = (Math.Abs(dec) * 100) / (Convert.ToDecimal(drv["Price"]) == 0 ? 1 : Convert.ToDecimal(drv["Price"]));
+                            discount = (Math.Abs(typedPrice) * 100) / (Convert.ToDecimal(drv["Price"]) == 0 ? 1 : Convert.ToDecimal(drv["Price"]));
                         }
-                        if (DiscountPermission(dec2))
+                        if (DiscountPermission(discount))
                         {
                             if (drv["PModeID"].ToString() == "1")
                             {
-                                if (b1)
+                                if (mayOverridePromotion)
                                 {
                                     drv["PSheetID"] = "";
                                     drv["PSheetCode"] = "";
@@ -693,9 +693,9 @@ namespace P050.M010
                             }
                             else if (drv["Discount"].ToString() == "100")
                             {
-                                if (b2)
+                                if (mayDiscountFullPrice)
                                 {
-                                    drv["DiscountPrice"] = dot;
+                                    drv["DiscountPrice"] = discountPrice;
                                 }
                                 else
                                 {
@@ -705,7 +705,7 @@ namespace P050.M010
                             }
                             else
                             {
-                                drv["DiscountPrice"] = dot;
+                                drv["DiscountPrice"] = discountPrice;
                             }
                         }
                     }
