@@ -428,7 +428,7 @@ namespace P050.M020
 
         private void importEvent(DataTable dt)
         {
-            int num = 0;
+            int addedRows = 0;
             this.importRows.Clear();
             try
             {
@@ -519,22 +519,22 @@ namespace P050.M020
                         }
                         if (dt.Columns.Contains("IsMain"))
                         {
-                            object temp1 = "0";
+                            object isMain = "0";
                             if (dr["IsMain"].ToString() != "")
                             {
                                 if (dr["IsMain"].ToString() != "0" || dr["IsMain"].ToString() != "1")
                                 {
-                                    temp1 = dr["IsMain"];
+                                    isMain = dr["IsMain"];
                                 }
                             }
-                            row1["IsMain"] = temp1;
+                            row1["IsMain"] = isMain;
                         }
                         // ShowOrder is assigned after the fields are filled, so each imported row
                         // follows the rows already added.
                         row1["ShowOrder"] = this.GetMaxID("BRT_PromotionBind", "ShowOrder");
                         this.ds.Tables["BRT_PromotionBind"].Rows.Add(row1);
                         this.importRows.Add(row1);
-                        num++;
+                        addedRows++;
 
                     }
                     // Closing the form and saving happen once, after every row is added. A failure
@@ -546,9 +546,9 @@ namespace P050.M020
             }
             catch
             {
-                // num counts the rows added before the error. A failure on the first row is
+                // addedRows counts the rows added before the error. A failure on the first row is
                 // reported as row 1.
-                this.RollBack(num == 0 ? num + 1 : num);
+                this.RollBack(addedRows == 0 ? addedRows + 1 : addedRows);
             }
         }
 

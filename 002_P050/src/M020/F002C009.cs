@@ -129,7 +129,7 @@ namespace P050.M020
                 {
                     if (this.gvRange2.IsFocusedView && this.gvRange2.FocusedColumn != null)
                     {
-                        int num = this.gvRange2.FocusedRowHandle;
+                        int focusedRow = this.gvRange2.FocusedRowHandle;
                         if (this.gvRange2.FocusedColumn.FieldName == "Value1")
                         {
                             this.gvRange2.FocusedColumn = this.gvRange2.Columns["Value2"];
@@ -138,7 +138,7 @@ namespace P050.M020
                         {
                             if (!this.gvRange2.IsLastRow)
                             {
-                                this.gvRange2.FocusedRowHandle = num + 1;
+                                this.gvRange2.FocusedRowHandle = focusedRow + 1;
                             }
                             else
                             {
@@ -176,7 +176,7 @@ namespace P050.M020
                 {
                     if (this.gvRange1.IsFocusedView && this.gvRange1.FocusedColumn != null)
                     {
-                        int num = this.gvRange1.FocusedRowHandle;
+                        int focusedRow = this.gvRange1.FocusedRowHandle;
                         if (this.gvRange1.FocusedColumn.FieldName == "RangeName")
                         {
                             this.gvRange1.FocusedColumn = this.gvRange1.Columns["TypeCode"];
@@ -185,7 +185,7 @@ namespace P050.M020
                         {
                             if (!this.gvRange1.IsLastRow)
                             {
-                                this.gvRange1.FocusedRowHandle = num + 1;
+                                this.gvRange1.FocusedRowHandle = focusedRow + 1;
                             }
                             else
                             {
