@@ -1224,16 +1224,16 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
                 // from counting as pending edits.
                 for (int i = 0; i < ds.Tables["FOT_Pos"].Rows.Count; i++)
                 {
-                    bool flag = false;
+                    bool linked = false;
                     for (int j = 0; j < rows.Length; j++)
                     {
                         if (ds.Tables["FOT_Pos"].Rows[i]["PosID"].ToString() == rows[j]["PosID"].ToString())
                         {
-                            flag = true;
+                            linked = true;
                             break;
                         }
                     }
-                    ds.Tables["FOT_Pos"].Rows[i]["IsSelected"] = flag;
+                    ds.Tables["FOT_Pos"].Rows[i]["IsSelected"] = linked;
                 }
                 ds.Tables["FOT_Pos"].AcceptChanges();
             }
@@ -1355,16 +1355,16 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
                 DataRow[] rows = ds.Tables["BRR_CardTypePromotion"].Select("SheetID = '" + drv["SheetID"] + "'");
                 for (int i = 0; i < ds.Tables["FCD_CardType"].Rows.Count; i++)
                 {
-                    bool flag = false;
+                    bool linked = false;
                     for (int j = 0; j < rows.Length; j++)
                     {
                         if (ds.Tables["FCD_CardType"].Rows[i]["ID"].ToString() == rows[j]["TypeID"].ToString())
                         {
-                            flag = true;
+                            linked = true;
                             break;
                         }
                     }
-                    ds.Tables["FCD_CardType"].Rows[i]["IsSelected"] = flag;
+                    ds.Tables["FCD_CardType"].Rows[i]["IsSelected"] = linked;
                 }
                 ds.Tables["FCD_CardType"].AcceptChanges();
             }
@@ -1470,14 +1470,14 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
                 DataRowView drv = (DataRowView)bsMain.Current;
                 if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
                 {
-                    bool flag = Convert.ToBoolean(cbPos_All.EditValue);
+                    bool selectAll = Convert.ToBoolean(cbPos_All.EditValue);
                     // Walks the binding source instead of the table, so "select all" changes only
                     // the rows the current search filter shows.
                     this.bsPos.MoveFirst();
                     for (int i = 0; i < bsPos.Count; i++)
                     {
                         DataRowView drv1 = (DataRowView)bsPos.Current;
-                        drv1["IsSelected"] = flag;
+                        drv1["IsSelected"] = selectAll;
                         bsPos.MoveNext();
                     }
                 }
@@ -1491,12 +1491,12 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
                 DataRowView drv = (DataRowView)bsMain.Current;
                 if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
                 {
-                    bool flag = Convert.ToBoolean(cbType_All.EditValue);
+                    bool selectAll = Convert.ToBoolean(cbType_All.EditValue);
                     this.bsCard.MoveFirst();
                     for (int i = 0; i < bsCard.Count; i++)
                     {
                         DataRowView drv1 = (DataRowView)bsCard.Current;
-                        drv1["IsSelected"] = flag;
+                        drv1["IsSelected"] = selectAll;
                         bsCard.MoveNext();
                     }
                 }

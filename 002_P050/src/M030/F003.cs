@@ -208,7 +208,7 @@ namespace P050.M030
                 MessageBox.Show("单据明细条目不能为空");
                 return false;
             }
-            bool flag = true;
+            bool allDescribed = true;
             // Every detail row needs a problem description before base.CheckOK runs. One blank row
             // fails the whole order.
             foreach (DataRow drDetail in ds.Tables["BRT_AfterSaleOrderDetail"].Rows)
@@ -219,11 +219,11 @@ namespace P050.M030
                 }
                 if (drDetail["Describe"].ToString() == "" )
                 {
-                    flag = false;
+                    allDescribed = false;
                 }
                 
             }
-            if (!flag)
+            if (!allDescribed)
             {
                 MessageBox.Show("商品问题描述不能为空");
                 return false;
@@ -278,7 +278,7 @@ namespace P050.M030
         /// </summary>
         private void btn_Handle_EditValueChanged(object sender, EventArgs e)
         {
-            bool flag = true;
+            bool allHandled = true;
             DataRowView dr = (DataRowView)bsMain.Current;
             // Only status 1 ("已过账", posted) can move to handled. Active, cancelled or
             // already-handled orders stop here with a message and nothing is changed.
@@ -297,10 +297,10 @@ namespace P050.M030
                 }
                 if(drDetail["Result"].ToString() =="")
                 {
-                    flag = false;
+                    allHandled = false;
                 }
             }
-            if (!flag)
+            if (!allHandled)
             {
                 MessageBox.Show("商品处理结果不能为空");
                 return;

@@ -372,26 +372,26 @@ namespace P050.M040
                 status = Convert.ToInt32(drv["StatusID"]);
             }
 
-            bool flag = GetEdit(status, "50040999");
+            bool canEdit = GetEdit(status, "50040999");
 
-            de_SheetDate.Properties.ReadOnly = !flag;
-            de_BeginDate.Properties.ReadOnly = !flag;
-            de_EndDate.Properties.ReadOnly = !flag;
-            pceb_Pos.Properties.ReadOnly = !flag;
-            txt_SheetName.Properties.ReadOnly = !flag;
-            txt_Remark.Properties.ReadOnly = !flag;
+            de_SheetDate.Properties.ReadOnly = !canEdit;
+            de_BeginDate.Properties.ReadOnly = !canEdit;
+            de_EndDate.Properties.ReadOnly = !canEdit;
+            pceb_Pos.Properties.ReadOnly = !canEdit;
+            txt_SheetName.Properties.ReadOnly = !canEdit;
+            txt_Remark.Properties.ReadOnly = !canEdit;
 
-            btn_SendFromCase.Enabled = flag;
-            btn_ResetNO.Enabled = flag;
-            btn_Clear.Enabled = flag;
+            btn_SendFromCase.Enabled = canEdit;
+            btn_ResetNO.Enabled = canEdit;
+            btn_Clear.Enabled = canEdit;
 
             btn_OK.Enabled = status == 0;
             btn_Cancel.Enabled = status == 0;
             btn_UndoOK.Enabled = status == 1;
             btn_UndoCancel.Enabled = status == 2;
 
-            SetGridDetailColumn(flag);
-            SetToolButton(flag);
+            SetGridDetailColumn(canEdit);
+            SetToolButton(canEdit);
             // SetPermission runs last, so a missing permission turns a button off even when the
             // status would have turned it on.
             SetPermission();
@@ -417,8 +417,8 @@ namespace P050.M040
                 status = Convert.ToInt32(drv["StatusID"]);
             }
 
-            bool flag = GetEdit(status, "50040999");
-            SetToolButton(flag);
+            bool canEdit = GetEdit(status, "50040999");
+            SetToolButton(canEdit);
         }
 
         /// <summary>

@@ -383,14 +383,14 @@ namespace P050.M060
 			}
 
 			//控制编辑修改的事件
-			bool flag = this.GetEdit(State,"50060999");
-			this.de_SheetDate.Properties.ReadOnly = !flag;
-			this.de_BeginDate.Properties.ReadOnly=!flag;
-			this.de_EndDate.Properties.ReadOnly=!flag;
-			this.txt_Remark.Properties.ReadOnly=!flag;
-			this.btn_SendFromCase.Enabled = flag;
-			this.btn_ResetNO.Enabled = flag;
-			this.btn_Clear.Enabled = flag;
+			bool canEdit = this.GetEdit(State,"50060999");
+			this.de_SheetDate.Properties.ReadOnly = !canEdit;
+			this.de_BeginDate.Properties.ReadOnly=!canEdit;
+			this.de_EndDate.Properties.ReadOnly=!canEdit;
+			this.txt_Remark.Properties.ReadOnly=!canEdit;
+			this.btn_SendFromCase.Enabled = canEdit;
+			this.btn_ResetNO.Enabled = canEdit;
+			this.btn_Clear.Enabled = canEdit;
 
 			// Only an active sheet can be posted or cancelled, only a posted one can be unposted
 			// or have its end date extended, and only a cancelled one can be restored.
@@ -400,8 +400,8 @@ namespace P050.M060
 			this.btn_UndoCancel.Enabled = (State == 2);
 			this.btn_UpdateEndDate.Enabled = (State == 1);
 
-			SetGridDetailColumn(flag);
-			SetToolButton(flag);
+			SetGridDetailColumn(canEdit);
+			SetToolButton(canEdit);
 			// Permissions run last, so they can only switch off what the status allowed and never
 			// switch anything back on.
 			SetPermission();
@@ -495,8 +495,8 @@ namespace P050.M060
 				State = Convert.ToInt32(drSheet["StatusID"]);
 			}
 
-			bool flag = this.GetEdit(State,"50060999");
-			SetToolButton(flag);
+			bool canEdit = this.GetEdit(State,"50060999");
+			SetToolButton(canEdit);
 		}
 
 
@@ -1105,16 +1105,16 @@ namespace P050.M060
 				// popup opens. AcceptChanges keeps these flags from counting as edits.
 				for(int i = 0; i < ds.Tables["Storage"].Rows.Count;i++)
 				{
-					bool flag = false;
+					bool linked = false;
 					for(int j = 0; j < childs.Length; j++)
 					{
 						if(ds.Tables["Storage"].Rows[i]["StoID"].ToString() == childs[j]["StoID"].ToString())
 						{
-							flag = true;
+							linked = true;
 							break;
 						}
 					}
-					ds.Tables["Storage"].Rows[i]["IsSelected"] = flag;
+					ds.Tables["Storage"].Rows[i]["IsSelected"] = linked;
 				}
 				ds.Tables["Storage"].AcceptChanges();	
 			}	

@@ -218,8 +218,8 @@ namespace P050.M090
                 System.Data.DataRowView dv = (System.Data.DataRowView)bsMain.Current;
                 status = System.Convert.ToInt32(dv["StatusID"]);
 			}
-            bool flag = GetEdit(status, "50090999");
-			SetToolButton(flag);
+            bool canEdit = GetEdit(status, "50090999");
+			SetToolButton(canEdit);
 		}
 
 		protected override void SetControlEditStatus(bool canedit)
