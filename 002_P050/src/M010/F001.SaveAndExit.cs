@@ -509,8 +509,8 @@ namespace P050.M010
         #region 判断单据是否有改变的内容
         private bool IsChange()
         {
-            int flag = Save(true);
-            if (flag != 2)
+            int saveResult = Save(true);
+            if (saveResult != 2)
             {
                 return false;
             }

@@ -674,7 +674,7 @@ namespace P050.M010
         private bool SetPromot(DataTable dt)
         {
             dsPromot.Tables["VC_ValueCardOfPromotion"].Clear();
-            bool flag = false;
+            bool proceed = false;
             object vcid = null;
             // A top-up needs a member card (CardID not -1) linked to an active value card. If
             // there is none, answering No keeps selling without the top-up; Yes makes this return
@@ -686,7 +686,7 @@ namespace P050.M010
                 if (vcid == null)
                 {
                     DialogResult r = MessageBox.Show("会员未绑定储值卡，“否”即不能返充值，\n\r         可继续销售；“是”则销售中断！", "系统提示", MessageBoxButtons.YesNo);
-                    if (r == DialogResult.No) flag = true;
+                    if (r == DialogResult.No) proceed = true;
                 }
                 else
                 {
@@ -696,10 +696,10 @@ namespace P050.M010
                     dt.Rows[0]["PDetailID"] = dtposdetailtemp.Rows[0]["PSheetID"].ToString().Split('.')[1];//单据明细号
                     dt.Rows[0]["VCID"] = vcid.ToString();
                     dsPromot.Tables["VC_ValueCardOfPromotion"].Rows.Add(dt.Rows[0].ItemArray);
-                    flag = true;
+                    proceed = true;
                 }
             }
-            else flag = true;
+            else proceed = true;
             // The chosen promotion is stamped onto every line with the same GCodeID, not only the
             // line that matched.
             foreach (DataRow drPosSheetDetail in dtposdetailtemp.Rows)
@@ -718,15 +718,15 @@ namespace P050.M010
             // the coupons to issue for that promotion sheet.
             if (dtposdetailtemp.Select("isnull(PSheetID,'-1')<>'-1'").Length > 0 && dtposdetailtemp.Select("isnull(PSheetID,'-1')<>'-1' and isnull(PSheetID,'-1')<>''")[0]["PModeID"].ToString() == "10")
             {
-                string temp = dtposdetailtemp.Select("isnull(PSheetID,'-1')<>'-1' and isnull(PSheetID,'-1')<>''")[0]["PSheetID"].ToString();
-                string temp2 = dtposdetailtemp.Select("isnull(PSheetID,'-1')<>'-1' and isnull(PSheetID,'-1')<>''")[0]["PModeID"].ToString();
-                temp = temp.Substring(0, temp.Length - (temp2.Length + 1));
-                DataRow[] drCoupon = dsPromot.Tables["BRT_PromotionCoupons"].Select("SheetID='" + temp + "'");
+                string promSheetID = dtposdetailtemp.Select("isnull(PSheetID,'-1')<>'-1' and isnull(PSheetID,'-1')<>''")[0]["PSheetID"].ToString();
+                string modeID = dtposdetailtemp.Select("isnull(PSheetID,'-1')<>'-1' and isnull(PSheetID,'-1')<>''")[0]["PModeID"].ToString();
+                promSheetID = promSheetID.Substring(0, promSheetID.Length - (modeID.Length + 1));
+                DataRow[] drCoupon = dsPromot.Tables["BRT_PromotionCoupons"].Select("SheetID='" + promSheetID + "'");
                 DataRowView cur = (DataRowView)bsHeader.Current;
                 setVipCoupon(cur, drCoupon, "零售单促销自动发放优惠券");
             }
 
-            return flag;
+            return proceed;
         }
     }
 }

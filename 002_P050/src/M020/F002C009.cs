@@ -529,9 +529,9 @@ namespace P050.M020
         {
             if (this.bsHeader.Current != null)
             {
-                int flag = 0;
-                if (this.DataSetChangeEvent != null) flag = this.DataSetChangeEvent();
-                if (flag != 2 && flag != 1)
+                int changeResult = 0;
+                if (this.DataSetChangeEvent != null) changeResult = this.DataSetChangeEvent();
+                if (changeResult != 2 && changeResult != 1)
                 {
                     msgForm = new MessageBoxForm();
                     msgForm.PrintEvents += new MessageBoxForm.PrintEvent(PrintEvent);

@@ -643,12 +643,12 @@ namespace P050.M020
             if (this.bsHeader.Current != null)
             {
                 //主窗体所对应的单据导航条在添加之后 0 失控 ，更新之后1失控，删除之后2失控
-                int flag = 0;
+                int changeResult = 0;
                 // The returned flag says how the header navigator was last changed: 0 after add, 1
                 // after update, 2 after delete; printing is offered only when it is 0 or no
                 // handler is attached.
-                if (DataSetChangeEvent != null) flag = DataSetChangeEvent();
-                if (flag != 2 && flag != 1)//无单据引失控
+                if (DataSetChangeEvent != null) changeResult = DataSetChangeEvent();
+                if (changeResult != 2 && changeResult != 1)//无单据引失控
                 {
                     this.msgForm = new MessageBoxForm();
                     this.msgForm.PrintEvents += new MessageBoxForm.PrintEvent(PrintEvent);
