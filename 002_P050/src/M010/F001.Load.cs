@@ -557,9 +557,9 @@ namespace P050.M010
                 // The flag blocks re-entry. Each assignment to DiscountPrice, Discount, Amount or
                 // DiscountAmount below raises ColumnChanged again. Without the guard, the handler
                 // would keep recalculating itself.
-                if (!flag)
+                if (!recalculatingDetail)
                 {
-                    flag = true;
+                    recalculatingDetail = true;
                     if (e.Column.ColumnName == "Quantity")
                     {
                         decimal discountPrice = Convert.ToDecimal(e.Row["DiscountPrice"]);
@@ -614,7 +614,7 @@ namespace P050.M010
                     // PosSheetDetailRowDeletedChanged, so the header totals are summed again after
                     // every line edit.
                     e.Row.EndEdit();
-                    flag = false;
+                    recalculatingDetail = false;
                 }
                 // This check sits outside the guard, so the description panel is refreshed on both
                 // the outer call and the nested calls for these columns.
@@ -628,7 +628,7 @@ namespace P050.M010
             {
                 // The flag is cleared on any exception so that later edits are still recalculated.
                 // The failed edit itself is dropped silently.
-                flag = false;
+                recalculatingDetail = false;
             }
         }
       

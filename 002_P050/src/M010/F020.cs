@@ -16,7 +16,7 @@ namespace P050.M010
 		private BindingSource bsDetail = new BindingSource();
 		private DevExpress.XtraGrid.GridControl gc_Bind;
 		private DevExpress.XtraGrid.Views.Grid.GridView gv_Bind;
-		private int num = 1;
+		private int setCount = 1;
 		private int DiscTypeID = 1;
 		private DevExpress.XtraGrid.Columns.GridColumn colTypeName;
 		private DevExpress.XtraGrid.Columns.GridColumn colQuantity;
@@ -25,7 +25,7 @@ namespace P050.M010
 		private DevExpress.XtraGrid.Columns.GridColumn colColor;
 		private DevExpress.XtraGrid.Columns.GridColumn colSizeCode;
 		private DevExpress.XtraGrid.Columns.GridColumn colQuantity1;
-		private bool flag = false;
+		private bool recalculating = false;
 
 		public System.Data.DataRow[] GS = null;
 		private DevExpress.XtraEditors.SimpleButton btn_OK;
@@ -49,10 +49,10 @@ namespace P050.M010
 			InitializeComponent();
 		}
 
-		public F020(DataRow[] drBind, int num, int DiscTypeID)
+		public F020(DataRow[] drBind, int setCount, int DiscTypeID)
 		{
 			InitializeComponent();
-			this.num = num;
+			this.setCount = setCount;
 			this.DiscTypeID = DiscTypeID;
 			// The target rows are merged into a new table, which is then renamed BindT; the later
 			// code looks it up by that name.
@@ -199,9 +199,9 @@ namespace P050.M010
 
 			for(int i=0; i<ds.Tables["BindT"].Rows.Count; i++)
 			{
-				// Each target's maximum is its UnitRatio times num. Example: UnitRatio 2 and num 3
+				// Each target's maximum is its UnitRatio times setCount. Example: UnitRatio 2 and setCount 3
 				// give a cap of 6.
-				ds.Tables["BindT"].Rows[i]["Quantity"] = Convert.ToDecimal(ds.Tables["BindT"].Rows[i]["UnitRatio"]) * num;
+				ds.Tables["BindT"].Rows[i]["Quantity"] = Convert.ToDecimal(ds.Tables["BindT"].Rows[i]["UnitRatio"]) * setCount;
 			}
 
 			// The handlers are attached only after the Quantity columns exist and both bindings
@@ -218,9 +218,9 @@ namespace P050.M010
 				// Writing Quantity, Amount or DiscountAmount below raises ColumnChanged again; the
 				// flag makes those nested events skip the recalculation so it runs once per user
 				// edit.
-				if(!flag)
+				if(!recalculating)
 				{
-					flag = true;
+					recalculating = true;
 					if(e.Column.ColumnName == "Quantity")
 					{
 						// The cap is taken from the current target row, which
@@ -305,13 +305,13 @@ namespace P050.M010
 							e.Row["DiscountAmount"] = (Convert.ToDecimal(e.Row["Price"]) - value) * Convert.ToDecimal(e.Row["Quantity"]);
 						}
 					}
-					flag = false;
+					recalculating = false;
 				}
 				e.Row.EndEdit();
 			}
 			catch
 			{
-				flag = false;
+				recalculating = false;
 			}
 		}
 
