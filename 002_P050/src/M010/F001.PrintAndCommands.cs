@@ -87,8 +87,8 @@ namespace P050.M010
                     string s = @" select count(1) from VC_Coupons b 
                                     where ((case when b.TotalNum!=-1 then case when '" + pair.Value + @"'>b.TotalNum-Received then 1 end end)=1 or b.IsDeleted=1 
                                     or (case when b.TimeRange=1 then case when EndDate+1 <= GETDATE() then 1 end end)=1 or StatusID!=1 ) and CouponsID ='" + pair.Key.Replace("'", "''") + "'";
-                    object obj = da.GetFieldValue(ClientSys.User.HostName, s);
-                    if (obj.ToString() != "0")
+                    object invalidCount = da.GetFieldValue(ClientSys.User.HostName, s);
+                    if (invalidCount.ToString() != "0")
                     {
                         MessageBox.Show("需要赠送的优惠券有异常请检查！");
                         return false;
@@ -748,8 +748,8 @@ namespace P050.M010
 
         private void QueryGoods(DataRowView drv, string code)
         {
-            object obj = ds.Tables[Tables[1]].Compute("count(GCodeID)", "SheetID=" + drv["SheetID"] + " and (GCodeCode='" + code + "' or BarCode='" + code + "')");
-            if (obj.ToString() != "0")
+            object count = ds.Tables[Tables[1]].Compute("count(GCodeID)", "SheetID=" + drv["SheetID"] + " and (GCodeCode='" + code + "' or BarCode='" + code + "')");
+            if (count.ToString() != "0")
             {
 
                 DataRow[] drscurr = ds.Tables[Tables[1]].Select("SheetID=" + drv["SheetID"]);

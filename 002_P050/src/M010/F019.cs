@@ -518,8 +518,8 @@ namespace P050.M010
                     {
                         strsqlupdate = "select count(1) from BRT_PromotionCoupons a left join VC_Coupons b on a.CouponsID=b.CouponsID \r\n                                    where ((case when b.TotalNum!=-1 then case when a.value>b.TotalNum-Received then 1 end end)=1 or b.IsDeleted=1 \r\n                                    or (case when b.TimeRange=1 then case when EndDate+1 < GETDATE() then 1 end end)=1 or StatusID!=1 ) and a.SheetID='" + promsheetid + "'";
                         //获取线下优惠券优惠券总数减去领用数小于促销卡券，剔除购物促销时线下优惠券不可领用
-                        object obj = da.GetFieldValue(ClientSys.User.HostName, strsqlupdate);
-                        if (obj.ToString() == "0")
+                        object invalidCount = da.GetFieldValue(ClientSys.User.HostName, strsqlupdate);
+                        if (invalidCount.ToString() == "0")
                             bn = SelectMode10(drs, dsPromot, promsheetid);
                     }
 
@@ -2687,10 +2687,10 @@ namespace P050.M010
         {
             int fee = 0;
             DataRowView drvHeader = (DataRowView)bsHeader.Current;
-            object obj = tableName.Compute("max(" + filedname + ")", "SheetID = '" + drvHeader["SheetID"] + "'");
-            if (obj.ToString() != "")
+            object max = tableName.Compute("max(" + filedname + ")", "SheetID = '" + drvHeader["SheetID"] + "'");
+            if (max.ToString() != "")
             {
-                fee = Convert.ToInt32(obj);
+                fee = Convert.ToInt32(max);
             }
 
             return fee + 1;

@@ -165,12 +165,12 @@ namespace P050.M020
             // 6.
             int i = 0;
             System.Data.DataRowView drv = (System.Data.DataRowView)bsHeader.Current;
-            object obj = ds.Tables[tableName].Compute("max(" + filedname + ")", "SheetID = '" + drv["SheetID"] + "'");
+            object max = ds.Tables[tableName].Compute("max(" + filedname + ")", "SheetID = '" + drv["SheetID"] + "'");
             // Compute yields DBNull when no row matches, and DBNull.ToString() is the empty
             // string.
-            if (obj.ToString() != "")
+            if (max.ToString() != "")
             {
-                i = Convert.ToInt32(obj);
+                i = Convert.ToInt32(max);
             }
             return i + 1;
         }

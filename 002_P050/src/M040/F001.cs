@@ -588,10 +588,10 @@ namespace P050.M040
         {
             int newid = 0;
             DataRowView drv = (DataRowView)bsMain.Current;
-            object obj = ds.Tables[DetailTableName].Compute("max(" + filedname + ")", "SheetID = '" + drv["SheetID"] + "'");
-            if (obj.ToString() != "")
+            object max = ds.Tables[DetailTableName].Compute("max(" + filedname + ")", "SheetID = '" + drv["SheetID"] + "'");
+            if (max.ToString() != "")
             {
-                newid = Convert.ToInt32(obj);
+                newid = Convert.ToInt32(max);
             }
             return newid + 1;
         }

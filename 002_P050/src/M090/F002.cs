@@ -169,10 +169,10 @@ namespace P050.M090
             DataRow drHead = ds.Tables["BRT_PromotionRetailSheet"].Rows[0];//表头
             // Compute returns DBNull when no rows match, whose text is empty, so the first number
             // is 1; with a current max of 4 the next is 5.
-            object obj = ds.Tables["BRT_PromotionRetailSheet_Range"].Compute("max(" + filedname + ")", "SheetID = '" + drHead["SheetID"] + "'");
-            if (obj.ToString() != "")
+            object max = ds.Tables["BRT_PromotionRetailSheet_Range"].Compute("max(" + filedname + ")", "SheetID = '" + drHead["SheetID"] + "'");
+            if (max.ToString() != "")
             {
-                i = System.Convert.ToInt32(obj);
+                i = System.Convert.ToInt32(max);
             }
             // Returns one past the current maximum of the given column within this sheet's range
             // rows.
