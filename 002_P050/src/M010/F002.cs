@@ -427,8 +427,8 @@ namespace P050.M010
                 }
                 else
                 {
-                    object[] obj = new object[] { ds, bsHeader };
-                    SheetManage.Open("50010", obj, MdiParent);
+                    object[] args = new object[] { ds, bsHeader };
+                    SheetManage.Open("50010", args, MdiParent);
                 }
             }
         }

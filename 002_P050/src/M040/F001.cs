@@ -345,8 +345,8 @@ namespace P050.M040
         {
             if (DataSetChange() != 2)
             {
-                object[] obj = new object[] { ds, bsMain };
-                ClientUtility.SheetManage.Open("50041", obj, this.MdiParent);
+                object[] args = new object[] { ds, bsMain };
+                ClientUtility.SheetManage.Open("50041", args, this.MdiParent);
             }
         }
         #endregion
@@ -1079,9 +1079,9 @@ namespace P050.M040
                 DataRowView dr = (DataRowView)bsMain.Current;
 
                 // SheetID must parse as an integer, so this fails for a blank or non-numeric ID.
-                object[] obj = new object[] { "50040", "商场会员卡承担比例维护", Convert.ToInt32(dr["SheetID"].ToString()), dr["SheetCode"].ToString() };
+                object[] args = new object[] { "50040", "商场会员卡承担比例维护", Convert.ToInt32(dr["SheetID"].ToString()), dr["SheetCode"].ToString() };
 
-                P001.M050.F001 frmSheetEvent = (P001.M050.F001)ClientUtility.SheetManage.CreateInstance("P001.DLL", "P001.M050.F001", obj);
+                P001.M050.F001 frmSheetEvent = (P001.M050.F001)ClientUtility.SheetManage.CreateInstance("P001.DLL", "P001.M050.F001", args);
                 if (frmSheetEvent != null)
                 {
                     frmSheetEvent.MdiParent = ClientSys.User.ParentForm;
