@@ -681,7 +681,7 @@ namespace P050.M010
             else
             {
                 DataRowView drv = (DataRowView)bsHeader.Current;
-                if (Convert.ToInt32(drv["StatusID"]) == 0)
+                if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                 {
                     return true;
                 }

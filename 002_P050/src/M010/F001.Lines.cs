@@ -875,7 +875,7 @@ namespace P050.M010
             {
                 DataRowView drvheader = (DataRowView)bsHeader.Current;
                 // Only sheets in status 0 can be suspended.
-                if (Convert.ToInt32(drvheader["StatusID"]) == 0)
+                if (Convert.ToInt32(drvheader["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                 {
                     // Welfare and coupons are cleared before saving, so a suspended sheet is
                     // stored without them.

@@ -34,7 +34,7 @@ namespace P050.M010
         {
             if (bsHeader.Current == null) return;
             DataRowView drv = (DataRowView)bsHeader.Current;
-            if (Convert.ToInt32(drv["StatusID"]) != 0) return;
+            if (Convert.ToInt32(drv["StatusID"]) != (int)PublicDefineEnum.Status.Hold) return;
             if (!CheckOK()) return;
             if (ds.Tables[Tables[2]].Select("SheetID = '" + drv["SheetID"] + "'").Length == 0)
             {

@@ -561,7 +561,7 @@ namespace P050.M010
         {
             if (bsHeader.Current == null) return;
             DataRowView drv = (DataRowView)bsHeader.Current;
-            if (System.Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+            if (System.Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
             {
                 AddEvent("50010", "零售单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(), 4, "");
                 drv["StatusID"] = 2;

@@ -355,7 +355,7 @@ namespace P050.M010
                 if (bsHeader.Current != null)
                 {
                     DataRowView drv = (DataRowView)bsHeader.Current;
-                    if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                    if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                     {
                         //管理日志
                         AddEvent("50010", "零售单", drv["SheetID"].ToString(), drv["SheetCode"].ToString(), 1, "");
@@ -470,7 +470,7 @@ namespace P050.M010
                 if (bsHeader.Current != null)
                 {
                     DataRowView drv = (DataRowView)bsHeader.Current;
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         return true;
                     }

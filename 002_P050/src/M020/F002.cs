@@ -839,7 +839,7 @@ namespace P050.M020
                 DataRowView drv = (DataRowView)bsMain.Current;
                 // The pending-changes prompt appears only for an active sheet. For posted or
                 // cancelled sheets the data set is cleared without asking.
-                if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
 
 
@@ -865,7 +865,7 @@ namespace P050.M020
                     DataRowView drv = (DataRowView)bsMain.Current;
                     // Saving does anything only while the sheet is active (0). For other statuses
                     // it returns true without writing.
-                    if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                    if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                     {
                         AddEvent("50020", "促销方案维护", drv["SheetID"].ToString(), drv["SheetCode"].ToString(),
                             1, "");
@@ -911,7 +911,7 @@ namespace P050.M020
                 if (tempRe == System.Windows.Forms.DialogResult.OK)
                 {
                     DataRowView drv = (DataRowView)bsMain.Current;
-                    if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                    if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                     {
 
                         // Posting requires CheckOK to pass. The sheet is saved as it stands first,
@@ -1040,7 +1040,7 @@ namespace P050.M020
                     DataRowView drv = (DataRowView)bsMain.Current;
                     // Cancel applies only to active sheets. Status 2 is then kept until
                     // undo-cancel.
-                    if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                    if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                     {
                         AddEvent("50020", "促销方案维护", drv["SheetID"].ToString(), drv["SheetCode"].ToString(),
                             4, "");
@@ -1293,7 +1293,7 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
                 if (ResultOK)
                 {
                     DataRowView drv = (DataRowView)bsMain.Current;
-                    if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                    if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow[] rows = ds.Tables["BRR_PosPromotion"].Select("SheetID = '" + drv["SheetID"] + "'");
                         for (int i = 0; i < rows.Length; i++)
@@ -1391,7 +1391,7 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
                 if (ResultOK2)
                 {
                     DataRowView drv = (DataRowView)bsMain.Current;
-                    if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                    if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow[] rows = ds.Tables["BRR_CardTypePromotion"].Select("SheetID = '" + drv["SheetID"] + "'");
                         for (int i = 0; i < rows.Length; i++)
@@ -1468,7 +1468,7 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
             if (bsMain.Current != null)
             {
                 DataRowView drv = (DataRowView)bsMain.Current;
-                if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     bool selectAll = Convert.ToBoolean(cbPos_All.EditValue);
                     // Walks the binding source instead of the table, so "select all" changes only
@@ -1489,7 +1489,7 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
             if (bsMain.Current != null)
             {
                 DataRowView drv = (DataRowView)bsMain.Current;
-                if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     bool selectAll = Convert.ToBoolean(cbType_All.EditValue);
                     this.bsCard.MoveFirst();
@@ -1508,7 +1508,7 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
             if (bsMain.Current != null)
             {
                 DataRowView drv = (DataRowView)bsMain.Current;
-                if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     // The filter is on IsVisible. Every row is hidden first, and then the ticked
                     // rows plus the rows matching the criteria are shown. Ticked stores therefore
@@ -1548,7 +1548,7 @@ isnull(FOD_PosType3.Name,'') PosType3,PosID,PosCode,PosName,(isnull(FOD_Area.Cod
             if (bsMain.Current != null)
             {
                 DataRowView drv = (DataRowView)bsMain.Current;
-                if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     // Same approach as the store search. Ticked card types stay visible, and the
                     // code is matched with LIKE.

@@ -144,7 +144,7 @@ namespace P050.M020
                     DataRowView oDataRowView = (DataRowView)this.bsHeader.Current;
 
                     // Rows can be added only while the sheet's StatusID is 0.
-                    if (Convert.ToInt32(oDataRowView["StatusID"]) == 0)
+                    if (Convert.ToInt32(oDataRowView["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
 
 

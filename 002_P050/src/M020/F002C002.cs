@@ -188,7 +188,7 @@ namespace P050.M020
                 {
                     System.Data.DataRowView drv = (DataRowView)bsHeader.Current;
                     ///单据未审核
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         if (this.gcRange1.IsFocused)
                         {       //增行
@@ -219,7 +219,7 @@ namespace P050.M020
                 {
                     System.Data.DataRowView drv = (DataRowView)bsHeader.Current;
                     ///单据未审核
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         //增行
                         AddRange(drv, "BRT_PromotionRang1");

@@ -157,7 +157,7 @@ namespace P050.M020
                     DataRowView cdr = (DataRowView)this.bsHeader.Current;
 
                     // Rows can only be added while the sheet has StatusID 0, the unaudited state.
-                    if (Convert.ToInt32(cdr["StatusID"]) == 0)//未审核的情况下
+                    if (Convert.ToInt32(cdr["StatusID"]) == (int)PublicDefineEnum.Status.Hold)//未审核的情况下
                     {
                         DataRow drow = ds.Tables["BRT_PromotionRang1"].NewRow();
                         drow["SheetID"] = cdr["SheetID"];

@@ -310,7 +310,7 @@ namespace P050.M020
                     DataRowView drvHeader = (DataRowView)bsHeader.Current;
                     // Rows can be added only while the header StatusID is 0; any other status
                     // returns false and adds nothing.
-                    if (Convert.ToInt32(drvHeader["StatusID"]) == 0)
+                    if (Convert.ToInt32(drvHeader["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow dr;
                         // The target table follows whichever grid has focus; with neither focused,
@@ -378,7 +378,7 @@ namespace P050.M020
                 if (bsHeader.Current != null)
                 {
                     DataRowView drvHeader = (DataRowView)bsHeader.Current;
-                    if (Convert.ToInt32(drvHeader["StatusID"]) == 0)
+                    if (Convert.ToInt32(drvHeader["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         // Unlike Add, this always creates one range row and one coupon row
                         // together, regardless of focus.

@@ -318,7 +318,7 @@ namespace P050.M020
                 if (bsHeader.Current != null)
                 {
                     DataRowView drCurrent = (DataRowView)this.bsHeader.Current;
-                    if (Convert.ToInt32(drCurrent["StatusID"]) == 0)
+                    if (Convert.ToInt32(drCurrent["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         if (gcRange1.IsFocused)
                         {
@@ -388,7 +388,7 @@ namespace P050.M020
                 if (bsHeader.Current != null)
                 {
                     DataRowView drCurrent = (DataRowView)this.bsHeader.Current;
-                    if (Convert.ToInt32(drCurrent["StatusID"]) == 0)
+                    if (Convert.ToInt32(drCurrent["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow dr = ds.Tables["BRT_PromotionRang1"].NewRow();
                         dr["SheetID"] = drCurrent["SheetID"];

@@ -228,7 +228,7 @@ namespace P050.M020
                 if (this.bsHeader.Current != null)
                 {
                     DataRowView drv = (DataRowView)this.bsHeader.Current;
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
 
                         DataRow dr;
@@ -279,7 +279,7 @@ namespace P050.M020
                 if (this.bsHeader.Current != null)
                 {
                     DataRowView drv = (DataRowView)this.bsHeader.Current;
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
 
                         DataRow dr;

@@ -230,7 +230,7 @@ namespace P050.M020
 				if (this.bsHeader.Current != null)
 				{
 					DataRowView header = (DataRowView)this.bsHeader.Current;
-					if (Convert.ToInt32(header["StatusID"]) == 0)
+					if (Convert.ToInt32(header["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
 					{
 						DataRow row;
 						if (this.gcRange1.IsFocused)
@@ -279,7 +279,7 @@ namespace P050.M020
 				if (this.bsHeader.Current != null)
 				{
 					DataRowView header = (DataRowView)this.bsHeader.Current;
-					if (Convert.ToInt32(header["StatusID"]) == 0)
+					if (Convert.ToInt32(header["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
 					{
 						DataRow row = this.ds.Tables["BRT_PromotionRang1"].NewRow();
 						row["SheetID"] = header["SheetID"];

@@ -244,7 +244,7 @@ namespace P050.M020
                 if (this.bsHeader.Current != null)
                 {
                     DataRowView drv = (DataRowView)this.bsHeader.Current;
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow dr;
                         if (this.gcRange1.IsFocused)
@@ -297,7 +297,7 @@ namespace P050.M020
                 if (this.bsHeader.Current != null)
                 {
                     DataRowView drv = (DataRowView)this.bsHeader.Current;
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow dr = this.ds.Tables["BRT_PromotionRang1"].NewRow();
                         dr["SheetID"] = drv["SheetID"];

@@ -310,7 +310,7 @@ namespace P050.M020
                     DataRowView rowView = (DataRowView)this.bsHeader.Current;
                     // Detail rows are only added while the header StatusID is 0; any other status,
                     // or no current header, returns false.
-                    if (Convert.ToInt32(rowView["StatusID"]) == 0)
+                    if (Convert.ToInt32(rowView["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow dr;
                         // Which table gets the new row depends on which grid holds focus; with
@@ -379,7 +379,7 @@ namespace P050.M020
                     DataRowView rowView = (DataRowView)this.bsHeader.Current;
                     // Same status rule as Add; here one range row and one coupon row are added
                     // together regardless of focus.
-                    if (Convert.ToInt32(rowView["StatusID"]) == 0)
+                    if (Convert.ToInt32(rowView["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow dr;
                         // 添加促销范围明细

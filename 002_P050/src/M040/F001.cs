@@ -544,7 +544,7 @@ namespace P050.M040
                 if (bsMain.Current != null)
                 {
                     DataRowView drv = (DataRowView)bsMain.Current;
-                    if (Convert.ToInt32(drv["StatusID"]) == 0)
+                    if (Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         DataRow newrow = ds.Tables[DetailTableName].NewRow();
 
@@ -607,7 +607,7 @@ namespace P050.M040
 
                 if (bsDetail.Current != null)
                 {
-                    if (Convert.ToInt32(drvHeader["StatusID"]) == 0)
+                    if (Convert.ToInt32(drvHeader["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                     {
                         bsDetail.RemoveCurrent();
                     }
@@ -853,7 +853,7 @@ namespace P050.M040
                 if (bsMain.Current != null)
                 {
                     DataRowView drv = (DataRowView)bsMain.Current;
-                    if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                    if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                     {
                         base.AddEvent("50040", "商场会员卡承担比例维护", drv["SheetID"].ToString(), drv["SheetCode"].ToString(), 1, "");
                         Save(false);
@@ -879,7 +879,7 @@ namespace P050.M040
             {
                 DataRowView drv = (DataRowView)bsMain.Current;
                 //0:活动 1:已过账 2:已取消 3:非活动
-                if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     DialogResult dResult = MessageBox.Show("您确认单据过帐吗?", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (dResult == DialogResult.OK)
@@ -967,7 +967,7 @@ namespace P050.M040
             {
                 DataRowView drv = (DataRowView)bsMain.Current;
                 //0:活动 1:已过账 2:已取消 3:非活动
-                if (Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     DialogResult dResult = MessageBox.Show("您确认取消单据吗?", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (dResult == DialogResult.OK)

@@ -550,7 +550,7 @@ namespace P050.M060
 				{
 					DataRowView drSheet = (DataRowView) bsMain.Current;
 					//审核后不允许修改
-					if (Convert.ToInt32(drSheet["StatusID"]) == 0)
+					if (Convert.ToInt32(drSheet["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
 					{
 						DataRow dr = ds.Tables[DetailTableName].NewRow();
 						dr["SheetID"] = drSheet["SheetID"];
@@ -598,7 +598,7 @@ namespace P050.M060
 				if (bsDetail.Current != null)
 				{
 					// Lines can be removed only while the sheet is active.
-					if (Convert.ToInt32(drSheet["StatusID"]) == 0)
+					if (Convert.ToInt32(drSheet["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
 					{						   
 						bsDetail.RemoveCurrent();
 					}
@@ -793,7 +793,7 @@ namespace P050.M060
 			if (bsMain.Current != null)
 			{
 				DataRowView drSheet = (DataRowView) bsMain.Current;
-				if (Convert.ToInt32(drSheet["StatusID"].ToString()) == 0)//新增或未过账
+				if (Convert.ToInt32(drSheet["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)//新增或未过账
 				{
 
 					// An active sheet with DataSetChange equal to 2 is left as it is. In every
@@ -832,7 +832,7 @@ namespace P050.M060
 					DataRowView drSheet = (DataRowView) bsMain.Current;
 					// Only an active sheet is saved by this override. Event 1 is logged before
 					// each such save.
-					if (Convert.ToInt32(drSheet["StatusID"].ToString()) == 0)
+					if (Convert.ToInt32(drSheet["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
 					{
 						this.AddEvent("50060","零售折扣调整单",drSheet["SheetID"].ToString(),drSheet["SheetCode"].ToString(),1,"");
 						this.Save(false);
@@ -858,7 +858,7 @@ namespace P050.M060
 				if (dr == DialogResult.OK)
 				{
 					DataRowView drSheet=(DataRowView) bsMain.Current;
-					if (Convert.ToInt32(drSheet["StatusID"].ToString()) == 0)
+					if (Convert.ToInt32(drSheet["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
 					{
 						if (this.CheckOK())//检查合格后更新主表
 						{
@@ -953,7 +953,7 @@ namespace P050.M060
 				if (dr == DialogResult.OK)
 				{
 					DataRowView drSheet=(DataRowView) bsMain.Current;
-					if (Convert.ToInt32(drSheet["StatusID"].ToString()) == 0)
+					if (Convert.ToInt32(drSheet["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
 					{
 						this.AddEvent("50060","零售折扣调整单",drSheet["SheetID"].ToString(),drSheet["SheetCode"].ToString(),4,"");
 						// Cancelling sets status 2. It is allowed only from status 0, and a save
@@ -1217,7 +1217,7 @@ namespace P050.M060
 			if (bsMain.Current != null)
 			{
 				DataRowView drSheet=(DataRowView) bsMain.Current;
-				if (Convert.ToInt32(drSheet["StatusID"].ToString()) == 0)
+				if (Convert.ToInt32(drSheet["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
 				{
 					// The filter shows only rows marked IsVisible. Ticked stores stay visible
 					// whatever the search text, so the current selection cannot be hidden.
@@ -1246,7 +1246,7 @@ namespace P050.M060
 			if (bsMain.Current != null)
 			{
 				DataRowView drSheet=(DataRowView) bsMain.Current;
-				if (Convert.ToInt32(drSheet["StatusID"].ToString()) == 0)
+				if (Convert.ToInt32(drSheet["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
 				{
 					bool isAll =Convert.ToBoolean(this.cbPos_All.EditValue);
 					// The loop walks bsSto, so select-all affects only the stores the current

@@ -371,7 +371,7 @@ namespace P050.M090
                 System.Data.DataRowView drv = (System.Data.DataRowView)bsMain.Current;
                 // Only sheets with status 0 can have their warehouses replaced. Other statuses
                 // ignore the selection.
-                if (System.Convert.ToInt32(drv["StatusID"]) == 0)
+                if (System.Convert.ToInt32(drv["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                 {
                     // The chosen set replaces the old one entirely: every existing row for this
                     // sheet is deleted first. If nothing was ticked, no rows are added back.
@@ -415,7 +415,7 @@ namespace P050.M090
                         // The first ticked warehouse is also written straight to the current
                         // sheet's header row while that sheet has status 0.
                         System.Data.DataRowView drvCur = (System.Data.DataRowView)bsMain.Current;
-                        if (drvCur != null && System.Convert.ToInt32(drvCur["StatusID"]) == 0)
+                        if (drvCur != null && System.Convert.ToInt32(drvCur["StatusID"]) == (int)PublicDefineEnum.Status.Hold)
                         {
                             drvCur["StoID"] = ds.Tables["FOT_Storage"].Rows[i]["StoID"].ToString();
                         }
@@ -450,7 +450,7 @@ namespace P050.M090
             if (bsMain.Current != null)
             {
                 System.Data.DataRowView drv = (System.Data.DataRowView)bsMain.Current;
-                if (System.Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (System.Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     bool chk = System.Convert.ToBoolean(cbPos_All.EditValue);
                     // Walks bsPos rather than the table, so select-all affects only the rows left
@@ -471,7 +471,7 @@ namespace P050.M090
             if (bsMain.Current != null)
             {
                 System.Data.DataRowView drv = (System.Data.DataRowView)bsMain.Current;
-                if (System.Convert.ToInt32(drv["StatusID"].ToString()) == 0)
+                if (System.Convert.ToInt32(drv["StatusID"].ToString()) == (int)PublicDefineEnum.Status.Hold)
                 {
                     // From here on, only rows whose IsVisible is true are shown.
                     bsPos.Filter = "IsVisible = true";

@@ -32,7 +32,7 @@ namespace P050.M090
             this.bsBig = bsBig;
             this.bsSmall = bsSmall;
             head = (bsBig.DataSource as BindingSource)?.Current as DataRowView;
-            bool edit = head != null && Convert.ToInt32(head["StatusID"]) == 0;
+            bool edit = head != null && Convert.ToInt32(head["StatusID"]) == (int)PublicDefineEnum.Status.Hold;
 
             TableLayoutPanel layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 2 };
             layout.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
