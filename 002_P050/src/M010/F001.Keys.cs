@@ -7,6 +7,7 @@ using System.Drawing;
 using ClientSys;
 using ClientUtility;
 using DeviceDriver;
+using P005.Common;
 
 namespace P050.M010
 {
@@ -762,7 +763,7 @@ namespace P050.M010
             drNew["GoodsName"] = drv["GoodsName"];
             drNew["Color"] = drv["Color"];
             drNew["GSName"] = drv["GSName"];
-            drNew["BusiTypeId"] = 1;
+            drNew["BusiTypeId"] = (int)EnumCommonMode.营业类型.正常销售;
             drNew["ModPriceReason"] = -1;
             // Member price needs option 1023 and a card on the header (CardID not -1); it reads
             // the first row of BRT_PosSheet, which holds the single header.
