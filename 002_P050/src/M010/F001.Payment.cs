@@ -382,35 +382,35 @@ namespace P050.M010
                     }
 
                     // 开卡设置项1012
-                    string str_6 = ClientUtility.SysOptionManage.GetStringOption("1012");
-                    if (str_6 != "")
+                    string openCardOption = ClientUtility.SysOptionManage.GetStringOption("1012");
+                    if (openCardOption != "")
                     {
                         // With option 1012 set to "y", only lines without a discount count toward
                         // the open-card threshold. Any other non-empty value counts all lines.
-                        bool bo_6 = (str_6.ToLower() == "y");
+                        bool undiscountedOnly = (openCardOption.ToLower() == "y");
 
-                        string str_7 = "SheetID=" + drv["SheetID"] + " and DiscountAmount=0";
-                        if (!bo_6)
+                        string amountFilter = "SheetID=" + drv["SheetID"] + " and DiscountAmount=0";
+                        if (!undiscountedOnly)
                         {
-                            str_7 = "SheetID=" + drv["SheetID"];
+                            amountFilter = "SheetID=" + drv["SheetID"];
                         }
-                        object o_7 = ds.Tables[Tables[1]].Compute("sum(Amount)", str_7);
+                        object saleAmount = ds.Tables[Tables[1]].Compute("sum(Amount)", amountFilter);
                         // An empty sum means no line matched the filter, and no card is offered.
-                        if (o_7.ToString() != "")
+                        if (saleAmount.ToString() != "")
                         {
-                            ArrayList al_1 = new ArrayList();
-                            al_1.Add("@PosID");
-                            al_1.Add("@OrgID");
-                            ArrayList al_2 = new ArrayList();
-                            al_2.Add(posid);
-                            al_2.Add(ClientSys.User.OrganizationID);
-                            DataTable dt_1 = da.LoadSP(ClientSys.User.HostName, "OpenCard", "BPT_PaySheet_AutoOpenCard", al_1, al_2);
-                            foreach (DataRow dr1 in dt_1.Rows)
+                            ArrayList paramNames = new ArrayList();
+                            paramNames.Add("@PosID");
+                            paramNames.Add("@OrgID");
+                            ArrayList paramValues = new ArrayList();
+                            paramValues.Add(posid);
+                            paramValues.Add(ClientSys.User.OrganizationID);
+                            DataTable cardTypes = da.LoadSP(ClientSys.User.HostName, "OpenCard", "BPT_PaySheet_AutoOpenCard", paramNames, paramValues);
+                            foreach (DataRow dr1 in cardTypes.Rows)
                             {
                                 // The first card type whose OneAmount the total reaches is
                                 // offered, in the order the procedure returns them. Only one
                                 // dialog is shown.
-                                if (Convert.ToDecimal(o_7) >= Convert.ToDecimal(dr1["OneAmount"]))
+                                if (Convert.ToDecimal(saleAmount) >= Convert.ToDecimal(dr1["OneAmount"]))
                                 {
                                     P005.M070.F002 f002 = new P005.M070.F002(dr1["CardTypeID"].ToString(), posid, drv["GuideUserID"].ToString());
                                     f002.WindowState = FormWindowState.Normal;
@@ -539,18 +539,18 @@ namespace P050.M010
                             string strExpression3 = "SUM(Quantity)";
                             // The quantity already on the sheet for this code is used, plus one
                             // for this scan. DBNull means there is none yet.
-                            object objSum3 = dtTemp.Compute(strExpression3, "SheetID = '" + drv["SheetID"].ToString() + "' and GCodeID = '" + drvGoods["GCodeID"].ToString() + "'");
-                            if (objSum3 == DBNull.Value)
+                            object quantityOnSheet = dtTemp.Compute(strExpression3, "SheetID = '" + drv["SheetID"].ToString() + "' and GCodeID = '" + drvGoods["GCodeID"].ToString() + "'");
+                            if (quantityOnSheet == DBNull.Value)
                             {
-                                objSum3 = 0;
+                                quantityOnSheet = 0;
                             }
 
                             if (ce_Msg.Checked == true)
                             {
                                 // This is a warning only. The line is still added when stock or
                                 // available quantity is short.
-                                if (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"]) < (Convert.ToDecimal(objSum3) + 1) ||
-                                                       Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) < Convert.ToDecimal(objSum3) + 1 ||
+                                if (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"]) < (Convert.ToDecimal(quantityOnSheet) + 1) ||
+                                                       Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) < Convert.ToDecimal(quantityOnSheet) + 1 ||
                                                        (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"].ToString()) <= 0) || (Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) <= 0))
                                 {
                                     MessageBox.Show("该商品库存量或可用量不足！", "系统提示");
@@ -615,13 +615,13 @@ namespace P050.M010
                             // The quantity is summed per code and guide. It is computed before any
                             // row of that group is removed, so the first row of each group sees
                             // the full total.
-                            decimal dc1 = Convert.ToDecimal(ds.Tables["BRT_PosSheetDetail"].Compute("SUM(Quantity)", "SheetID = '" + dr["SheetID"].ToString() + "' and GCodeID = '" + dr["GCodeID"].ToString() + "' and GuideUserID = '" + dr["GuideUserID"].ToString() + "'"));
+                            decimal quantity = Convert.ToDecimal(ds.Tables["BRT_PosSheetDetail"].Compute("SUM(Quantity)", "SheetID = '" + dr["SheetID"].ToString() + "' and GCodeID = '" + dr["GCodeID"].ToString() + "' and GuideUserID = '" + dr["GuideUserID"].ToString() + "'"));
 
                             // The key joins GCodeID, guide ID, code and name with commas.
                             // ReloadGoods splits it back in that order.
                             if (!dic.ContainsKey(dr["GCodeID"].ToString() + "," + dr["GuideUserID"].ToString() + "," + dr["GuideUserCode"].ToString() + "," + dr["GuideUserName"].ToString()))
                             {
-                                dic.Add(dr["GCodeID"].ToString() + "," + dr["GuideUserID"].ToString() + "," + dr["GuideUserCode"].ToString() + "," + dr["GuideUserName"].ToString(), dc1);
+                                dic.Add(dr["GCodeID"].ToString() + "," + dr["GuideUserID"].ToString() + "," + dr["GuideUserCode"].ToString() + "," + dr["GuideUserName"].ToString(), quantity);
                             }
                             // Rows.Remove drops rows without tracking a deletion, so nothing about
                             // them is carried into a later save.
@@ -668,14 +668,14 @@ namespace P050.M010
             //库存提示
             DataTable dtTemp = this.ds.Tables["BRT_PosSheetDetail"];
             string strExpression3 = "SUM(Quantity)";
-            object objSum3 = dtTemp.Compute(strExpression3, "SheetID = '" + drv["SheetID"].ToString() + "' and GCodeID = '" + drvGoods["GCodeID"].ToString() + "' and GuideUserID = '" + gcodeid.Split(',')[1] + "'");
-            if (objSum3 == DBNull.Value)
+            object quantityOnSheet = dtTemp.Compute(strExpression3, "SheetID = '" + drv["SheetID"].ToString() + "' and GCodeID = '" + drvGoods["GCodeID"].ToString() + "' and GuideUserID = '" + gcodeid.Split(',')[1] + "'");
+            if (quantityOnSheet == DBNull.Value)
             {
-                objSum3 = 0;
+                quantityOnSheet = 0;
             }
-            object objSum4 = da.GetFieldValue(ClientSys.User.HostName, "select IsGradeLimit from FOT_Storage where stoid = " + storageid);
-            if (objSum4 != null)
-                IsGradeLimit = (bool)objSum4;//查询联营类是否需要货位管理
+            object gradeLimit = da.GetFieldValue(ClientSys.User.HostName, "select IsGradeLimit from FOT_Storage where stoid = " + storageid);
+            if (gradeLimit != null)
+                IsGradeLimit = (bool)gradeLimit;//查询联营类是否需要货位管理
 
             if (IsGradeLimit && ClientUtility.SysOptionManage.GetStringOption("1026").ToLower() == "y")
             {
@@ -687,8 +687,8 @@ namespace P050.M010
                 {
                     if (ce_Msg.Checked == true)
                     {
-                        if (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"]) < (Convert.ToDecimal(objSum3) + 1) ||
-                                               Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) < Convert.ToDecimal(objSum3) + 1 ||
+                        if (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"]) < (Convert.ToDecimal(quantityOnSheet) + 1) ||
+                                               Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) < Convert.ToDecimal(quantityOnSheet) + 1 ||
                                                (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"].ToString()) <= 0) || (Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) <= 0))
                         {
                             MessageBox.Show("该商品库存量或可用量不足！", "系统提示");
@@ -701,8 +701,8 @@ namespace P050.M010
             {
                 if (ce_Msg.Checked == true)
                 {
-                    if (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"]) < (Convert.ToDecimal(objSum3) + 1) ||
-                                           Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) < Convert.ToDecimal(objSum3) + 1 ||
+                    if (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"]) < (Convert.ToDecimal(quantityOnSheet) + 1) ||
+                                           Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) < Convert.ToDecimal(quantityOnSheet) + 1 ||
                                            (Convert.ToDecimal(drvGoods["BalQuantity"].ToString() == "" ? "0" : drvGoods["BalQuantity"].ToString()) <= 0) || (Convert.ToDecimal(drvGoods["Quantity"].ToString() == "" ? "0" : drvGoods["Quantity"].ToString()) <= 0))
                     {
                         MessageBox.Show("该商品库存量或可用量不足！", "系统提示");
