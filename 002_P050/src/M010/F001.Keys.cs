@@ -920,11 +920,11 @@ namespace P050.M010
                                 objquantity = 0;
                             }
                             //新增获取货位控制权限！！
-                            object objgarde = da.GetFieldValue(User.HostName, "select IsGradeLimit from FOT_Storage where stoid = " + storageid);
+                            object gradeLimit = da.GetFieldValue(User.HostName, "select IsGradeLimit from FOT_Storage where stoid = " + storageid);
                             // Location control is read fresh for every scan, so a change on the
                             // storage takes effect without restarting.
-                            if (objgarde != null)
-                                IsGradeLimit = (bool)objgarde;
+                            if (gradeLimit != null)
+                                IsGradeLimit = (bool)gradeLimit;
                             if (IsGradeLimit && SysOptionManage.GetStringOption("1026").ToLower() == "y")//若有货位控制权限且系统启用货位控制
                             {
                                 // With location control on, goods with no location (DomainID 0)

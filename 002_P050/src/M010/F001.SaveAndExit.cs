@@ -88,9 +88,9 @@ namespace P050.M010
                             object sum = ds.Tables["BRT_PosSheetDetail"].Compute("SUM(Quantity)", "SheetID = '" + drv["SheetID"].ToString() + "' and GCodeID = '" + drvGoods["GCodeID"].ToString() + "'");
                             if (sum == DBNull.Value)
                                 sum = 0;
-                            object GL = da.GetFieldValue(User.HostName, "select IsGradeLimit from FOT_Storage where stoid = " + storageid);
-                            if (GL != null)
-                                IsGradeLimit = (bool)GL;
+                            object gradeLimit = da.GetFieldValue(User.HostName, "select IsGradeLimit from FOT_Storage where stoid = " + storageid);
+                            if (gradeLimit != null)
+                                IsGradeLimit = (bool)gradeLimit;
                             if (IsGradeLimit && SysOptionManage.GetStringOption("1026").ToLower() == "y")
                             {
                                 if (drvGoods["DomainID"].ToString() == "0")
