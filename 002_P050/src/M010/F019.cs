@@ -2683,17 +2683,17 @@ namespace P050.M010
             dtSource.Rows.Add(drnew);
         }
 
-        private int GetMaxID(DataTable tableName, string filedname)
+        private int GetMaxID(DataTable table, string filedname)
         {
-            int fee = 0;
+            int maxID = 0;
             DataRowView drvHeader = (DataRowView)bsHeader.Current;
-            object max = tableName.Compute("max(" + filedname + ")", "SheetID = '" + drvHeader["SheetID"] + "'");
+            object max = table.Compute("max(" + filedname + ")", "SheetID = '" + drvHeader["SheetID"] + "'");
             if (max.ToString() != "")
             {
-                fee = Convert.ToInt32(max);
+                maxID = Convert.ToInt32(max);
             }
 
-            return fee + 1;
+            return maxID + 1;
         }
 
         private void NewRowPosSheetDetail_Gifts(DataTable dtSource, DataRow drv, object GuideUserID,object GuideUserCode,object GuideUserName)
