@@ -912,8 +912,8 @@ namespace P050.M020
             // null code looks up the empty code.
             string sqlstr = @"Select GoodsID as TypeID,GoodsCode as TypeCode,GoodsName 
             as TypeName,Price from FGT_Goods where IsDeleted = 0 and GoodsCode='" + (GoodsCode ?? "").Replace("'", "''") + "'";
-            DataSet da2 = da.DataSetLoad(ClientSys.User.HostName, "Rang", sqlstr);
-            foreach (DataRow mrow in da2.Tables[0].Rows)
+            DataSet dsGoods = da.DataSetLoad(ClientSys.User.HostName, "Rang", sqlstr);
+            foreach (DataRow mrow in dsGoods.Tables[0].Rows)
             {
                 // The first row per goods code wins and later calls reuse the cache, so data
                 // changed on the server during the form's life is not reloaded.
@@ -937,8 +937,8 @@ namespace P050.M020
             // Quotes in the code are doubled as for goods; a code not found leaves the cache
             // unchanged.
             string sqlstr = "Select RangeID,RangeCode,RangeName,RangeSql from BD_Rang where RangeCode='" + (RangeCode ?? "").Replace("'", "''") + "'";
-            DataSet da1 = da.DataSetLoad(ClientSys.User.HostName, "Rang", sqlstr);
-            foreach (DataRow mrow in da1.Tables[0].Rows)
+            DataSet dsRange = da.DataSetLoad(ClientSys.User.HostName, "Rang", sqlstr);
+            foreach (DataRow mrow in dsRange.Tables[0].Rows)
             {
                 if (!htRang.ContainsKey(mrow["RangeCode"]))
                 {
@@ -953,9 +953,9 @@ namespace P050.M020
                     {
                         // The range's own query loads its objects, merged in as the second table
                         // that the loop below reads.
-                        da1.Merge(da.DataSetLoad(ClientSys.User.HostName, "Type", mrow["RangeSql"].ToString()));
+                        dsRange.Merge(da.DataSetLoad(ClientSys.User.HostName, "Type", mrow["RangeSql"].ToString()));
                         Hashtable ht = new Hashtable();
-                        foreach (DataRow mrow1 in da1.Tables[1].Rows)
+                        foreach (DataRow mrow1 in dsRange.Tables[1].Rows)
                         {
                             if (!ht.ContainsKey(mrow1["TypeCode"]))
                             {
@@ -969,7 +969,7 @@ namespace P050.M020
                 }
             }
             // The shared data set is cleared so the next lookup starts from an empty second table.
-            da1.Clear();
+            dsRange.Clear();
         }
 
         #endregion
