@@ -378,7 +378,7 @@ namespace P050.M010
                     //新增开卡功能
                     if (drv["CardID"].ToString() != "-1")
                     {
-                        return true; ;
+                        return true;
                     }
 
                     // 开卡设置项1012

@@ -73,7 +73,7 @@ namespace P050.M010
 		{  
             bs.DataSource=ds;
             bs.DataMember = "BRT_PosDayEnd";
-            bs.Sort="PosDate";;                        
+            bs.Sort="PosDate";                        
             de.EditValue =posdate;
             gc.DataSource = bs;              
 		}

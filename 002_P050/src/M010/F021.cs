@@ -102,7 +102,7 @@ namespace P050.M010
 				}
 			}
 			//取品牌商品数据
-			string SQLExt = "select * from View_JXCALL where StoID=" + StoID; ;
+			string SQLExt = "select * from View_JXCALL where StoID=" + StoID;
 			// Every gift row is taken to share the first row's range code. Any other code leaves
 			// the query as the bare store filter.
 			string strRangeCode = ds.Tables["Gifts"].Rows[0]["RangeCode"].ToString();

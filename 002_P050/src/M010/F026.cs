@@ -123,7 +123,7 @@ namespace P050.M010
                         return false;
                     }
                     Param1 = teCardNum.Text;
-                    sqlWhere = " where CardNum='" + SqlText(cardID) + "' and StatusID=1 and (l.LocID= '"+ClientSys.User.LocationID+"' or (vct.IsShare='True' and l.OrgID = '"+ClientSys.User.OrganizationID +"'))"; ;
+                    sqlWhere = " where CardNum='" + SqlText(cardID) + "' and StatusID=1 and (l.LocID= '"+ClientSys.User.LocationID+"' or (vct.IsShare='True' and l.OrgID = '"+ClientSys.User.OrganizationID +"'))";
                 }
             }
             else

@@ -162,7 +162,7 @@ namespace P050.M020
                         dr["TypeCode"] = "*";
                         dr["TypeName"] = "*";
                         dr["Value"] = 100;
-                        dr["ShowOrder"] = GetMaxID("ShowOrder"); ;
+                        dr["ShowOrder"] = GetMaxID("ShowOrder");
 
                         this.ds.Tables["BRT_PromotionRang1"].Rows.Add(dr);
 

@@ -201,7 +201,7 @@ namespace P050.M040
                 new Fields("PosID", "PosID"), 
                 new Fields("PosName", "PosName")
                 };
-            pceb_Pos.PopupTypeStyle = PopupType.SinglePos; ;
+            pceb_Pos.PopupTypeStyle = PopupType.SinglePos;
 
 
 
