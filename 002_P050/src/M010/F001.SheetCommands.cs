@@ -122,7 +122,7 @@ namespace P050.M010
                     // The header's non-performance amount is negated so it offsets the original
                     // sheet; a null or empty value counts as zero, so 120.5 becomes -120.5 and an
                     // empty value becomes 0.
-                    dr["Nonperformance"] = Convert.ToDecimal(0) - Convert.ToDecimal(paras[14].ToString() == "" ? "0" : paras[14].ToString());
+                    dr["Nonperformance"] = 0m - Convert.ToDecimal(paras[14].ToString() == "" ? "0" : paras[14].ToString());
                     // The "old description-->old sheet code" format is what the duplicate check
                     // above searches for with its LIKE suffix.
                     dr["Description"] = paras[9] + "-->" + paras[10];
@@ -292,13 +292,13 @@ namespace P050.M010
                             dr3["DetailID"] = dr2["DetailID"];
                             dr3["SheetID"] = -1;
                             dr3["PaymentID"] = dr2["PaymentID"];
-                            dr3["PayAmount"] = Convert.ToDecimal(0) - Convert.ToDecimal(dr2["PayAmount"]);
-                            dr3["ChangeAmount"] = Convert.ToDecimal(0) - Convert.ToDecimal(dr2["ChangeAmount"]);
-                            dr3["NoChangeAmount"] = Convert.ToDecimal(0) - Convert.ToDecimal(dr2["NoChangeAmount"]);
-                            dr3["CurrencyAmount"] = Convert.ToDecimal(0) - Convert.ToDecimal(dr2["CurrencyAmount"]);
+                            dr3["PayAmount"] = 0m - Convert.ToDecimal(dr2["PayAmount"]);
+                            dr3["ChangeAmount"] = 0m - Convert.ToDecimal(dr2["ChangeAmount"]);
+                            dr3["NoChangeAmount"] = 0m - Convert.ToDecimal(dr2["NoChangeAmount"]);
+                            dr3["CurrencyAmount"] = 0m - Convert.ToDecimal(dr2["CurrencyAmount"]);
                             dr3["ShowOrder"] = dr2["ShowOrder"];
                             dr3["Remark"] = dr2["Remark"];
-                            dr3["Points"] = Convert.ToDecimal(0) - Convert.ToDecimal(dr2["Points"]);
+                            dr3["Points"] = 0m - Convert.ToDecimal(dr2["Points"]);
                             dr3["VCSerialNum"] = dr2["VCSerialNum"];
                             dr3["CardNum"] = dr2["CardNum"];
                             dr3["PaymentType"] = dr2["PaymentType"];
@@ -355,7 +355,7 @@ namespace P050.M010
                     }
 
                     // Total points are negated to match the negated payment points.
-                    ds.Tables[Tables[0]].Rows[0]["PointsSum"] = Convert.ToDecimal(0) - Convert.ToDecimal(paras[13]);
+                    ds.Tables[Tables[0]].Rows[0]["PointsSum"] = 0m - Convert.ToDecimal(paras[13]);
                     // F034 receives the payment rows to be reversed; the flag says whether
                     // parameter 013 is switched on. OK goes on to payment, Cancel drops the whole
                     // return, and any other result keeps the sheet but blanks Description, so the
