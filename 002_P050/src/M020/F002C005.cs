@@ -649,12 +649,12 @@ namespace P050.M020
         {
             if (bsHeader.Current != null)
             {
-                int OpenFlag = 0;
+                int changeResult = 0;
                 // Printing goes ahead only when the change callback returns neither 1 nor 2. When
-                // no callback is attached, OpenFlag stays 0 and printing is allowed.
+                // no callback is attached, changeResult stays 0 and printing is allowed.
                 if (this.DataSetChangeEvent != null)
-                    OpenFlag = DataSetChangeEvent();
-                if (OpenFlag != 2 && OpenFlag != 1)  //当保存成功后才允许打印
+                    changeResult = DataSetChangeEvent();
+                if (changeResult != 2 && changeResult != 1)  //当保存成功后才允许打印
                 {
                     msgForm = new MessageBoxForm();
                     msgForm.PrintEvents += new DevReport.MessageBoxForm.PrintEvent(this.PrintEvent);
