@@ -33,6 +33,20 @@ namespace P050.M020
         /// <summary>
         /// Dock Fill makes the panel take the whole area of its host container.
         /// </summary>
+        /// <summary>
+        /// Takes back a failed import: the rows it added that are still unsaved leave the table,
+        /// and the user's other edits stay.
+        /// </summary>
+        protected static void RemoveImported(System.Data.DataTable table, System.Collections.IList importedRows)
+        {
+            foreach (System.Data.DataRow row in importedRows)
+            {
+                if (row.RowState == System.Data.DataRowState.Added)
+                    table.Rows.Remove(row);
+            }
+            importedRows.Clear();
+        }
+
         public F002C000()
         {
             this.Dock = DockStyle.Fill;

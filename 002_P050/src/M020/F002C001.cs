@@ -517,14 +517,7 @@ namespace P050.M020
         /// </summary>
         private void RollBack(int rows)
         {
-            foreach (DataRow row in importedRows)
-            {
-                if (row.RowState == DataRowState.Added)
-                {
-                    this.ds.Tables["BRT_PromotionRang1"].Rows.Remove(row);
-                }
-            }
-            importedRows.Clear();
+            RemoveImported(this.ds.Tables["BRT_PromotionRang1"], importedRows);
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 

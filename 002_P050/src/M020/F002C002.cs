@@ -637,12 +637,7 @@ namespace P050.M020
         /// </summary>
         private void RollBack(int rows)
         {
-            foreach (System.Data.DataRow row in importedRows)
-            {
-                if (row.RowState == System.Data.DataRowState.Added)
-                    ds.Tables[rangName].Rows.Remove(row);
-            }
-            importedRows.Clear();
+            RemoveImported(ds.Tables[rangName], importedRows);
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
         /// <summary>

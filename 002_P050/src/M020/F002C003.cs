@@ -583,12 +583,7 @@ namespace P050.M020
         {
             // Removes only the rows added by this import that are still unsaved; edits made
             // before the import are kept.
-            foreach (DataRow row in importedRows)
-            {
-                if (row.RowState == DataRowState.Added)
-                    ds.Tables["BRT_PromotionRang1"].Rows.Remove(row);
-            }
-            importedRows.Clear();
+            RemoveImported(ds.Tables["BRT_PromotionRang1"], importedRows);
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 

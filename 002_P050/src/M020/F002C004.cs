@@ -890,12 +890,7 @@ namespace P050.M020
         {
             // Only the unsaved rows added by this import are removed; other edits in that table
             // stay.
-            foreach (DataRow r in importedRows)
-            {
-                if (r.RowState == DataRowState.Added)
-                    ds.Tables[rangName].Rows.Remove(r);
-            }
-            importedRows.Clear();
+            RemoveImported(ds.Tables[rangName], importedRows);
 
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }

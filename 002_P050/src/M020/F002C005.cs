@@ -883,12 +883,7 @@ namespace P050.M020
         {
             // Only the unsaved rows added by this import are removed. Other changes on that
             // table are kept.
-            foreach (DataRow r in importRows)
-            {
-                if (r.RowState == DataRowState.Added)
-                    ds.Tables[rangName].Rows.Remove(r);
-            }
-            importRows.Clear();
+            RemoveImported(ds.Tables[rangName], importRows);
             System.Windows.Forms.MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
         #endregion

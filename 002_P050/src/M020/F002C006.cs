@@ -555,12 +555,7 @@ namespace P050.M020
         private void RollBack(int rows)
         {
             // Only the rows added by this import are removed. Edits made before the import stay.
-            foreach (DataRow added in this.importRows)
-            {
-                if (added.RowState == DataRowState.Added)
-                    this.ds.Tables["BRT_PromotionBind"].Rows.Remove(added);
-            }
-            this.importRows.Clear();
+            RemoveImported(this.ds.Tables["BRT_PromotionBind"], this.importRows);
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 

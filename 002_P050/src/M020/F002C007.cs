@@ -685,11 +685,7 @@ namespace P050.M020
 
         private void RollBack(int rows)
         {
-            foreach (DataRow r in importedRows)
-            {
-                if (r.RowState == DataRowState.Added) ds.Tables[rangName].Rows.Remove(r);
-            }
-            importedRows.Clear();
+            RemoveImported(ds.Tables[rangName], importedRows);
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
         }
 

@@ -649,12 +649,7 @@ namespace P050.M020
 		/// </summary>
 		private void RollBack(int rows)
 		{
-			foreach (DataRow r in this.importedRows)
-			{
-				if (r.RowState == DataRowState.Added)
-					this.ds.Tables[this.rangName].Rows.Remove(r);
-			}
-			this.importedRows.Clear();
+			RemoveImported(this.ds.Tables[this.rangName], this.importedRows);
 			MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
 		}
 		/// <summary>

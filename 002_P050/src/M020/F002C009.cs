@@ -722,12 +722,7 @@ namespace P050.M020
         {
             // Only the unsaved rows added by this import are removed; edits made before the
             // import stay.
-            foreach (System.Data.DataRow r in this.importedRows)
-            {
-                if (r.RowState == System.Data.DataRowState.Added)
-                    this.ds.Tables[this.rangName].Rows.Remove(r);
-            }
-            this.importedRows.Clear();
+            RemoveImported(this.ds.Tables[this.rangName], this.importedRows);
             MessageBox.Show("系统导入第" + rows + "行的时候,导入失败！");
 
         }
