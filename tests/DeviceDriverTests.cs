@@ -91,6 +91,9 @@ namespace Tests
             string error, shown;
             Assert.True(new FuioupassInterface().Pay("POS 0001", 25, "1", "284567890123456789", "1001", out error, out shown), error);
             Assert.Equal("", shown);
+            // Above the password-free limit the order is pending at first; the query at 5 seconds finds it paid.
+            Assert.True(new FuioupassInterface().Pay("POS 0001", 1888, "1", "284567890123456789", "1001", out error, out shown), error);
+            Assert.Equal("", shown);
         }
 
         /// <summary>The handheld terminal (stand-in out/handheld on the pseudo-terminal COM2) scans a barcode; CommProcessor answers with the goods from the store database.</summary>

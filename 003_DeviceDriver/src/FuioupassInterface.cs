@@ -57,7 +57,7 @@ namespace DeviceDriver
                 {
                     // The payment is polled at 5, 10, 15, 20, 25 and 30 seconds after it was sent.
                     // The loop keeps running as long as endtag stays above i, and each pass adds
-                    // one to endtag.
+                    // one to endtag; a query that finds the order no longer pending ends it.
                     DateTime dt = DateTime.Now;
                     DateTime dt5 = dt.AddSeconds(5);
                     DateTime dt10 = dt.AddSeconds(10);
@@ -66,6 +66,7 @@ namespace DeviceDriver
                     DateTime dt25 = dt.AddSeconds(25);
                     DateTime dt30 = dt.AddSeconds(30);
                     int endtag = 1;
+                    queryResult = "";
                   
                     error = pay.getResContent();
                     JObject PosResult = (JObject)JsonConvert.DeserializeObject(pay.getResContent());
@@ -103,8 +104,14 @@ namespace DeviceDriver
                                     endtag = 0;
                                 endtag++;
                             }
-                            // Once polling ends, a pending payment is always reported as failed
-                            // with the gateway's description.
+                            // Once polling ends, the payment is accepted if the last query found
+                            // it paid; otherwise it is reported as failed with the gateway's
+                            // description.
+                            if (queryResult == "SUCCESS")
+                            {
+                                errorshow = "";
+                                return true;
+                            }
                             errorshow = PosResult["data"]["err_code_des"].ToString();
                             return false;
                         }
@@ -165,12 +172,14 @@ namespace DeviceDriver
             reqC.Add("url", reqHandler.getGateUrl() + "info");
             reqC.Add("data", reqContent2);
             pay.setReqContent(reqC);
-            pay.fuioucall();
+            // A failed query leaves the order pending, so polling goes on.
+            if (!pay.fuioucall()) return endtag;
             JObject PosResult2 = (JObject)JsonConvert.DeserializeObject(pay.getResContent());
+            queryResult = PosResult2["data"]["result_code"].ToString();
 
-            // Subtracting 2 from endtag keeps the loop in Pay going while the order is still
-            // pending; any other result returns endtag unchanged.
-            if (PosResult2["data"]["result_code"].ToString() == "QUERY")
+            // Subtracting 2 from endtag ends the loop in Pay once the order is no longer
+            // pending; while it is pending, endtag is returned unchanged.
+            if (queryResult != "QUERY")
             {
                 endtag = endtag - 2;
             }
@@ -209,6 +218,7 @@ namespace DeviceDriver
 
         RequestHandler reqHandler = null;
         RequestHandler reqHandler1 = null;
+        string queryResult = "";
         Dictionary<string, string> cfg = new Dictionary<string, string>(1);
 
     }

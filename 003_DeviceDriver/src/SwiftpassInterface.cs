@@ -108,8 +108,9 @@ namespace DeviceDriver
                     DateTime after25s = date.AddSeconds(25);
                     DateTime after30s = date.AddSeconds(30);
                     // endtag bounds the polling loop. Each pass adds 1, so the loop keeps
-                    // spinning. Subtracting 2 (after a SUCCESS query or a reversal) drops it below
-                    // p and ends the loop. E.g. with p=3 and endtag=4, subtracting 2 gives 2, the
+                    // spinning; the order is queried during the 5th, 10th, … 25th second, and once
+                    // 30 seconds have passed. Subtracting 2 (after a SUCCESS query or a reversal)
+                    // drops it below p and ends the loop. E.g. with p=3 and endtag=4, subtracting 2 gives 2, the
                     // ++ makes 3, and p becomes 4, so the loop exits.
                     int endtag = 1;
                     // int.Parse throws if status is missing or not numeric.
@@ -120,27 +121,27 @@ namespace DeviceDriver
                             // 以下用来判断支付状态，在用户开始扫码30秒后还没支付成功，则会撤销交易
                             for (int p = 0; p < endtag; p++)
                             {
-                                if (after5s == DateTime.Now)
+                                if (after5s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag=SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after10s == DateTime.Now)
+                                else if (after10s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after15s == DateTime.Now)
+                                else if (after15s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after20s == DateTime.Now)
+                                else if (after20s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after25s == DateTime.Now)
+                                else if (after25s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after30s == DateTime.Now)
+                                else if (after30s <= DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                     // At the 30-second check, endtag > p means the query did not
@@ -168,27 +169,27 @@ namespace DeviceDriver
                             // 以下用来判断支付状态，在用户开始扫码30秒后还没支付成功，则会撤销交易
                             for (int p = 0; p < endtag; p++)
                             {
-                                if (after5s == DateTime.Now)
+                                if (after5s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after10s == DateTime.Now)
+                                else if (after10s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after15s == DateTime.Now)
+                                else if (after15s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after20s == DateTime.Now)
+                                else if (after20s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after25s == DateTime.Now)
+                                else if (after25s.ToString("yyyyMMddHHmmss") == DateTime.Now.ToString("yyyyMMddHHmmss"))
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                 }
-                                else if (after30s == DateTime.Now)
+                                else if (after30s <= DateTime.Now)
                                 {
                                     endtag = SelectPayStatus(endtag, orderno);
                                     if (endtag > p)
@@ -277,8 +278,8 @@ namespace DeviceDriver
             dic.Add("data", data);
             pay.setReqContent(dic);
 
-            // The call's return value is ignored. The reply content is parsed either way.
-            pay.call();
+            // A failed call leaves the order unpaid as far as is known, so polling goes on.
+            if (!pay.call()) return endtag;
 
             resHandler.setContent(pay.getResContent());
 
