@@ -166,6 +166,9 @@ namespace Tests
                         Assert.Equal(4, Convert.ToInt32(da.GetFieldValue(User.HostName, isAcc, sheet)));
                         // The head office posts what was sent; 撤销过账 is open on a posted sheet.
                         da.ExecuteSQL(User.HostName, "update BRT_CashAccSheet set IsAcc = 1 where SheetID = @SheetID", sheet);
+                        // 收银对账 from the sale screen again keeps the posted sheet as the team's sheet of the day.
+                        OpenReconciliationFromSale().Dispose();
+                        Assert.Equal(1, Convert.ToInt32(da.GetFieldValue(User.HostName, "select count(*) from BRT_CashAccSheet where TeamID = 1")));
                         Field<ImageComboBoxEdit>(form, "icbe_Status").EditValue = -1;
                         Click(form, "btn_Search");                                      // a second 查找
                         Assert.Equal(bsMain.Count, Field<Control>(form, "gc_Main").Controls.OfType<DataGridView>().Single().Rows.Count);

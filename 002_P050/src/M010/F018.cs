@@ -352,10 +352,12 @@ namespace P050.M010
         /// <returns></returns>
         public override bool NewSheet()
         {
-            // A new sheet is created only when no loaded sheet matches the team. The check
-            // therefore depends on what the last Search returned.
+            // A new sheet is created only when no loaded sheet matches the team and the database
+            // holds none for the team that day either (the search leaves out posted sheets and
+            // other cashiers' sheets).
             DataRow[] dr = ds.Tables["BRT_CashAccSheet"].Select("TeamID = '" + teamid + "'");
-            if (dr.Length == 0)
+            if (dr.Length == 0 && Convert.ToInt32(da.GetFieldValue(ClientSys.User.HostName, "select count(*) from BRT_CashAccSheet where SheetDate = @SheetDate and TeamID = @TeamID",
+                new Hashtable { { "@SheetDate", nowdate }, { "@TeamID", teamid } })) == 0)
             {
                 DataRow drCurrent = this.ds.Tables["BRT_CashAccSheet"].NewRow();
 
