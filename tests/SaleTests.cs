@@ -428,6 +428,59 @@ namespace Tests
         }
 
         /// <summary>
+        /// The same coupon on the same sale for a cashier without the promotion right 50010001:
+        /// the T-shirt under P001 may not take the rounding difference, but its amount still counts,
+        /// so the coupon is taken, the sale comes to 239.10 as well and nothing is left over to take
+        /// off at payment.
+        /// </summary>
+        [Fact]
+        public void ACouponWithoutThePromotionRightKeepsTheSaleTotal()
+        {
+            Session.LoginCashier();
+            RemotingUtility.IRDataAccess da = User.RemotingFactory.CreatePDataAccess();
+            Db("update VC_VipCoupon set IsUse = 0, UseSheetID = null where CouponCode = 'QC0001'");
+            da.ExecuteSQL(User.HostName, "delete from FOR_RoleFunction where RoleID = 1 and FuncID = 50010001");
+            Client.MainForm main = null;
+            try
+            {
+                using (DialogDriver driver = new DialogDriver())
+                {
+                    Form sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "C0001");
+                    Type(sale, "6900000000042");
+                    Type(sale, "6900000000011");
+                    Key(sale, "j"); Type(sale, "QC0001");
+                    Assert.Empty(driver.Messages);
+                    DataRow header = Data(sale).Tables["BRT_PosSheet"].Rows[0];
+                    Assert.Single(((DataSet)sale.GetType().GetField("dsCommon", Own).GetValue(sale)).Tables["VC_VipCoupon"].Rows);
+                    Assert.Equal(0m, header["RemoveCoin"] as decimal? ?? 0m);        // nothing to take off at payment
+                    Assert.Equal(239.10m, (decimal)header["Amount"]);
+                }
+            }
+            finally
+            {
+                da.ExecuteSQL(User.HostName, "insert into FOR_RoleFunction (RoleID, FuncID) values (1, 50010001)");
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>The welfare pack picker F032 (核销福利包 M) with no row to pick: OK leaves it open, and it is left with Cancel.</summary>
+        [Fact]
+        public void AWelfarePickWithNoRowIsNoChoice()
+        {
+            DataTable none = new DataTable("VC_Welfare");
+            foreach (string column in new[] { "WelfareID", "WelfareCode", "WelfareName", "HorizonDate", "LocName" }) none.Columns.Add(column);
+            using (P050.M010.F032 picker = new P050.M010.F032(none))
+            using (new DialogDriver(form =>
+            {
+                ((SimpleButton)form.GetType().GetField("btn_OK", Own).GetValue(form)).PerformClick();
+                Assert.True(form.Visible);
+                ((SimpleButton)form.GetType().GetField("btn_Cancel", Own).GetValue(form)).PerformClick();
+            }))
+                Assert.Equal(DialogResult.Cancel, picker.ShowDialog());
+        }
+
+        /// <summary>
         /// Two pairs of trousers at full price (2 × 199) meet the payment-time promotion P002
         /// (two pieces at 80 %): payment offers it, and taken, and the sheet is posted at 318.40.
         /// </summary>

@@ -14,8 +14,8 @@ namespace P050.M010
         /// <summary>
         /// Handles a scanned coupon code for the current sale. It adds the coupon row to
         /// VC_VipCoupon and reprices the sale lines only when every check passes. Each failed check
-        /// shows a message and leaves the sale unchanged. Any exception is swallowed by the empty
-        /// catch at the end, so a failure part-way through gives no message.
+        /// shows a message and leaves the sale unchanged. An exception part-way through is shown
+        /// as an error.
         /// </summary>
         private void Func_J()
         {
@@ -163,8 +163,10 @@ namespace P050.M010
                     }
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }
 
@@ -281,8 +283,9 @@ namespace P050.M010
                                 }
                             }
                         }
-                        // Without permission 50010001, PModeID 1 lines are left out of the sum
-                        // below. Without permission 50010003, lines at Discount 100 are left out.
+                        // The sum below covers every line, as totalAmount does. Without
+                        // permission 50010001, PModeID 1 lines may not take the rounding
+                        // difference; without permission 50010003, lines at Discount 100 may not.
                         // The starting " and 1=1" keeps the filter valid when both permissions are
                         // held.
                         bool no_promotion = PermissionManage.Permission("50010001", false);
@@ -297,7 +300,7 @@ namespace P050.M010
                             whereAdd += " and Discount<>100";
                         }
                         //--检查是否有折扣额，如果有，折扣额记入最后一条小票行中
-                        decimal sheetAmount = Convert.ToDecimal(ds.Tables["BRT_PosSheetDetail"].Compute("sum(Amount)", "SheetID = '" + headerView["SheetID"].ToString() + "' and (BusiTypeId < 3)" + whereAdd));
+                        decimal sheetAmount = Convert.ToDecimal(ds.Tables["BRT_PosSheetDetail"].Compute("sum(Amount)", "SheetID = '" + headerView["SheetID"].ToString() + "'"));
                         decimal totalDiscount = totalAmount - ReducePrice;
                         // Rounding in the per-line prices can leave the sheet total off target.
                         // Example: the target is 180 and the lines sum to 180.03. The difference

@@ -77,11 +77,11 @@ namespace P050.M010
                 // the table even though no grid column shows it.
                 DataRow row = gv_Welfare.GetDataRow(gv_Welfare.FocusedRowHandle);
                 WelfareID = row["WelfareID"].ToString();
-            }
 
-            // Setting DialogResult on a modal form closes it. With no selected row, WelfareID
-            // keeps its earlier value, so Yes can come back with it empty.
-            this.DialogResult = DialogResult.Yes;
+                // Setting DialogResult on a modal form closes it. With no selected row the dialog
+                // stays open.
+                this.DialogResult = DialogResult.Yes;
+            }
         }
         //取消
         private void btn_Cancel_Click(object sender, EventArgs e)
