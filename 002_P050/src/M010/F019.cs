@@ -2064,7 +2064,7 @@ namespace P050.M010
                         if (Convert.ToDecimal(drsDis[i]["Value1"]) <= conditiontotamt)
                         {
                             int feeid = (int)Math.Floor(conditiontotamt / 100);
-                            if (Convert.ToDecimal(drsDis[i]["Value2"]) > giftcondamt)
+                            if (Convert.ToDecimal(drsDis[i]["Value2"]) * feeid > giftcondamt)
                             {
                                 giftcondamt = Convert.ToDecimal(drsDis[i]["Value2"]) * feeid;
                                 detailid = drsDis[i]["DetailID"].ToString();
