@@ -509,6 +509,56 @@ namespace Tests
         }
 
         /// <summary>
+        /// A stored-value gift by percent of whole hundreds (mode 9: 5 % from 100, 10 % from 300)
+        /// on two pairs of trousers for C0001's member (358): payment takes it, and it tops the card
+        /// up by 10 × 3 = 30.
+        /// </summary>
+        [Fact]
+        public void AStoredValueGiftTakesTheTierWithTheLargerGift()
+        {
+            Session.LoginCashier();
+            RemotingUtility.IRDataAccess da = User.RemotingFactory.CreatePDataAccess();
+            foreach (string sql in new[] {
+                "insert into BRT_PromotionSheet (SheetID, SheetCode, SheetDate, AccDate, SheetLocID, MakerID, AuditorID, StatusID, ModeID, PromTypeID, DiscTypeID, PromPlan, PromPlanName, "
+                    + "BeginDate, EndDate, IsEffect, IsVisible, OperateType, GiftsCondition, GiftsMultiple, PrintCount, Remark) values "
+                    + "(9, 'CX000009', '2024-01-01', '2024-01-01', 1, 1, 1, 1, 9, 1, 2, 'P009', '消费返储值', '2024-01-01', '2030-12-31', 1, 1, -1, 1, 0, 0, '消费返储值')",
+                "insert into BRT_PromotionRang1 (SheetID, DetailID, RangeID, RangeCode, TypeID, TypeCode, TypeName, Value, ShowOrder) values (9, 1, 1, 'A', -1, '*', '全部商品', 0, 1)",
+                "insert into BRT_PromotionDiscount (SheetID, DetailID, TypeID, Value1, Value2, IsVisible, ShowOrder) values (9, 1, 2, 100, 5, 1, 1), (9, 2, 2, 300, 10, 1, 2)",
+                "insert into BRR_PosPromotion (SheetID, PosID, IsVisible) values (9, 1, 1)",
+                "insert into BRR_CardTypePromotion (SheetID, TypeID, IsVisible) values (9, -1, 1), (9, 1, 1)",
+                "delete from BRR_PosPromotion where SheetID = 2" })                 // P002 (two pieces at 80 %) is not offered meanwhile
+                da.ExecuteSQL(User.HostName, sql);
+            Client.MainForm main = null;
+            try
+            {
+                object gift = null;
+                Form sale = null;
+                using (DialogDriver driver = new DialogDriver(form =>
+                {
+                    if (!(form is P050.M010.F005)) return;
+                    gift = ((DataSet)sale.GetType().GetField("dsCommon", Own).GetValue(sale)).Tables["VC_ValueCardOfPromotion"].Rows.Cast<DataRow>().Single()["AddBalance"];
+                    form.Close();
+                }) { Answer = DialogResult.OK })
+                {
+                    sale = Open(out main);
+                    Type(sale, "G01"); Type(sale, "C0001");
+                    Type(sale, "6900000000042");
+                    Key(sale, "3"); Type(sale, "2");
+                    Key(sale, "f1");                                                  // 付款: the gift is taken before the payment dialog
+                    Assert.Empty(driver.Messages);
+                }
+                Assert.Equal(30m, Convert.ToDecimal(gift));
+            }
+            finally
+            {
+                foreach (string table in new[] { "BRT_PromotionSheet", "BRT_PromotionRang1", "BRT_PromotionDiscount", "BRR_PosPromotion", "BRR_CardTypePromotion" })
+                    da.ExecuteSQL(User.HostName, "delete from " + table + " where SheetID = 9");
+                da.ExecuteSQL(User.HostName, "insert into BRR_PosPromotion (SheetID, PosID, IsVisible) values (2, 1, 1)");
+                if (main != null) Close(main);
+            }
+        }
+
+        /// <summary>
         /// A pair of black socks meets P004 (mode 4, a gift for one piece): payment opens 选择赠品
         /// (F021) listing the white socks of the store, at most 1; one ticked, the promotion is
         /// taken and the line is posted under it.
