@@ -460,6 +460,7 @@ namespace Tests
             finally
             {
                 da.ExecuteSQL(User.HostName, "insert into FOR_RoleFunction (RoleID, FuncID) values (1, 50010001)");
+                PermissionManage.LoadPermission();
                 if (main != null) Close(main);
             }
         }
