@@ -110,8 +110,8 @@ namespace DeviceDriver
                     // endtag bounds the polling loop. Each pass adds 1, so the loop keeps
                     // spinning; the order is queried during the 5th, 10th, … 25th second, and once
                     // 30 seconds have passed. Subtracting 2 (after a SUCCESS query or a reversal)
-                    // drops it below p and ends the loop. E.g. with p=3 and endtag=4, subtracting 2 gives 2, the
-                    // ++ makes 3, and p becomes 4, so the loop exits.
+                    // drops it below p and ends the loop. E.g. with p=3 and endtag=4, subtracting 2
+                    // gives 2, the ++ makes 3, and p becomes 4, so the loop exits.
                     int endtag = 1;
                     // int.Parse throws if status is missing or not numeric.
                     if (int.Parse(resh["status"].ToString()) != 0)
